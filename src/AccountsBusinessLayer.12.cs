@@ -1,0 +1,568 @@
+using TalvaroTestApplication.Utilities;
+using JalteTec.BusinessLayer.DomainEntities;
+using JalteTec.BusinessLayer.Interfaces;
+using JalteTec.BusinessLayer.ServiceRepository;
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+
+namespace JalteTec.BusinessLayer
+{
+    public partial class AccountsBusinessLayer : IAccountsBusinessLayer
+    {
+        #region IAccounts Implementation
+        /// <summary>
+        /// Loads the workflow role setup for one master operation. MasterOperationid is an int, so
+        /// it needs no escaping in the query string.
+        /// </summary>
+        public WorkflowDetails GetRoleOperationRoles(int MasterOperationid)
+        {
+            // This empty instance is only returned if the request line is never reached. Once the
+            // call succeeds, whatever Data holds replaces it, including null.
+            WorkflowDetails workflow = new WorkflowDetails();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<WorkflowDetails>>();
+                // .Result blocks the calling thread until the request finishes. Only the Data
+                // field of the response envelope is returned, so any other envelope fields are
+                // dropped here.
+                workflow = Response.GetSingleItemRequest(@"api/Accounts/GetRoleOperationRoles?MasterOperationid=" + MasterOperationid + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                // Lookups log under this method's name and then rethrow. The caller still sees the
+                // failure, and the log entry records which endpoint was involved.
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetRoleOperationRoles");
+                throw exp;
+            }
+
+            return workflow;
+        }
+        /// <summary>
+        /// Write calls here are not logged. A failure is only rethrown to the caller, unlike the
+        /// lookups, which log first.
+        /// </summary>
+        public string SaveRoleOperaions(RoleOperationDetails roleOperation)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<RoleOperationDetails, ResponseResult<string>>();
+                // Uses POST, while the approve and update methods below use PUT. The server routes
+                // by verb, so the verb must match the endpoint.
+                _result = response.PostRequestMultipleType(@"api/Accounts/SaveRoleOperaions", roleOperation).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Returns the advance payments waiting for verification by the given role. Roleid is put
+        /// into the query string as it is, so it should hold no characters such as &amp;, # or
+        /// spaces. For example, Roleid "3" gives
+        /// api/Accounts/GetVerificationAdvancePeyments?Roleid=3.
+        /// </summary>
+        public List<AdvancePayment> GetVerificationAdvancePeyments(string Roleid)
+        {
+            List<AdvancePayment> instrumentSearch = new List<AdvancePayment>();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
+                // The endpoint name is spelled "Peyments" on the server too. The route string must
+                // match it exactly.
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePeyments?Roleid=" + Roleid + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationAdvancePeyments");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Loads the verification record for one advance payment. The result is a list, so a
+        /// transaction can return zero, one or several rows.
+        /// </summary>
+        public List<AdvancePayment> GetVerificationAdvancePaybyId(int TransactionId)
+        {
+            List<AdvancePayment> instrumentSearch = new List<AdvancePayment>();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePaybyId?TransactionId=" + TransactionId + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationAdvancePaybyId");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Sends the approval and returns the server's string result. That string is null if the
+        /// server sends no Data.
+        /// </summary>
+        public string ApproveAdvancePayment(AdvancePayment apprAdvancepay)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/ApproveAdvancePayment", apprAdvancepay).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Loads one advance payment by transaction id. The result is null rather than an empty
+        /// object when the server finds nothing and sends null Data.
+        /// </summary>
+        public AdvancePayment GetAdvancePaybyId(int TransactionId)
+        {
+            AdvancePayment instrumentSearch = new AdvancePayment();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<AdvancePayment>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetAdvancePaybyId?TransactionId=" + TransactionId + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetAdvancePaybyId");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Sends edits to an advance payment with PUT. It does not approve the payment; that is
+        /// ApproveAdvancePayment.
+        /// </summary>
+        public string UpdateClientAdvancePayment(AdvancePayment advPay)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/UpdateClientAdvancePayment", advPay).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Same pattern as the advance list. Roleid goes into the query as it is, so it must not
+        /// contain query delimiters.
+        /// </summary>
+        public List<RetentionPayment> GetVerificationRetentionPeyments(string Roleid)
+        {
+            List<RetentionPayment> instrumentSearch = new List<RetentionPayment>();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<List<RetentionPayment>>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionPeyments?Roleid=" + Roleid + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationRetentionPeyments");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Returns the invoices linked to a transaction reference number. TransRefno is inserted as
+        /// it is, so a reference holding &amp; or # would split the query.
+        /// </summary>
+        public List<ClientInvoiceCreation> GetTransactionInvoicebyRefno(string TransRefno)
+        {
+            List<ClientInvoiceCreation> instrumentSearch = new List<ClientInvoiceCreation>();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetTransactionInvoicebyRefno?TransRefno=" + TransRefno + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetTransactionInvoicebyRefno");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Looks up a retention payment by reference number, not by numeric id as the advance
+        /// lookups do.
+        /// </summary>
+        public RetentionPayment GetVerificationRetentionDetailsbyRefno(string TransRefno)
+        {
+            RetentionPayment instrumentSearch = new RetentionPayment();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<RetentionPayment>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionDetailsbyRefno?TransRefno=" + TransRefno + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationRetentionDetailsbyRefno");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Approves a retention payment. Any failure, including a failed HTTP call surfacing
+        /// through .Result, goes to the caller unlogged.
+        /// </summary>
+        public string ApproveRetentionPayment(RetentionPayment apprRetpay)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<RetentionPayment, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/ApproveRetentionPayment", apprRetpay).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Updates a retention payment without approving it.
+        /// </summary>
+        public string UpdateClientRetentionPayment(RetentionPayment retPay)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<RetentionPayment, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/UpdateClientRetentionPayment", retPay).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Lists hold payments for verification by role. The route uses a lower-case "hold" as the
+        /// server expects.
+        /// </summary>
+        public List<HoldPayment> GetVerificationholdPeyments(string Roleid)
+        {
+            List<HoldPayment> instrumentSearch = new List<HoldPayment>();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<List<HoldPayment>>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationholdPeyments?Roleid=" + Roleid + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationholdPeyments");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Looks up one hold payment by reference number. The result may be null if the server
+        /// returns no Data.
+        /// </summary>
+        public HoldPayment GetVerificationHoldDetailsbyRefno(string TransRefno)
+        {
+            HoldPayment instrumentSearch = new HoldPayment();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<HoldPayment>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationHoldDetailsbyRefno?TransRefno=" + TransRefno + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationHoldDetailsbyRefno");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Approves a hold payment with PUT and returns the server's message string.
+        /// </summary>
+        public string ApproveHoldPayment(HoldPayment apprHoldpay)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<HoldPayment, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/ApproveHoldPayment", apprHoldpay).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Updates a hold payment without approving it.
+        /// </summary>
+        public string UpdateClientHoldPayment(HoldPayment holdPay)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<HoldPayment, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/UpdateClientHoldPayment", holdPay).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Lists general payments waiting for verification by the given role.
+        /// </summary>
+        public List<GeneralPayment> GetVerificationGeneralPayments(string Roleid)
+        {
+            List<GeneralPayment> instrumentSearch = new List<GeneralPayment>();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<List<GeneralPayment>>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationGeneralPayments?Roleid=" + Roleid + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationGeneralPayments");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Loads one general payment by reference number.
+        /// </summary>
+        public GeneralPayment GetGeneralPaymentsbyRefno(string TransRefno)
+        {
+            GeneralPayment instrumentSearch = new GeneralPayment();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<GeneralPayment>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetGeneralPaymentsbyRefno?TransRefno=" + TransRefno + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetGeneralPaymentsbyRefno");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Approves a general payment.
+        /// </summary>
+        public string ApproveGeneralPayment(GeneralPayment apprGeneralpay)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/ApproveGeneralPayment", apprGeneralpay).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Updates a general payment. This route has no "Client" in its name, unlike the other
+        /// update routes.
+        /// </summary>
+        public string UpdateGeneralPayment(GeneralPayment generalPay)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/UpdateGeneralPayment", generalPay).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Both Roleid and type are joined into the query as they are. For example, Roleid "2" and
+        /// type "L" give ?Roleid=2&amp;type=L, and an &amp; inside either value would shift the
+        /// parameters.
+        /// </summary>
+        public List<UnSecuredLoan> GetVerificationUnsecuredLoans(string Roleid, string type)
+        {
+            List<UnSecuredLoan> instrumentSearch = new List<UnSecuredLoan>();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationUnsecuredLoans?Roleid=" + Roleid + "&type=" + type + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationUnsecuredLoans");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// The server needs the Type parameter as well as the reference number to pick the right
+        /// loan record. Both values are sent unescaped.
+        /// </summary>
+        public UnSecuredLoan GetLoanbyRefno(string TransRefno, string Type)
+        {
+            UnSecuredLoan instrumentSearch = new UnSecuredLoan();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<UnSecuredLoan>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetLoanbyRefno?TransRefno=" + TransRefno + "&Type=" + Type + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetLoanbyRefno");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Approves an unsecured loan. The loan object is sent as the request body.
+        /// </summary>
+        public string ApproveLoan(UnSecuredLoan apprLoan)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/ApproveLoan", apprLoan).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Updates an unsecured loan without approving it.
+        /// </summary>
+        public string UpdateUnsecuredLoan(UnSecuredLoan updateUnsLoan)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/UpdateUnsecuredLoan", updateUnsLoan).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+        /// <summary>
+        /// Lists fixed deposits opened and waiting for verification by the given role.
+        /// </summary>
+        public List<FDPayments> GetVerificationOpenFD(string Roleid)
+        {
+            List<FDPayments> instrumentSearch = new List<FDPayments>();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationOpenFD?Roleid=" + Roleid + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetVerificationOpenFD");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Looks up one fixed deposit by its transaction number, sent as a string in the query.
+        /// </summary>
+        public FDPayments GetOpenFDbyTransno(string Transactionno)
+        {
+            FDPayments instrumentSearch = new FDPayments();
+            try
+            {
+
+                var Response = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetOpenFDbyTransno?Transactionno=" + Transactionno + "").Result.Data;
+
+            }
+            catch (Exception exp)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, exp, "0", _businessLayer + "GetOpenFDbyTransno");
+                throw exp;
+            }
+
+            return instrumentSearch;
+        }
+        /// <summary>
+        /// Approves an opened fixed deposit. There is no update method for fixed deposits among
+        /// these calls.
+        /// </summary>
+        public string ApproveOpenFD(FDPayments apprOpenfd)
+        {
+            string _result = null;
+            try
+            {
+                var response = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
+                _result = response.PutRequestMultipleType("api/Accounts/ApproveOpenFD", apprOpenfd).Result.Data;
+            }
+            catch (Exception exp)
+            {
+                throw exp;
+            }
+            return _result;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,466 @@
+using JalteTec.BusinessLayer.DomainEntities;
+using JalteTec.BusinessLayer.Interfaces;
+using JalteTec.BusinessLayer.ServiceRepository;
+using System;
+using System.Collections.Generic;
+using System.Web.Configuration;
+using System.Net.Http;
+using TalvaroTestApplication.Utilities;
+
+
+
+namespace JalteTec.BusinessLayer
+{
+    public partial class AccountsBusinessLayer : IAccountsBusinessLayer
+    {
+        /// <summary>
+        /// Every method in this class follows the same pattern. It builds a relative URL, sends it
+        /// through a repository, blocks on Result, and returns the Data field of the response
+        /// envelope. The empty list made first is replaced by the response, so the caller sees the
+        /// server's Data, not that list.
+        /// </summary>
+        public List<SubDCA> GetCloseSubDCADetailsbyRoleid(int Roleid, string Type)
+        {
+            List<SubDCA> GetCloseClientDetailsbyRoleid = new List<SubDCA>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<SubDCA>>> respository = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
+                // Reading Result waits synchronously for the request. If this runs on a thread
+                // with a single-threaded synchronization context, that thread stays blocked until
+                // the response arrives.
+                GetCloseClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseSubDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                // The method name passed to the log identifies where the failure came from. After
+                // logging, the exception is rethrown, so callers still get the failure and never
+                // receive a partial list.
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCloseDCADetailsbyRoleid");
+                throw ex;
+            }
+            return GetCloseClientDetailsbyRoleid;
+        }
+
+        /// <summary>
+        /// Takes no parameters and returns every financial year the server reports.
+        /// </summary>
+        public List<Years> GetAllFinancialYears()
+        {
+            List<Years> userfinaclyr = new List<Years>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<Years>>> cntrprter = new ServiceRepositoryV1<ResponseResult<List<Years>>>();
+                userfinaclyr = cntrprter.GetSingleItemRequest("api/Accounts/GetAllFinancialYears").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAllFinancialYears");
+                throw ex;
+            }
+            return userfinaclyr;
+        }
+        /// <summary>
+        /// The cost centre type and subtype are appended to the URL as given. A null value becomes
+        /// an empty query value, because string concatenation treats null as empty.
+        /// </summary>
+        public List<CostCenter> GetCostCentersbyType(string CCType, string SubType)
+        {
+            List<CostCenter> CCList = new List<CostCenter>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> rprtp = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                CCList = rprtp.GetSingleItemRequest("api/Accounts/GetCostCentersbyType?CCType=" + CCType + "&SubType=" + SubType).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCostCentersbyType");
+                throw ex;
+            }
+            return CCList;
+        }
+        /// <summary>
+        /// Returns the years that have data for one cost centre code. Callers that need years per
+        /// centre use this instead of the full list.
+        /// </summary>
+        public List<Years> GetYearsbyCCCode(string CCCode)
+        {
+            List<Years> userfinaclyr = new List<Years>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<Years>>> repo = new ServiceRepositoryV1<ResponseResult<List<Years>>>();
+                userfinaclyr = repo.GetSingleItemRequest("api/Accounts/GetYearsbyCCCode?CCCode=" + CCCode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetYearsbyCCCode");
+                throw ex;
+            }
+            return userfinaclyr;
+        }
+
+        /// <summary>
+        /// Returns closed client details visible to the role. Type is passed through to the server
+        /// unchanged.
+        /// </summary>
+        public List<AddClient> GetCloseClientDetailsbyRoleid(int Roleid, string Type)
+        {
+            List<AddClient> GetCloseClientDetailsbyRoleid = new List<AddClient>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<AddClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
+                GetCloseClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCloseclientDetailsbyRoleid");
+                throw ex;
+            }
+            return GetCloseClientDetailsbyRoleid;
+        }
+
+        /// <summary>
+        /// This is the sub-client counterpart of the closed client lookup and uses the same Roleid
+        /// and Type pair.
+        /// </summary>
+        public List<AddSubClient> GetCloseSubClientDetailsbyRoleid(int Roleid, string Type)
+        {
+            List<AddSubClient> GetCloseSubClientDetailsbyRoleid = new List<AddSubClient>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<AddSubClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<AddSubClient>>>();
+                GetCloseSubClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseSubClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCloseSubClientDetailsbyRoleid");
+                throw ex;
+            }
+            return GetCloseSubClientDetailsbyRoleid;
+        }
+
+        /// <summary>
+        /// Budget rows for one cost centre and year, for reporting. Year is passed as a string in
+        /// whatever form the server expects.
+        /// </summary>
+        public List<CCDetails> GetCCBudgetDetailsByCodeForReport(string CCCode, string Year)
+        {
+            List<CCDetails> GetCCBudgetDetailsByCodeForReport = new List<CCDetails>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CCDetails>>> respository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
+                GetCCBudgetDetailsByCodeForReport = respository.GetSingleItemRequest("api/Accounts/GetCCBudgetDetailsByCodeForReport?CCCode=" + CCCode + "&Year=" + Year).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCBudgetDetailsByCodeForReport");
+                throw ex;
+            }
+            return GetCCBudgetDetailsByCodeForReport;
+        }
+
+        /// <summary>
+        /// DCA-level budget rows for the same cost centre and year pair as the cost centre report
+        /// above.
+        /// </summary>
+        public List<DCABudgetDetails> GetDCABudgetDetailsForReport(string CCCode, string Year)
+        {
+            List<DCABudgetDetails> GetDCABudgetDetailsForReport = new List<DCABudgetDetails>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>> respository = new ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>>();
+                GetDCABudgetDetailsForReport = respository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailsForReport?CCCode=" + CCCode + "&Year=" + Year).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetDCABudgetDetailsForReport");
+                throw ex;
+            }
+            return GetDCABudgetDetailsForReport;
+        }
+
+        /// <summary>
+        /// All six filters are sent every time, in this order. Year and Year1 are separate query
+        /// values, and the server decides what each one bounds.
+        /// </summary>
+        public List<BudgetReportDCASummary> GetDCABudgetDetailedSummary(string Role, string CCType, string CCCode, string DCACode, string Year, string Year1)
+        {
+            List<BudgetReportDCASummary> GetDCABudgetDetailedSummary = new List<BudgetReportDCASummary>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<BudgetReportDCASummary>>> respository = new ServiceRepositoryV1<ResponseResult<List<BudgetReportDCASummary>>>();
+                GetDCABudgetDetailedSummary = respository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailedSummary?Role=" + Role + "&CCType=" + CCType + "&CCCode=" + CCCode + "&DCACode=" + DCACode + "&Year=" + Year + "&Year1=" + Year1).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetDCABudgetDetailedSummary");
+                throw ex;
+            }
+            return GetDCABudgetDetailedSummary;
+        }
+
+        /// <summary>
+        /// Builds the invoice summary for one cost centre. The two totals go to the server in the
+        /// query string, so the caller must work them out first from the DCA budget data.
+        /// </summary>
+        public BudgetReportInvoiceData GetCCInvoiceSummary(string CCCode, decimal TotalDCABudget, decimal TotalCosumedDCABudget)
+        {
+            BudgetReportInvoiceData GetCCInvoiceSummary = new BudgetReportInvoiceData();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<BudgetReportInvoiceData>> respository = new ServiceRepositoryV1<ResponseResult<BudgetReportInvoiceData>>();
+                // The decimals are turned into text with the current culture. For example, 1234.5m
+                // becomes "1234.5" under an invariant or English culture but "1234,5" under a
+                // culture that uses a comma for decimals, so the server receives whatever the
+                // thread culture produces.
+                GetCCInvoiceSummary = respository.GetSingleItemRequest("api/Accounts/GetCCInvoiceSummary?CCCode=" + CCCode + "&TotalDCABudget=" + TotalDCABudget + "&TotalCosumedDCABudget=" + TotalCosumedDCABudget).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetDCABudgetDetailedSummary");
+                throw ex;
+            }
+            return GetCCInvoiceSummary;
+        }
+
+        /// <summary>
+        /// Returns all invoices raised against one cost centre code.
+        /// </summary>
+        public List<ClientInvoiceCreation> GetAllInvoicebyCCCode(string CCCode)
+        {
+            List<ClientInvoiceCreation> GetAllInvoicebyCCCode = new List<ClientInvoiceCreation>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> respository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
+                GetAllInvoicebyCCCode = respository.GetSingleItemRequest("api/Accounts/GetAllInvoicebyCCCode?CCCode=" + CCCode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAllInvoicebyCCCode");
+                throw ex;
+            }
+            return GetAllInvoicebyCCCode;
+        }
+
+        /// <summary>
+        /// Returns the cost centres tied to a role. The result type matches GetCostCentersbyType,
+        /// so callers can treat both lists the same way.
+        /// </summary>
+        public List<CostCenter> GetUserCC(int Roleid)
+        {
+            List<CostCenter> GetAllusers = new List<CostCenter>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> respository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                GetAllusers = respository.GetSingleItemRequest("api/Accounts/GetUserCC?Roleid=" + Roleid).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetUserCC");
+                throw ex;
+            }
+            return GetAllusers;
+        }
+
+        /// <summary>
+        /// Returns the users waiting for verification who are visible to the given role.
+        /// </summary>
+        public List<Users> GetVerificationUsers(int Roleid)
+        {
+            List<Users> GetVerificationPending = new List<Users>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<Users>>> respository = new ServiceRepositoryV1<ResponseResult<List<Users>>>();
+                GetVerificationPending = respository.GetSingleItemRequest("api/Accounts/GetVerificationUsers?Roleid=" + Roleid).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVerificationUsers");
+                throw ex;
+            }
+            return GetVerificationPending;
+        }
+
+        /// <summary>
+        /// Fetches one user for the approval screen. The role is sent along with the user id, so
+        /// the result can depend on who is viewing.
+        /// </summary>
+        public Users ViewApproveUserbyid(int userid, int Roleid)
+        {
+            Users ViewApproveUserbyid = new Users();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<Users>> respository = new ServiceRepositoryV1<ResponseResult<Users>>();
+                ViewApproveUserbyid = respository.GetSingleItemRequest("api/Accounts/ViewApproveUserbyid?userid=" + userid + "&Roleid=" + Roleid).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "ViewApproveUserbyid");
+                throw ex;
+            }
+            return ViewApproveUserbyid;
+        }
+
+        /// <summary>
+        /// Sends the edited user record to the server with PUT and returns the server's string
+        /// reply. Unlike the read methods in this class, a failure here is rethrown without being
+        /// logged, so the caller must log it if that is wanted.
+        /// </summary>
+        public string ApproveUser(Users apprUsers)
+        {
+            string ApproveUser = null;
+            try
+            {
+                ServiceRepositoryV2<Users, ResponseResult<string>> ApproveUsr = new ServiceRepositoryV2<Users, ResponseResult<string>>();
+                // Reading Result blocks the calling thread until the PUT finishes. A failure in
+                // the request comes out of Result wrapped in an AggregateException rather than as
+                // the inner exception.
+                ApproveUser = ApproveUsr.PutRequestMultipleType("api/Accounts/ApproveUser", apprUsers).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+
+            }
+
+            return ApproveUser;
+        }
+
+        /// <summary>
+        /// Masterids goes into a single query value exactly as the caller formats it, so any list
+        /// separator must match what the server parses.
+        /// </summary>
+        public List<MasterWorkFlowStatus> GetMasterWorkFlowStatus(string Masterids, int Roleid)
+        {
+            List<MasterWorkFlowStatus> GetMasterDetails = new List<MasterWorkFlowStatus>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<MasterWorkFlowStatus>>> respository = new ServiceRepositoryV1<ResponseResult<List<MasterWorkFlowStatus>>>();
+                GetMasterDetails = respository.GetSingleItemRequest("api/Accounts/GetMasterWorkFlowStatus?Masterids=" + Masterids + "&Roleid=" + Roleid).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetMasterWorkFlowStatus");
+                throw ex;
+            }
+            return GetMasterDetails;
+        }
+
+        /// <summary>
+        /// The query key is spelled Roelid to match this endpoint's parameter name. The server
+        /// binds query values by name, so changing the spelling would leave the value unbound.
+        /// </summary>
+        public List<CheckSubClient> CheckSubClientbyClientCodebyRoleid(string ClientCode, int Roelid)
+        {
+            List<CheckSubClient> lstCCFinancialYear = new List<CheckSubClient>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>>();
+                lstCCFinancialYear = respository.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCodebyRoleid?ClientCode=" + ClientCode + "&Roelid=" + Roelid).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "lstCCFinancialYear");
+                throw ex;
+            }
+            return lstCCFinancialYear;
+        }
+
+        /// <summary>
+        /// Returns the pending verification entries for one master record id.
+        /// </summary>
+        public List<VerificationPending> GetVerificationPendingForMasterid(int Masterid)
+        {
+            List<VerificationPending> GetDetailsByWorkFlowStatus = new List<VerificationPending>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<VerificationPending>>> respository = new ServiceRepositoryV1<ResponseResult<List<VerificationPending>>>();
+                GetDetailsByWorkFlowStatus = respository.GetSingleItemRequest("api/Accounts/GetVerificationPendingForMasterid?Masterid=" + Masterid).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVerificationPendingForMasterid");
+                throw ex;
+            }
+            return GetDetailsByWorkFlowStatus;
+        }
+
+        /// <summary>
+        /// Fixed lookup with no parameters, returning the FD payment types.
+        /// </summary>
+        public List<FdpaymentType> GetFDPaymentTypes()
+        {
+            List<FdpaymentType> GetFDPayments = new List<FdpaymentType>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<FdpaymentType>>> rmgr = new ServiceRepositoryV1<ResponseResult<List<FdpaymentType>>>();
+                GetFDPayments = rmgr.GetSingleItemRequest("api/Accounts/GetFDPaymentTypes").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetFDPaymentTypes");
+                throw ex;
+            }
+            return GetFDPayments;
+        }
+
+        /// <summary>
+        /// Fixed lookup with no parameters, returning every user the server classes as a project
+        /// manager.
+        /// </summary>
+        public List<Users> GetAllProjectMgrs()
+        {
+            List<Users> GetAllProjMgrs = new List<Users>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<Users>>> rmgr = new ServiceRepositoryV1<ResponseResult<List<Users>>>();
+                GetAllProjMgrs = rmgr.GetSingleItemRequest("api/Accounts/GetAllProjectMgrs").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAllProjectMgrs");
+                throw ex;
+            }
+            return GetAllProjMgrs;
+        }
+
+        /// <summary>
+        /// Returns the cost centre types that take part in the workflow, as decided by the server.
+        /// </summary>
+        public List<CCTypes> GetCCTypesbyWorkFlow()
+        {
+            List<CCTypes> Get_CCtypesbyWF = new List<CCTypes>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CCTypes>>> rrlr = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
+
+                Get_CCtypesbyWF = rrlr.GetSingleItemRequest("api/Accounts/GetCCTypesbyWorkFlow").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCTypesbyWorkFlow");
+                throw ex;
+            }
+            return Get_CCtypesbyWF;
+        }
+
+        /// <summary>
+        /// Fixed lookup with no parameters, returning the unsecured loan payment types.
+        /// </summary>
+        public List<UnsecuredLoanTypes> GetUnsLoanPaymentTypes()
+        {
+            List<UnsecuredLoanTypes> GetUnsLoanTypes = new List<UnsecuredLoanTypes>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanTypes>>> rrlr = new ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanTypes>>>();
+
+                GetUnsLoanTypes = rrlr.GetSingleItemRequest("api/Accounts/GetUnsLoanPaymentTypes").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetUnsLoanPaymentTypes");
+                throw ex;
+            }
+            return GetUnsLoanTypes;
+        }
+    }
+}

@@ -1,0 +1,426 @@
+using System;
+using System.Collections.Generic;
+using TalvaroTestApplication.Utilities;
+using JalteTec.BusinessLayer.Interfaces;
+using JalteTec.BusinessLayer.ServiceRepository;
+using JalteTec.BusinessLayer.DomainEntities;
+namespace JalteTec.BusinessLayer
+{
+    public partial class AccountsBusinessLayer : IAccountsBusinessLayer
+    {
+        /// <summary>
+        /// Fetches the taxes for one client code. The code is appended to the query string as
+        /// given, so any characters it holds go into the URL unchanged.
+        /// </summary>
+        public List<ClientTax> GetTaxesForClient(string clientcode)
+        {
+            List<ClientTax> clienttax = new List<ClientTax>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientTax>>>();
+                // Blocks on the task via Result, so the calling thread (the UI thread in a Windows
+                // Forms caller) waits for the web call. A task failure arrives here wrapped in an
+                // AggregateException.
+                clienttax = serviceRepo.GetSingleItemRequest("api/Accounts/GetTaxesForClient?clientcode=" + clientcode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetTaxesForClient");
+                // Rethrows after logging, so the empty list from the declaration is never returned
+                // on failure. On success the caller gets whatever Data held.
+                throw ex;
+            }
+            return clienttax;
+        }
+        /// <summary>
+        /// Posts the client to the service and returns the service's bool. No logging is done here,
+        /// so callers must handle and record any failure themselves.
+        /// </summary>
+        public bool DeleteClientGST(AddClient addClient)
+        {
+            bool tax = false;
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV2<AddClient, ResponseResult<bool>>();
+                tax = serviceRepo.PostRequestMultipleType("api/Accounts/DeleteClientGST", addClient).Result.Data;
+            }
+            catch (Exception)
+            {
+                // Bare throw keeps the original stack trace. The method itself adds no handling.
+                throw;
+            }
+            return tax;
+        }
+        public List<SubClient> GetSubClientbyClientCode(string ClientCode)
+        {
+            List<SubClient> cc = new List<SubClient>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientbyClientCode?ClientCode=" + ClientCode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientDetailsbyCode");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// Both codes are appended unencoded, in the order ClientCode then Subclient, to match the
+        /// service's parameter names.
+        /// </summary>
+        public List<AddSubClient> GetSubClientDtails(string ClientCode, string Subclient)
+        {
+            List<AddSubClient> clientDta = new List<AddSubClient>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<AddSubClient>>>();
+                clientDta = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientDtails?ClientCode=" + ClientCode + "&Subclient=" + Subclient).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientDetailsbyCode");
+                throw ex;
+            }
+            return clientDta;
+        }
+        /// <summary>
+        /// Sends the sub-client with PUT rather than POST. The service's string reply is returned
+        /// as is and starts as null before the call.
+        /// </summary>
+        public string UpdateSubClientDetails(AddSubClient addSubClient)
+        {
+            string count = null;
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV2<AddSubClient, ResponseResult<string>>();
+                count = serviceRepo.PutRequestMultipleType("api/Accounts/UpdateSubClientDetails", addSubClient).Result.Data;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return count;
+        }
+        public List<CCSubType> GetCCSubTypes()
+        {
+            List<CCSubType> cc = new List<CCSubType>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CCSubType>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCCSubTypes").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCSubTypes");
+                throw ex;
+            }
+            return cc;
+        }
+        public List<CCTypes> GetInvoiceType()
+        {
+            List<CCTypes> cc = new List<CCTypes>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetInvoiceType").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetInvoiceType");
+                throw ex;
+            }
+            return cc;
+        }
+        public List<CostCenter> GetCostCenterbySubType(string SubType)
+        {
+            List<CostCenter> cc = new List<CostCenter>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCostCenterbySubType?SubType=" + SubType).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCostCenterbySubType");
+                throw ex;
+            }
+            return cc;
+        }
+        public List<Client> GetClientbyCostCenter(string InvType, string CcCode)
+        {
+            List<Client> cc = new List<Client>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<Client>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientbyCostCenter?InvType=" + InvType + "&CcCode=" + CcCode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientbyCostCenter");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// Narrows sub-clients by invoice type, cost centre and client. All three values are
+        /// concatenated into the query string in that order.
+        /// </summary>
+        public List<SubClient> GetSubClientsbyClient(string InvType, string CcCode, string Clientcode)
+        {
+            List<SubClient> cc = new List<SubClient>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientsbyClient?InvType=" + InvType + "&CcCode=" + CcCode + "&Clientcode=" + Clientcode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubClientsbyClient");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// The query lists CcCode, Clientcode and SubClient in an order different from the
+        /// parameters. Parameters are bound by name, so the order does not matter to the service.
+        /// </summary>
+        public List<ClientPO> GetSubClientPOForInvoice(string SubClient, string CcCode, string Clientcode)
+        {
+            List<ClientPO> cc = new List<ClientPO>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientPOForInvoice?CcCode=" + CcCode + "&Clientcode=" + Clientcode + "&SubClient=" + SubClient).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubClientsbyClient");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// Takes the invoice date as a DateTime. Concatenating it calls DateTime.ToString() under
+        /// the current culture, so the date text sent depends on the machine's regional settings.
+        /// </summary>
+        public List<DCA> GetClientInvTaxDCA(string CCCode, string TaxType, DateTime invdate)
+        {
+            List<DCA> cc = new List<DCA>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                // This method calls the GetInvoiceTaxDCACodes endpoint, while
+                // GetClientInvTaxDCACodes below calls GetClientInvTaxDCA. Keep the pairing in mind
+                // when changing either.
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetInvoiceTaxDCACodes?CCCode=" + CCCode + "&TaxType=" + TaxType + "&invdate=" + invdate).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxDCA");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// Takes the invoice date as a string that is already formatted. It is sent exactly as the
+        /// caller built it, with no culture conversion here.
+        /// </summary>
+        public List<DCA> GetClientInvTaxDCACodes(string CCCode, string TaxType, string invdate)
+        {
+            List<DCA> cc = new List<DCA>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxDCA?CCCode=" + CCCode + "&TaxType=" + TaxType + "&invdate=" + invdate).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubClientsbyClient");
+                throw ex;
+            }
+            return cc;
+        }
+        public List<SubDCA> GetSubDCAbyDCA(string DCACode)
+        {
+            List<SubDCA> cc = new List<SubDCA>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + DCACode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxDCA");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// Tax numbers are looked up by DCA code and tax type. An empty list is returned only if
+        /// the service's Data is itself empty.
+        /// </summary>
+        public List<TaxNo> GetClientInvTaxNos(string DCACode, string Taxtype)
+        {
+            List<TaxNo> cc = new List<TaxNo>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<TaxNo>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxNos?DCACode=" + DCACode + "&Taxtype=" + Taxtype).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxDCA");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// Posts the whole invoice, including its nested data, in one request. The result is true
+        /// or false as the service reports it. As with the other writes, exceptions pass straight
+        /// to the caller without logging.
+        /// </summary>
+        public bool SaveClientInvoiceCreation(ClientInvoiceCreation clinetInv)
+        {
+            bool dta = false;
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV2<ClientInvoiceCreation, ResponseResult<bool>>();
+                dta = serviceRepo.PostRequestMultipleType("api/Accounts/SaveClientInvoiceCreation", clinetInv).Result.Data;
+            }
+            catch (Exception)
+            {
+                // Rethrows unchanged, so a failed save surfaces to the form that called it.
+                throw;
+            }
+            return dta;
+        }
+
+        public List<BankDetails> GetBankDetails()
+        {
+            List<BankDetails> cc = new List<BankDetails>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<BankDetails>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetBankDetails");
+                throw ex;
+            }
+            return cc;
+        }
+
+        public List<CCInvoiceType> GetClientPaymentInvType()
+        {
+            List<CCInvoiceType> cc = new List<CCInvoiceType>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CCInvoiceType>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientPaymentInvType").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientPaymentInvType");
+                throw ex;
+            }
+            return cc;
+        }
+        public List<ClientPO> GetClientInvPObyCC(string CCCode)
+        {
+            List<ClientPO> cc = new List<ClientPO>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvPObyCC?CCCode=" + CCCode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvPObyCC");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// Both cost centre and PO number are required by the query. A missing value is sent as an
+        /// empty parameter rather than omitted.
+        /// </summary>
+        public List<ClientInvoice> GetClientInvNobyCCPO(string CCCode,string PONo)
+        {
+            List<ClientInvoice> cc = new List<ClientInvoice>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientInvoice>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvNobyCCPO?CCCode=" + CCCode+"&PONo="+PONo).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvNobyCCPO");
+                throw ex;
+            }
+            return cc;
+        }
+        /// <summary>
+        /// The integer id is formatted with the default int conversion, so no culture-specific
+        /// separators appear in the URL.
+        /// </summary>
+        public List<ClientInvoiceCreation> GetClientInvDetailsbyId(int InvId)
+        {
+            List<ClientInvoiceCreation> cc = new List<ClientInvoiceCreation>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvDetailsbyId?InvId=" + InvId).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvDetailsbyId");
+                throw ex;
+            }
+            return cc;
+        }
+
+        /// <summary>
+        /// Shares the id with GetClientInvDetailsbyId. Callers load details and taxes with two
+        /// separate blocking requests.
+        /// </summary>
+        public List<ClientTaxes> GetClientInvTaxDetails(int InvId)
+        {
+            List<ClientTaxes> cc = new List<ClientTaxes>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientTaxes>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxDetails?InvId=" + InvId).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvDetailsbyId");
+                throw ex;
+            }
+            return cc;
+        }
+
+        /// <summary>
+        /// Returns cost centres related to one code for invoice deductions. The result shape
+        /// matches GetCostCenterbySubType.
+        /// </summary>
+        public List<CostCenter> GetCCForCleintInvDeduction(string CCCode)
+        {
+            List<CostCenter> cc = new List<CostCenter>();
+            try
+            {
+                var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCCForCleintInvDeduction?CCCode=" + CCCode).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAllCostCenters");
+                throw ex;
+            }
+            return cc;
+        }
+
+    }
+}

@@ -1,0 +1,489 @@
+using JalteTec.BusinessLayer.DomainEntities;
+using JalteTec.BusinessLayer.HelperEntities;
+using JalteTec.BusinessLayer.Interfaces;
+using JalteTec.BusinessLayer.ServiceRepository;
+using TalvaroTestApplication.Utilities;
+using System;
+using System.Collections.Generic;
+
+namespace JalteTec.BusinessLayer
+{
+    public partial class AccountsBusinessLayer : IAccountsBusinessLayer
+    {
+        #region Methods
+
+        /// <summary>
+        /// Lists the cost centres available for advance payments under one sub-client. Returns
+        /// whatever the service puts in Data, which may be null rather than the empty list created
+        /// above.
+        /// </summary>
+        public List<CostCenter> GetAdvPayPOCC(string SubClientCode)
+        {
+            List<CostCenter> AdvPOCC = new List<CostCenter>();
+            try
+            {
+                // A new repository is built for every call, and no instance is kept on this class
+                // between requests.
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> advpay = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                // The null-coalescing operator applies to the whole concatenated URL, not to
+                // SubClientCode. A null code is still sent as an empty query value, because string
+                // concatenation treats null as empty.
+                AdvPOCC = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPOCC?SubClientCode=" + SubClientCode ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCostCenters");
+                throw ex;
+            }
+            return AdvPOCC;
+        }
+
+        /// <summary>
+        /// Purchase orders for advance payment, filtered by client, sub-client and cost centre
+        /// together.
+        /// </summary>
+        public List<ClientPO> GetAdvPayPO(string ClientCode, string SubClientCode, string CCcode)
+        {
+            List<ClientPO> AdvPOPON = new List<ClientPO>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<ClientPO>>> advpay = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
+                // The three values are joined into the query as given. The trailing ?? "" covers
+                // the whole URL, so a null argument simply becomes an empty parameter.
+                AdvPOPON = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPO?ClientCode=" + ClientCode + "&SubClientCode=" + SubClientCode + "&CCcode=" + CCcode ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAdvPayPO");
+                throw ex;
+            }
+            return AdvPOPON;
+        }
+
+        /// <summary>
+        /// Posts the advance payment and returns the service's Data string. This save path does not
+        /// log. Any failure goes straight back to the caller, so the caller is the place to record
+        /// it.
+        /// </summary>
+        public string SaveClientAdvancePayment(AdvancePayment advPay)
+        {
+            // Stays null only if the call throws. Otherwise it holds whatever Data the service
+            // returned, which may itself be null.
+            string success = null;
+            try
+            {
+                ServiceRepositoryV2<AdvancePayment, ResponseResult<string>> uploadAgent = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
+                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveClientAdvancePayment", advPay).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return success;
+        }
+
+        /// <summary>
+        /// Account heads (DCA) that belong to the given cost centre code.
+        /// </summary>
+        public List<DCA> GetDCAByCC(string CCCode)
+        {
+            List<DCA> dca = new List<DCA>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<DCA>>> advpay = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                dca = advpay.GetSingleItemRequest("api/Accounts/GetDCAByCC?CCCode=" + CCCode ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetDCAByCC");
+                throw ex;
+            }
+            return dca;
+        }
+
+        /// <summary>
+        /// Same posting pattern as the advance payment, with no logging on failure.
+        /// </summary>
+        public string SaveGeneralPayment(GeneralPayment generalPay)
+        {
+            string success = null;
+            try
+            {
+                ServiceRepositoryV2<GeneralPayment, ResponseResult<string>> uploadAgent = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
+                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveGeneralPayment", generalPay).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return success;
+        }
+
+        /// <summary>
+        /// Creates a new unsecured loan. The returned string is passed through unchanged from the
+        /// service.
+        /// </summary>
+        public string SaveNewUnsecuredLoan(UnSecuredLoan newUnsLoan)
+        {
+            string success = null;
+            try
+            {
+                ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>> uploadAgent = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
+                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveNewUnsecuredLoan", newUnsLoan).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return success;
+        }
+
+        public List<UnsecuredLoanNumbers> GetUnsecuredLoanNumbers()
+        {
+            List<UnsecuredLoanNumbers> UnLoan = new List<UnsecuredLoanNumbers>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanNumbers>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanNumbers>>>();
+                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsecuredLoanNumbers").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetUnsecuredLoanNumbers");
+                throw ex;
+            }
+            return UnLoan;
+        }
+
+        /// <summary>
+        /// Loanid is an int, so it is converted to its decimal text in the query. For example, 42
+        /// becomes "Loanid=42".
+        /// </summary>
+        public List<UnSecuredLoan> GetUnsecuredLoanDetails(int Loanid)
+        {
+            List<UnSecuredLoan> UnLoan = new List<UnSecuredLoan>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
+                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsecuredLoanDetails?Loanid=" + Loanid ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetUnsecuredLoanDetails");
+                throw ex;
+            }
+            return UnLoan;
+        }
+
+        public List<UnSecuredLoan> GetLoanReturnDate(string LoanNumber)
+        {
+            List<UnSecuredLoan> UnLoan = new List<UnSecuredLoan>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
+                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetLoanReturnDate?LoanNumber=" + LoanNumber ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetLoanReturnDate");
+                throw ex;
+            }
+            return UnLoan;
+        }
+
+        /// <summary>
+        /// Returns 0 when the service sends no amount, because a ResponseResult&lt;decimal&gt;
+        /// defaults Data to 0. A zero here cannot be told apart from a genuine zero balance.
+        /// </summary>
+        public decimal GetLoanReturnAmount(string Loanno)
+        {
+            decimal loanAmount = default(decimal);
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<decimal>> getLoan = new ServiceRepositoryV1<ResponseResult<decimal>>();
+                loanAmount = getLoan.GetSingleItemRequest("api/Accounts/GetLoanReturnAmount?Loanno=" + Loanno ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetLoanReturnAmount");
+                throw ex;
+            }
+            return loanAmount;
+        }
+
+        /// <summary>
+        /// loandate is passed through as text. Its format must match what the service parses.
+        /// </summary>
+        public List<DCA> GetUnsLoanDedDCA(string loandate)
+        {
+            List<DCA> UnDedLoan = new List<DCA>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<DCA>>> Un = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                UnDedLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsLoanDedDCA?loandate=" + loandate ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetUnsLoanDedDCA");
+                throw ex;
+            }
+            return UnDedLoan;
+        }
+
+        public List<CashpaymentCostCenter> GetCashCostCenter()
+        {
+            List<CashpaymentCostCenter> cashCostCenter = new List<CashpaymentCostCenter>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>> CashCC = new ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>>();
+                cashCostCenter = CashCC.GetSingleItemRequest("api/Accounts/GetCashCostCenter").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCashCostCenter");
+                throw ex;
+            }
+            return cashCostCenter;
+        }
+
+        /// <summary>
+        /// Type is sent alongside the id so the service can pick which cost centre set to return.
+        /// Both are passed unchanged.
+        /// </summary>
+        public List<CashpaymentCostCenter> GetCashCC(string CCId,string Type)
+        {
+            List<CashpaymentCostCenter> cashcc = new List<CashpaymentCostCenter>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>>();
+                // The endpoint name GetCashCCCode differs from this method's name. The route
+                // string, not the method name, is what must match the service.
+                cashcc = cashcost.GetSingleItemRequest("api/Accounts/GetCashCCCode?id=" + CCId + "&Type="+Type ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCashCC");
+                throw ex;
+            }
+            return cashcc;
+        }
+
+        public List<CashpaymentAccountHead> GetCashDCA(string DCAId)
+        {
+            List<CashpaymentAccountHead> cashdca = new List<CashpaymentAccountHead>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>>();
+                cashdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashDCACode?id=" + DCAId ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCashDCA");
+                throw ex;
+            }
+            return cashdca;
+        }
+
+        public List<GeneralPayablebyCash> GetCCCash(string CCId)
+        {
+            List<GeneralPayablebyCash> ccCash = new List<GeneralPayablebyCash>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>>();
+                ccCash = cashcost.GetSingleItemRequest("api/Accounts/GetCCCash?id=" + CCId ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCCash");
+                throw ex;
+            }
+            return ccCash;
+        }
+
+        public List<CashpaymentSubAccountHead> GetCashSDCA(string SDCAId)
+        {
+            List<CashpaymentSubAccountHead> cashsdca = new List<CashpaymentSubAccountHead>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>>();
+                cashsdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashSDCACode?id=" + SDCAId ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCashSDCA");
+                throw ex;
+            }
+            return cashsdca;
+        }
+
+        /// <summary>
+        /// Uses ServiceRepository rather than ServiceRepositoryV2 for posting. success starts as ""
+        /// here, so an exception is the only case in which the empty string is never overwritten.
+        /// </summary>
+        public string SaveGeneralCashPaymentDetails(GeneralPayablebyCash newGeneralCashpaymentDetails)
+        {
+            string success = "";
+            try
+            {
+                ServiceRepository<GeneralPayablebyCash, ResponseResult<string>> uploadAgent = new ServiceRepository<GeneralPayablebyCash, ResponseResult<string>>();
+                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveGeneralCashPayment", newGeneralCashpaymentDetails).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return success;
+        }
+
+        /// <summary>
+        /// Same payload type as the plain save, but sent to the update route. Which route is called
+        /// decides whether the service inserts or updates.
+        /// </summary>
+        public string SaveUpdateGeneralCashPaymentDetails(GeneralPayablebyCash newGeneralCashpaymentDetails)
+        {
+            string success = "";
+            try
+            {
+                ServiceRepository<GeneralPayablebyCash, ResponseResult<string>> uploadAgent = new ServiceRepository<GeneralPayablebyCash, ResponseResult<string>>();
+                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveUpdateGeneralCashPayment", newGeneralCashpaymentDetails).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return success;
+        }
+
+        /// <summary>
+        /// The parameter is sent as CCode, the name the GetTransferCostCenter route expects, not as
+        /// cccode.
+        /// </summary>
+        public List<CashtransferCostCenter> GetCashtransferCostCenter(string cccode)
+        {
+            List<CashtransferCostCenter> cashtransferCostCenter = new List<CashtransferCostCenter>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>> Cashtransfercost = new ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>>();
+                cashtransferCostCenter = Cashtransfercost.GetSingleItemRequest("api/Accounts/GetTransferCostCenter?CCode=" + cccode ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCashtransferCostCenter");
+                throw ex;
+            }
+            return cashtransferCostCenter;
+        }
+
+        /// <summary>
+        /// Records a cash transfer between cost centres. Failures are rethrown without logging.
+        /// </summary>
+        public string Savecccashtransferdetails(CCCashTransfer newcccashtransferdetails)
+        {
+            string success = "";
+            try
+            {
+                ServiceRepository<CCCashTransfer, ResponseResult<string>> uploadAgent = new ServiceRepository<CCCashTransfer, ResponseResult<string>>();
+                success = uploadAgent.PostRequestMultipleType("api/Accounts/Savecccashtransfer", newcccashtransferdetails).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return success;
+        }
+
+        /// <summary>
+        /// Update counterpart of Savecccashtransferdetails. It takes the same CCCashTransfer shape
+        /// on a separate route.
+        /// </summary>
+        public string SaveUpdatecccashtransferDetails(CCCashTransfer newcccashtransferDetails)
+        {
+            string success = "";
+            try
+            {
+                ServiceRepository<CCCashTransfer, ResponseResult<string>> uploadAgent = new ServiceRepository<CCCashTransfer, ResponseResult<string>>();
+                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveUpdatecccashtransfer", newcccashtransferDetails).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return success;
+        }
+
+        /// <summary>
+        /// Full list of banks, with no filter parameters sent.
+        /// </summary>
+        public List<BankDetails> Getbanks()
+        {
+            List<BankDetails> BankDeatils = new List<BankDetails>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<BankDetails>>> Banks = new ServiceRepositoryV1<ResponseResult<List<BankDetails>>>();
+                BankDeatils = Banks.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "Getbanks");
+                throw ex;
+            }
+            return BankDeatils;
+        }
+
+        /// <summary>
+        /// The route is spelled SaveWithdrawl. It must stay exactly that to reach the service.
+        /// </summary>
+        public string Savebankwithdrawldetails(Withdrawal newbankwithdrawldetails)
+        {
+            string success = "";
+            try
+            {
+                ServiceRepository<Withdrawal, ResponseResult<string>> uploadAgent = new ServiceRepository<Withdrawal, ResponseResult<string>>();
+                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveWithdrawl", newbankwithdrawldetails).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return success;
+        }
+
+        public List<BankDepositCostCenter> GetBankDepositCostCenter()
+        {
+            List<BankDepositCostCenter> cashBankCostCenter = new List<BankDepositCostCenter>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenter>>> BankCC = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenter>>>();
+                cashBankCostCenter = BankCC.GetSingleItemRequest("api/Accounts/GetBankDepositCostCenter").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetBankDepositCostCenter");
+                throw ex;
+            }
+            return cashBankCostCenter;
+        }
+
+
+        /// <summary>
+        /// Amounts for one cost centre used by bank deposits. The log tag reuses
+        /// "GetBankDepositCostCenter", so failures from both methods appear under the same name in
+        /// the log.
+        /// </summary>
+        public List<BankDepositCostCenterAmount> GetCCAmounts(string CC)
+        {
+            List<BankDepositCostCenterAmount> bankCCAmount = new List<BankDepositCostCenterAmount>();
+            try
+            {
+                ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>> advpay = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>>();
+                bankCCAmount = advpay.GetSingleItemRequest("api/Accounts/GetCCAmounts?CC=" + CC ?? "").Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetBankDepositCostCenter");
+                throw ex;
+            }
+            return bankCCAmount;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+namespace JalteTec.BusinessLayer.DomainEntities.Purchase
+{
+    /// <summary>
+    /// Daily stock issue: the first group filters item search, the rest describe one issued item
+    /// line.
+    /// </summary>
+    public class DailyIssue
+    {
+        public string FromCC { get; set; }
+        public string ItemCategoryCode { get; set; }
+        public string SelectionType { get; set; }
+        public string SearchItem { get; set; }
+
+
+        public string Date { get; set; }
+        public string Remarks { get; set; }
+        public string CCCode { get; set; }
+
+        public string ItemCode { get; set; }
+        public string ItemName { get; set; }
+        public string Specification { get; set; }
+        public string DcaCode { get; set; }
+        public string SubDCAcode { get; set; }
+        public string Basic { get; set; }
+        public string Units { get; set; }
+        /// <summary>
+        /// Quantities are strings; an issue is expected to stay within AvailableQty, but nothing in
+        /// this type enforces it.
+        /// </summary>
+        public string Qty { get; set; }
+        public string AvailableQty { get; set; }
+        public string Rid { get; set; }
+        public string RoleID { get; set; }
+        public string Createdby { get; set; }
+        public string Tranno { get; set; }
+        public string MOID { get; set; }
+        public string Status { get; set; }
+
+        /// <summary>
+        /// Option lists for the from cost center, item category and selection type dropdowns.
+        /// </summary>
+        public List<DailyIssueCC> DailyFromCCList { get; set; }
+        public List<ItemCategoryTypeIndent> DailyItemCategoryList { get; set; }
+        public List<ItemSelectionType> DailyItemSelectionTypeList { get; set; }
+    }
+    /// <summary>
+    /// Cost center option: CCID is the value, CCVAL the label.
+    /// </summary>
+    public class DailyIssueCC
+    {
+        public string CCID { get; set; }
+        public string CCVAL { get; set; }
+    }
+}
