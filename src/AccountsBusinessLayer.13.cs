@@ -413,7 +413,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception Ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, Ex, "0", _businessLayer + "GetVerificationdepositbyId");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, Ex, "0", _businessLayer + "GetReturnVerificationdepositbyId");
                 throw Ex;
             }
             return response;

@@ -274,7 +274,7 @@ namespace JalteTec.BusinessLayer
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI,
-                ex, "0", _businessLayer + "GetVerificationcccashtransferbyId");
+                ex, "0", _businessLayer + "GetUpdationcccashtransferbyId");
                 throw ex;
             }
             return data;
@@ -374,7 +374,7 @@ namespace JalteTec.BusinessLayer
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI,
-                ex, "0", _businessLayer + "GetVerificationrefundbyId");
+                ex, "0", _businessLayer + "GetReturnVerificationrefundbyId");
                 throw ex;
             }
             return data;

@@ -331,9 +331,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The log label passed here is "GetITCloseVerificationPendings", so failures from
-                // this client lookup appear in the log under that name.
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetITCloseVerificationPendings");
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientCloseVerificationPendings");
                 throw ex;
             }
             return getNotification;

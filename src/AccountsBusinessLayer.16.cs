@@ -129,9 +129,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // Entries for this method are logged under "GetStatuslist", not under the method
-                // name.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetStatuslist");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "Getapprstatusother");
                 throw ex;
             }
             return result;

@@ -3,7 +3,6 @@ using JalteTec.BusinessLayer.Interfaces;
 using JalteTec.BusinessLayer.ServiceRepository;
 using System;
 using System.Collections.Generic;
-using System.Web.Configuration;
 using System.Net.Http;
 using TalvaroTestApplication.Utilities;
 
@@ -35,7 +34,7 @@ namespace JalteTec.BusinessLayer
                 // The method name passed to the log identifies where the failure came from. After
                 // logging, the exception is rethrown, so callers still get the failure and never
                 // receive a partial list.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCloseDCADetailsbyRoleid");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCloseSubDCADetailsbyRoleid");
                 throw ex;
             }
             return GetCloseClientDetailsbyRoleid;
@@ -216,7 +215,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetDCABudgetDetailedSummary");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCInvoiceSummary");
                 throw ex;
             }
             return GetCCInvoiceSummary;
@@ -359,7 +358,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "lstCCFinancialYear");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "CheckSubClientbyClientCodebyRoleid");
                 throw ex;
             }
             return lstCCFinancialYear;

@@ -363,9 +363,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The log tag here is "GetPaymentTypes", so log entries for this method appear
-                // under that name.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetPaymentTypes");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetDynmaicData");
                 throw ex;
             }
             return result;

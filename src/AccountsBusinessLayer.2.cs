@@ -130,7 +130,7 @@ namespace JalteTec.BusinessLayer
             catch (Exception ex)
             {
                 _logHelper.LogException(TalvaroTestApplication.Utilities.UserMessages.TalvaroUI, "", TalvaroTestApplication.Utilities.UserMessages.TalvaroUI,
-                    ex, "0", _businessLayer + "GetStatesList");
+                    ex, "0", _businessLayer + "GetAmendedDCA");
                 throw ex;
             }
             return DCAs;
@@ -312,7 +312,7 @@ namespace JalteTec.BusinessLayer
             catch (Exception ex)
             {
                 _logHelper.LogException(TalvaroTestApplication.Utilities.UserMessages.TalvaroUI, "", TalvaroTestApplication.Utilities.UserMessages.TalvaroUI,
-                    ex, "0", _businessLayer + "GetCostCenterTypes");
+                    ex, "0", _businessLayer + "GetBudgetAssignedCCByCCType");
                 throw ex;
             }
             return costs;
@@ -354,7 +354,7 @@ namespace JalteTec.BusinessLayer
             catch (Exception ex)
             {
                 _logHelper.LogException(TalvaroTestApplication.Utilities.UserMessages.TalvaroUI, "", TalvaroTestApplication.Utilities.UserMessages.TalvaroUI,
-                    ex, "0", _businessLayer + "GetAllCostCenters");
+                    ex, "0", _businessLayer + "GetAllCostCentersclient");
                 throw ex;
             }
             return costs;
@@ -419,7 +419,7 @@ namespace JalteTec.BusinessLayer
             catch (Exception ex)
             {
                 _logHelper.LogException(TalvaroTestApplication.Utilities.UserMessages.TalvaroUI, "", TalvaroTestApplication.Utilities.UserMessages.TalvaroUI,
-                    ex, "0", _businessLayer + "GetAllClients");
+                    ex, "0", _businessLayer + "GetSubClientsbyClientID");
                 throw ex;
             }
             return subclients;
@@ -530,7 +530,7 @@ namespace JalteTec.BusinessLayer
             catch (Exception ex)
             {
                 _logHelper.LogException(TalvaroTestApplication.Utilities.UserMessages.TalvaroUI, "", TalvaroTestApplication.Utilities.UserMessages.TalvaroUI,
-                    ex, "0", _businessLayer + "lstCCFinancialYear");
+                    ex, "0", _businessLayer + "CheckSubClientbyClientCode");
                 throw ex;
             }
             return check;

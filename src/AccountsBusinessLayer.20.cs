@@ -220,9 +220,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // This is logged under the name "GetMenuItems", not the method's own name.
-                // GetMenuConfigurationItems uses the same label, so the two share one log tag.
-                this._logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetMenuItems");
+                this._logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetMenuReportItems");
                 throw ex;
             }
             return lstAllMenuItems;
@@ -363,15 +361,15 @@ namespace JalteTec.BusinessLayer
         /// This Method is To Get Cost Centers
         /// </summary>
         /// <returns></returns>
-        public List<CCodes> GetCostCenters()
+        public List<CostCenter> GetCostCenters()
         {
-            List<CCodes> lstCostcenters;
+            List<CostCenter> lstCostcenters;
             try
             {
-                lstCostcenters = new List<CCodes>();
-                ServiceRepositoryV1<ResponseResult<List<CCodes>>> svc2;
-                svc2 = new ServiceRepositoryV1<ResponseResult<List<CCodes>>>();
-                // Returns the cost centres as CCodes items.
+                lstCostcenters = new List<CostCenter>();
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> svc2;
+                svc2 = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                // Returns the cost centres as CostCenter items.
                 string requestpath = "api/Accounts/GetCostCenters";
                 lstCostcenters = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
@@ -402,8 +400,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The log tag is "GetCCAmounts", not the method name. Search the log by that tag.
-                this._logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCAmounts");
+                this._logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCClimitAmount");
                 throw ex;
             }
             return lstCCAmounts;
@@ -494,7 +491,6 @@ namespace JalteTec.BusinessLayer
         /// <returns></returns>
         public List<MenuItems> GetMenuConfigurationItems(int roleId)
         {
-            // This method shares its log tag, "GetMenuItems", with GetMenuReportItems.
             List<MenuItems> lstAllMenuItems;
             try
             {
@@ -508,7 +504,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                this._logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetMenuItems");
+                this._logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetMenuConfigurationItems");
                 throw ex;
             }
             return lstAllMenuItems;

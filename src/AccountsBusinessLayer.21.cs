@@ -211,10 +211,6 @@ namespace JalteTec.BusinessLayer
 
         } 
 
-        /// <summary>
-        /// The log tag reuses "GetAllEmployeeDetails", so entries from this method and the
-        /// parameterless one share a name.
-        /// </summary>
         public List<Users> GetAllEmployeeDetailsByCurrentRole(int CurrentRoleId)
         {
             List<Users> result = new List<Users>();
@@ -225,7 +221,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAllEmployeeDetails");
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAllEmployeeDetailsByCurrentRole");
                 throw ex;
             }
             return result;
@@ -285,8 +281,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The log tag here is "GetGroups", not the method name.
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetGroups");
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetGroupsForLedger");
                 throw ex;
             }
             return result;
@@ -364,9 +359,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The log tag reuses "GetCCForOD", so failures from both cost-centre lookups log
-                // under the same name.
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCForOD");
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCForODAccrued");
                 throw ex;
             }
             return result;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using JalteTec.BusinessLayer.DomainEntities;
-using JalteTec.BusinessLayer.Utilities;
 using TalvaroTestApplication.Utilities;
 using JalteTec.BusinessLayer.Interfaces;
 using JalteTec.BusinessLayer.DomainEntities.Reports;
@@ -30,7 +29,7 @@ namespace JalteTec.BusinessLayer
                 // The error is logged first and then rethrown, so callers still see the failure.
                 // The last argument labels the log entry with the layer name followed by an
                 // operation name.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetAccruedInterestReportSummary");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetAccruedInterestbyCC");
                 throw e;
             }
             // The value returned is exactly the Data of the response, so it can be null if the
@@ -216,7 +215,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception e)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetCCbyClient");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetAllclients");
                 throw e;
             }
             return Result;
@@ -274,7 +273,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception e)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetAllClients");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetSubClientsbyClientIDForReport");
                 throw e;
             }
             return Result;

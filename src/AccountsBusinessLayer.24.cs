@@ -9,7 +9,6 @@ namespace JalteTec.BusinessLayer
 {
     public partial class AccountsBusinessLayer : IAccountsBusinessLayer
     {
-        private static readonly string _businessLayer = "Accounts Business Layer";
         /// <summary>
         /// Returns the web service's Data list, which may be null when the response carries none.
         /// </summary>

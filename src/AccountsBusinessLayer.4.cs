@@ -261,8 +261,7 @@ namespace JalteTec.BusinessLayer
 
             catch (Exception ex)
             {
-                // The logged name here is the text given below, not this method's own name.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAllCostCenters");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetRetentPayInvCCbyClients");
                 throw ex;
             }
         }
@@ -282,8 +281,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The logged name here is the text given below.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetPobyCC");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetRetentPayInvPO");
                 throw ex;
             }
         }

@@ -1,5 +1,4 @@
 using JalteTec.BusinessLayer.DomainEntities;
-using JalteTec.BusinessLayer.HelperEntities;
 using JalteTec.BusinessLayer.Interfaces;
 using JalteTec.BusinessLayer.ServiceRepository;
 using TalvaroTestApplication.Utilities;
@@ -32,7 +31,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCostCenters");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAdvPayPOCC");
                 throw ex;
             }
             return AdvPOCC;
@@ -465,9 +464,7 @@ namespace JalteTec.BusinessLayer
 
 
         /// <summary>
-        /// Amounts for one cost centre used by bank deposits. The log tag reuses
-        /// "GetBankDepositCostCenter", so failures from both methods appear under the same name in
-        /// the log.
+        /// Amounts for one cost centre used by bank deposits.
         /// </summary>
         public List<BankDepositCostCenterAmount> GetCCAmounts(string CC)
         {
@@ -479,7 +476,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetBankDepositCostCenter");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCAmounts");
                 throw ex;
             }
             return bankCCAmount;

@@ -228,8 +228,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The method name recorded in the log is given as a literal string here.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCashBookDCA");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCashBookITCodes");
                 throw ex;
             }
 
@@ -530,8 +529,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The method name recorded in the log is given as a literal string here.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubGroupsForChildGroup");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "BindSubGroupsForChildGroup");
                 throw ex;
             }
             return result;

@@ -247,10 +247,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The log tag differs from the method name, so searching logs for
-                // GetApprovalCBudgetbyid will not find these entries; search for
-                // GetApprovalCBudgetCDetails instead.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetApprovalCBudgetCDetails");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetApprovalCBudgetbyid");
                 throw ex;
             }
             return grid;

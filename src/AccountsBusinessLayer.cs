@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace JalteTec.BusinessLayer
 {
-    public class AccountsBusinessLayer : IAccountsBusinessLayer
+    public partial class AccountsBusinessLayer : IAccountsBusinessLayer
     {
         private INLogHelper _logHelper;
         static readonly string _businessLayer = string.Format("{0}{1} :: ", "TalvaroTestApplication.BusinessLayer.", "AccountsBusinessLayer :: ");
@@ -63,7 +63,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", (_businessLayer + "GetValidUser"));
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", (_businessLayer + "GetValidEmployee"));
                 throw ex;
             }
             return _userInformation;
@@ -293,7 +293,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", (_businessLayer + "lstCCFinancialYear"));
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", (_businessLayer + "GetCCFinancialYear"));
                 throw ex;
             }
             return _lstCCFinancialYear;

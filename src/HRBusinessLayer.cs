@@ -1325,10 +1325,6 @@ namespace JalteTec.BusinessLayer
             return response;
         }
 
-        /// <summary>
-        /// The log label here is "GetClientInvTaxDCA", so failures of this method appear under that
-        /// name in the log.
-        /// </summary>
         public List<SubDCA> GetSubDCAbyDCA(string DCACode)
         {
             List<SubDCA> response = new List<SubDCA>();
@@ -1339,7 +1335,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxDCA");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubDCAbyDCA");
                 throw ex;
             }
             return response;
@@ -1361,10 +1357,6 @@ namespace JalteTec.BusinessLayer
             return response;
         }
 
-        /// <summary>
-        /// Logged under "GetStatesList", the same label GetStatesList uses, so log entries from the
-        /// two methods share a name.
-        /// </summary>
         public List<State> GetStatesListForSalary(int CategoryId)
         {
             List<State> response = new List<State>();
@@ -1375,7 +1367,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetStatesList");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetStatesListForSalary");
                 throw ex;
             }
             return response;

@@ -105,9 +105,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // Failures from this method are logged under the name GetSPPOPaymentVendorbyCC,
-                // not under the method's own name. Searches of the log must use that tag.
-                _logHelper.LogException(UserMessages.TalvaroUI, ex.Source, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSPPOPaymentVendorbyCC");
+                _logHelper.LogException(UserMessages.TalvaroUI, ex.Source, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetPendingVendorsForPayment");
                 throw ex;
             }
 
@@ -315,8 +313,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // Failures from this method are logged under the tag GetItemCodesbyCC.
-                _logHelper.LogException(UserMessages.TalvaroUI, ex.Source, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetItemCodesbyCC");
+                _logHelper.LogException(UserMessages.TalvaroUI, ex.Source, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetItemCodesbyempid");
                 throw ex;
             }
             return List;

@@ -1,4 +1,3 @@
-using JalteTec.BusinessLayer.DomainEntities.CCQuestionnaire;
 using JalteTec.BusinessLayer.DomainEntities.Purchase;
 using JalteTec.BusinessLayer.DomainEntities.Reports;
 using JalteTec.BusinessLayer.Interfaces;

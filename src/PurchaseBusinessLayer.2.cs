@@ -2,12 +2,8 @@
 
 using System;
 using System.Collections.Generic;
-using JalteTec.BusinessLayer.Helpers;
 using JalteTec.BusinessLayer.Interfaces;
 using JalteTec.BusinessLayer.DomainEntities;
-using JalteTec.BusinessLayer.DomainEntities.Budget;
-using JalteTec.BusinessLayer.DomainEntities.Common;
-using JalteTec.BusinessLayer.DomainEntities.Master;
 using JalteTec.BusinessLayer.DomainEntities.Purchase;
 using JalteTec.BusinessLayer.ServiceRepository;
 using Newtonsoft.Json;

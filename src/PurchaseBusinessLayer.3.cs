@@ -50,7 +50,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxDCA");
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubDCAbyDCA");
                 throw ex;
             }
             return result;
@@ -129,7 +129,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCForSPPOAmendbyVendor");
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetPOForSPPOAmend");
                 throw ex;
             }
             return PONumbers;
@@ -292,7 +292,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetDcas");
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAutoComplete");
                 throw ex;
             }
             return Result;

@@ -494,6 +494,23 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
             return List;
+        }
+
+        //GET PO NOS FOR SELECTED VENDORCODE AND COST CENTER, FOR CASH PAYMENT
+        public List<PONumbers> GetPOForCashPayment(string VendorCode, string VendorType, string CCCode, string PaymentType)
+        {
+            List<PONumbers> List = new List<PONumbers>();
+            try
+            {
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForCashPayment?VendorCode=" + VendorCode + "&VendorType=" + VendorType + "&CCCode=" + CCCode + "&PaymentType=" + PaymentType).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetPOForCashPayment");
+                throw ex;
+            }
+            return List;
         }        
 
         /// <summary>

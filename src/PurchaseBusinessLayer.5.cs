@@ -136,6 +136,25 @@ namespace JalteTec.BusinessLayer
             return result;
         }
         /// <summary>
+        /// Posts a supplier advance payment in the same SPPOInvoicePayment shape.
+        /// </summary>
+        public string SaveNewSupplierAdvancePayment(SPPOInvoicePayment payData)
+        {
+            string result = null;
+            try
+            {
+                var serviceRepositoy = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
+
+                result = serviceRepositoy.PostRequestMultipleType("api/Purchase/SaveNewSupplierAdvancePayment", payData).Result.Data;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+        /// <summary>
         /// This also reuses SPPOInvoicePayment. The retention endpoint is the only difference from
         /// the invoice and advance saves.
         /// </summary>
@@ -194,7 +213,7 @@ namespace JalteTec.BusinessLayer
             {
 
 
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVerificationVendor");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVerificationInvoiceAdvancePay");
                 throw ex;
             }
 

@@ -98,7 +98,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVerificationDCA");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSupplierCC");
                 throw ex;
             }
             return item;
@@ -183,7 +183,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GETIndentCCCodes");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "CheckTransferWorkflow");
                 throw ex;
             }
             return item;
@@ -246,7 +246,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetIndentLevels");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetIndentLevelsIT");
                 throw ex;
             }
             return item;
@@ -268,7 +268,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCentralCostCenterCodes");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCentralCostCenterCodesIT");
                 throw ex;
             }
             return item;

@@ -7,7 +7,6 @@ namespace JalteTec.BusinessLayer
 
     using Interfaces;
 
-    using DomainEntities.Common;
     using DomainEntities.Purchase;
     using ServiceRepository;
     using System;
@@ -46,9 +45,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // Failures are logged under the name "GetItemstransferDetails", not under this
-                // method's name. Search the log for that name.
-                this._logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetItemstransferDetails");
+                this._logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetItemstransferDetailsUpd");
                 // Because .Result blocks on the task, a failed request arrives here wrapped in an
                 // AggregateException rather than as the inner error.
                 throw ex;
@@ -189,9 +186,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // Logged under "GetItemTransferDetails", not this method's name, so its entries
-                // share that label.
-                this._logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetItemTransferDetails");
+                this._logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetItemTransferDetailscsk");
                 throw ex;
             }
 
@@ -529,9 +524,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // Logged under "GetTransferRecieptDataGrid", the same label as the non-Others
-                // method. The two cannot be told apart in the log by name.
-                this._logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetTransferRecieptDataGrid");
+                this._logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetTransferRecieptDataGridOthers");
                 throw ex;
             }
 

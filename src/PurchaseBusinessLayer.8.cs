@@ -279,8 +279,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The operation name passed to the log here is "GetVendorDetailsbyMRR".
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVendorDetailsbyMRR");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetItemsbyMRRNo");
                 throw ex;
             }
             return details;
@@ -335,8 +334,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The operation name passed to the log here is "GetCompanyGSTNos".
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCompanyGSTNos");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSupplierOtherDeductionDCA");
                 throw ex;
             }
             return dca;
@@ -466,9 +464,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // The operation name passed to the log here is "Getcategories", not this method's
-                // name.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "Getcategories");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "Getcategoriesstock");
                 throw ex;
             }
             return categorieslist;

@@ -269,9 +269,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception e)
             {
-                // The logged method name is the literal shown, which is not this method's name.
-                // Search logs by that literal.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetTransferRecieptOthersDetails");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetTransferRecieptMultiGridDetails");
                 throw e;
             }
             return Model;
@@ -331,8 +329,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception e)
             {
-                // The logged name is the literal "GetVerificationSPPO", not this method's name.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetVerificationSPPO");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, e, "0", _businessLayer + "GetVerificationSPPOClose");
                 throw e;
             }
             return Model;

@@ -12,7 +12,7 @@ namespace JalteTec.BusinessLayer
     /// Client-side facade over the purchase web API: each method builds a fresh repository, blocks
     /// on the call with .Result and returns only the Data field of the ResponseResult wrapper.
     /// </summary>
-    public class PurchaseBusinessLayer : IPurchaseBusinessLayer
+    public partial class PurchaseBusinessLayer : IPurchaseBusinessLayer
     {
         private INLogHelper _logHelper;
         /// <summary>
@@ -244,9 +244,7 @@ namespace JalteTec.BusinessLayer
             }
             catch (Exception ex)
             {
-                // Logs under the name "Getcategories", so failures from this method and from
-                // Getcategories cannot be told apart in the log.
-                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "Getcategories");
+                _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "Getcategoriesfill");
                 throw ex;
             }
             return res;

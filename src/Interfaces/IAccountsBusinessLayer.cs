@@ -3895,7 +3895,7 @@ namespace JalteTec.BusinessLayer.Interfaces
         /// Gets the cost centers.
         /// </summary>
         /// <returns>Returns GetCostCenters</returns>
-        List<CCodes> GetCostCenters();
+        List<CostCenter> GetCostCenters();
 
         /// <summary>
         /// Gets the config CCdetails.
