@@ -21,13 +21,14 @@ namespace WebApi
     }
 
     /// <summary>
-    /// Listens on one URL and answers each "VERB path" (no query) with the status code and JSON
+    /// Listens on one URL and answers each "VERB path" (no query; case as the server ignores it)
+    /// with the status code and JSON
     /// body held for it, or 404 where none is held.
     /// </summary>
     public class StubServer : IDisposable
     {
         private readonly HttpListener _listener = new HttpListener();
-        private readonly Dictionary<string, KeyValuePair<int, string>> _replies = new Dictionary<string, KeyValuePair<int, string>>();
+        private readonly Dictionary<string, KeyValuePair<int, string>> _replies = new Dictionary<string, KeyValuePair<int, string>>(StringComparer.OrdinalIgnoreCase);
         private readonly List<RecordedRequest> _requests = new List<RecordedRequest>();
 
         /// <summary>
