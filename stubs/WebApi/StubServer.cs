@@ -21,9 +21,8 @@ namespace WebApi
     }
 
     /// <summary>
-    /// Listens on one URL and answers each "VERB path" (no query; case as the server ignores it)
-    /// with the status code and JSON
-    /// body held for it, or 404 where none is held.
+    /// Listens on one URL and answers each "VERB path" (no query; case ignored, as the server does)
+    /// with the status code and JSON body held for it, or 404 where none is held.
     /// </summary>
     public class StubServer : IDisposable
     {
