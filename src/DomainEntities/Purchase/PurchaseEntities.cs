@@ -65,6 +65,7 @@ namespace JalteTec.BusinessLayer.DomainEntities.Purchase
     public class TLAgency
     {
         public string Loanno { get; set; }
+        public string AgencyCode { get; set; }
     }
     public class TLLoans
     {
