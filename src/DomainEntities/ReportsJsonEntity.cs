@@ -25,6 +25,7 @@ namespace JalteTec.BusinessLayer.DomainEntities
         public string SubClient { get; set; }
         public string CCCode { get; set; }
         public string PO { get; set; }
+        public string InvoiceNo { get; set; }
     }
     public class EmployeeRegistration
     {
