@@ -235,7 +235,7 @@ namespace BackEnd.Tests
         {
             Reply("GET", "api/Reports/GetSubClientsbyClientID", "[{\"SubClientId\":261,\"SubClientCode\":\"SC-261\"},{\"SubClientId\":262,\"SubClientCode\":\"SC-262\"}]");
             Reply("GET", "api/Reports/GetCCbyClient", "[{\"CC_Id\":1,\"CC_Code\":\"CC-261\"},{\"CC_Id\":2,\"CC_Code\":\"CC-262\"}]");
-            Reply("GET", "api/Reports/GetClientInvoiceData", "[{\"Client\":\"CL-260\",\"PO\":\"PO-261\",\"InvoiceNo\":\"INV-261\"},{\"Client\":\"CL-260\",\"PO\":\"PO-261\",\"InvoiceNo\":\"INV-262\"}]");
+            Reply("GET", "api/Reports/GetClientInvoiceData", "[{\"Client\":\"CL-260\",\"PO\":\"PO-261\"},{\"Client\":\"CL-260\",\"PO\":\"PO-262\"}]");
             AccountsBusinessLayer accounts = new AccountsBusinessLayer(Logger());
 
             List<SubClient> subClients = accounts.GetSubClientsbyClientIDForReport("CL-260");
@@ -246,8 +246,8 @@ namespace BackEnd.Tests
             Assert.Equal("CL-260", Query("api/Reports/GetSubClientsbyClientID")["clientcode"]);
             Assert.Equal(new[] { "CC-261", "CC-262" }, centres.Select(c => c.CC_Code));
             Assert.Equal(new[] { "CL-260", "SC-261" }, new[] { Query("api/Reports/GetCCbyClient")["Client"], Query("api/Reports/GetCCbyClient")["SubClient"] });
-            Assert.Equal(new[] { "INV-261", "INV-262" }, rows.Select(r => r.InvoiceNo));
-            Assert.All(rows, r => Assert.Equal("PO-261", r.PO));
+            Assert.Equal(new[] { "PO-261", "PO-262" }, rows.Select(r => r.PO));
+            Assert.All(rows, r => Assert.Equal("CL-260", r.Client));
             var query = Query("api/Reports/GetClientInvoiceData");
             Assert.Equal(new[] { "CL-260", "SC-261", "01-04-2023", "31-03-2024", "CC-261", "PO-261", "Raised" },
                 new[] { query["Client"], query["SubClient"], query["From"], query["To"], query["CCCode"], query["PO"], query["Type"] });

@@ -25,7 +25,6 @@ namespace JalteTec.BusinessLayer.DomainEntities
         public string SubClient { get; set; }
         public string CCCode { get; set; }
         public string PO { get; set; }
-        public string InvoiceNo { get; set; }
     }
     public class EmployeeRegistration
     {
