@@ -31,7 +31,7 @@ namespace JalteTec.BusinessLayer
                 // The role id goes into the query string without URL encoding, so it must not
                 // contain '&', '=', '#', '?' or spaces, or the server will see different
                 // parameters. A null role id is sent as an empty value.
-                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationMasterGroups?" + "Roleid=" + (Roleid ?? ""));
+                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationMasterGroups?" + "Roleid=" + EncodeQueryValue(Roleid));
                 lstMasterGroups = res.Result.Data;
             }
             catch (Exception ex)
@@ -60,7 +60,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<MasterGroup>>();
                 // The group id is inserted without encoding; the same character limits as the role
                 // id apply. A null id becomes an empty parameter.
-                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationMasterGroupsbyid?" + "GroupId=" + (GroupId ?? ""));
+                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationMasterGroupsbyid?" + "GroupId=" + EncodeQueryValue(GroupId));
                 Details = res.Result.Data;
             }
             catch (Exception ex)
@@ -116,7 +116,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
                 // The role id is sent unencoded; a null value becomes "Roleid=" with nothing after
                 // it.
-                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationSubGroupDetials?" + "Roleid=" + (Roleid ?? ""));
+                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationSubGroupDetials?" + "Roleid=" + EncodeQueryValue(Roleid));
                 lstSubGroups = res.Result.Data;
             }
             catch (Exception ex)
@@ -199,7 +199,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
                 // The role id is sent unencoded; a null value becomes an empty parameter.
-                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationChildGroups?" + "Roleid=" + (Roleid ?? ""));
+                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationChildGroups?" + "Roleid=" + EncodeQueryValue(Roleid));
                 lstChildGroups = res.Result.Data;
             }
             catch (Exception ex)
@@ -252,7 +252,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<LedgerDetails>>>();
                 // The role id is sent unencoded; a null value becomes an empty parameter.
-                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationLedgerDetails?" + "Roleid=" + (Roleid ?? ""));
+                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationLedgerDetails?" + "Roleid=" + EncodeQueryValue(Roleid));
                 lstLedgerDetails = res.Result.Data;
             }
             catch (Exception ex)
@@ -331,7 +331,7 @@ namespace JalteTec.BusinessLayer
                 // value becomes an empty parameter, and the date is sent exactly as given, so its
                 // format must match what the server parses. The "invdate" parameter name differs
                 // from the method's "date" argument.
-                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetmsicTaxDCA?" + "CcCode=" + CcCode + "&invdate=" + date + "");
+                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetmsicTaxDCA?" + "CcCode=" + EncodeQueryValue(CcCode) + "&invdate=" + EncodeQueryValue(date) + "");
                 res = response.Result.Data;
             }
             catch (Exception ex)
@@ -357,7 +357,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
                 // The code is sent unencoded under the name "DCACode". A null code becomes an
                 // empty parameter.
-                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscTaxSDCA?" + "DCACode=" + DCA + "");
+                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscTaxSDCA?" + "DCACode=" + EncodeQueryValue(DCA) + "");
                 res = response.Result.Data;
             }
             catch (Exception ex)
@@ -405,7 +405,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<MiscSubClient>>>();
                 // The client id is sent unencoded under the lowercase name "clientid". A null id
                 // becomes an empty value.
-                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscSubclient?" + "clientid=" + (Clientid ?? ""));
+                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscSubclient?" + "clientid=" + EncodeQueryValue(Clientid));
                 titles = response.Result.Data;
             }
             catch (Exception ex)
@@ -429,7 +429,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<MiscDedCC>>>();
                 // The value is passed through unencoded; a null value becomes an empty parameter.
-                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscDedCC?" + "Value=" + (Value ?? ""));
+                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscDedCC?" + "Value=" + EncodeQueryValue(Value));
                 titles = response.Result.Data;
             }
             catch (Exception ex)

@@ -198,7 +198,7 @@ namespace JalteTec.BusinessLayer
                 // Roleid is appended to the query string without URL encoding. A value containing
                 // characters such as &, # or spaces would change the request, so callers should
                 // pass a plain identifier.
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoice?Roleid=" + Roleid).Result.Data;
+                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoice?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -222,7 +222,7 @@ namespace JalteTec.BusinessLayer
                 // InvoiceNo goes into the query unencoded. An invoice number containing '/', '&'
                 // or '#' would not reach the service intact. A null InvoiceNo concatenates as an
                 // empty string, so the parameter is sent blank rather than omitted.
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoicebyNo?InvoiceNo=" + InvoiceNo).Result.Data;
+                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoicebyNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -243,7 +243,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientTaxes>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientTaxes>>>();
-                taxlist = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetClientInvTaxDetailsbyInvno?InvNo=" + InvNo).Result.Data;
+                taxlist = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetClientInvTaxDetailsbyInvno?InvNo=" + EncodeQueryValue(InvNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -289,7 +289,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>>();
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievable?Roleid=" + Roleid).Result.Data;
+                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievable?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -330,7 +330,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientDeductions>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientDeductions>>>();
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetClientDeductions?InvoiceNo=" + InvoiceNo).Result.Data;
+                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetClientDeductions?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
             }
             catch (Exception ex)
             {

@@ -45,7 +45,7 @@ namespace JalteTec.BusinessLayer
                 // The + binds tighter than ??, so ?? tests the whole concatenated URL, which is
                 // never null. A null Roleid still gives "...?Roleid=" because string concatenation
                 // treats null as empty.
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationPartialFD?Roleid=" + Roleid ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationPartialFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -70,7 +70,7 @@ namespace JalteTec.BusinessLayer
                 var getRespples = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
                 // A null Transactionno gives an empty query value, not a null URL. The ?? here
                 // never takes effect.
-                fd = getRespples.GetSingleItemRequest("api/Accounts/GetPartialFDbyTransno?Transactionno=" + Transactionno ?? "").Result.Data;
+                fd = getRespples.GetSingleItemRequest("api/Accounts/GetPartialFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -90,7 +90,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                fd = getRespples.GetSingleItemRequest("api/Accounts/GetCloseFDbyTransno?Transactionno=" + Transactionno ?? "").Result.Data;
+                fd = getRespples.GetSingleItemRequest("api/Accounts/GetCloseFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -147,7 +147,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/FDDeductionDetails?Transactionno=" + Transactionno ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/FDDeductionDetails?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -166,7 +166,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationCloseFD?Roleid=" + Roleid ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationCloseFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -184,7 +184,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationFDInterest?Roleid=" + Roleid ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationFDInterest?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -202,7 +202,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                fd = getRespples.GetSingleItemRequest("api/Accounts/GetFDInterestbyTransno?Transactionno=" + Transactionno ?? "").Result.Data;
+                fd = getRespples.GetSingleItemRequest("api/Accounts/GetFDInterestbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -275,7 +275,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<BankWithDrawnDetails>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetWithdrawns?Roleid=" + Roleid ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/GetWithdrawns?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -372,7 +372,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<DepositDetails>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetDeposit?Roleid=" + Roleid ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/GetDeposit?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -462,7 +462,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetBankDeposit?Roleid=" + Roleid ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/GetBankDeposit?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -483,7 +483,7 @@ namespace JalteTec.BusinessLayer
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
                 // The reference number is appended as-is. A null value gives an empty RefNo,
                 // because the ?? applies to the whole URL.
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetBankVerificationdepositbyId?RefNo=" + BankTranRefno ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/GetBankVerificationdepositbyId?RefNo=" + EncodeQueryValue(BankTranRefno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -502,7 +502,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<BankTransfer>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetReturnbanktransferbyId?BankTranrefno=" + TranRefno ?? "").Result.Data;
+                response = getRespples.GetSingleItemRequest("api/Accounts/GetReturnbanktransferbyId?BankTranrefno=" + EncodeQueryValue(TranRefno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {

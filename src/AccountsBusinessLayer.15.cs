@@ -137,7 +137,7 @@ namespace JalteTec.BusinessLayer
                 // CCCode and CCType are strings placed into the URL unescaped. A value containing
                 // '&', '=', '#' or a space would split or change the query, and a null value
                 // becomes an empty parameter.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetCCCloseVerificationPendings?CCCode=" + CCCode + "&Roleid=" + Roleid + "&CCType=" + CCType + "").Result.Data;
+                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetCCCloseVerificationPendings?CCCode=" + EncodeQueryValue(CCCode) + "&Roleid=" + Roleid + "&CCType=" + EncodeQueryValue(CCType) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -186,7 +186,7 @@ namespace JalteTec.BusinessLayer
 
                 // DCACode is a string joined in without escaping, while Dcaid and Roleid are
                 // integers. All three go to the service together.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetDCACloseVerificationPendings?Dcaid=" + Dcaid + "&DCACode=" + DCACode + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetDCACloseVerificationPendings?Dcaid=" + Dcaid + "&DCACode=" + EncodeQueryValue(DCACode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -234,7 +234,7 @@ namespace JalteTec.BusinessLayer
 
                 // SDCACode is inserted unescaped, so it has the same query-string limits as the
                 // other code parameters.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetSubDCACloseVerificationPendings?SDCACode=" + SDCACode + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetSubDCACloseVerificationPendings?SDCACode=" + EncodeQueryValue(SDCACode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -282,7 +282,7 @@ namespace JalteTec.BusinessLayer
 
                 // The query key is "ITCode" while the parameter is itCode. The key spelling is
                 // what the service receives.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetITCloseVerificationPendings?itId=" + itId + "&Roleid=" + Roleid + "&ITCode=" + itCode + "").Result.Data;
+                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetITCloseVerificationPendings?itId=" + itId + "&Roleid=" + Roleid + "&ITCode=" + EncodeQueryValue(itCode) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -327,7 +327,7 @@ namespace JalteTec.BusinessLayer
                             = new ServiceRepositoryV1<ResponseResult<AddClient>>();
 
                 // ClientCode is placed into the URL as text without escaping.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetClientCloseVerificationPendings?ClientCode=" + ClientCode + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetClientCloseVerificationPendings?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -372,7 +372,7 @@ namespace JalteTec.BusinessLayer
                             = new ServiceRepositoryV1<ResponseResult<AddSubClient>>();
 
                 // SubClientCode is inserted without escaping.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetSubClientCloseVerificationPendings?SubClientCode=" + SubClientCode + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetSubClientCloseVerificationPendings?SubClientCode=" + EncodeQueryValue(SubClientCode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -515,7 +515,7 @@ namespace JalteTec.BusinessLayer
 
                 // Because Roleid is a string here, it is concatenated unescaped, and a null Roleid
                 // sends an empty value.
-                dcaDetails = basicDetails.GetSingleItemRequest("api/Accounts/GetVerificationDCA?Roleid=" + Roleid + "").Result.Data;
+                dcaDetails = basicDetails.GetSingleItemRequest("api/Accounts/GetVerificationDCA?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -588,7 +588,7 @@ namespace JalteTec.BusinessLayer
                             = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
 
                 // Roleid is a string and is passed through unescaped.
-                subDcaDetails = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationSubDCA?Roleid=" + Roleid + "").Result.Data;
+                subDcaDetails = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationSubDCA?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -638,7 +638,7 @@ namespace JalteTec.BusinessLayer
 
                 // The key is sent as "UID" while the parameter is Uid. Both Roleid and Uid are
                 // strings inserted without escaping, so a null Uid produces "UID=" with no value.
-                ccBudget = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationCCBudget?Roleid=" + Roleid + "&UID=" + Uid + "").Result.Data;
+                ccBudget = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationCCBudget?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
             }
             catch (Exception ex)
             {

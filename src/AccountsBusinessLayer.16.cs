@@ -125,7 +125,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
                 // The endpoint is GetStatuslistother, while the method is named
                 // Getapprstatusother.
-                result = cc.GetSingleItemRequest("api/Accounts/GetStatuslistother?Checktype=" + Checktype + "&ROID=" + Rid + "&CCCode=" + CCCode + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetStatuslistother?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -145,7 +145,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusDCA?Checktype=" + Checktype + "&ROID=" + Rid + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -161,7 +161,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusSDCA?Checktype=" + Checktype + "&ROID=" + Rid + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusSDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -177,7 +177,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusIT?Checktype=" + Checktype + "&ROID=" + Rid + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusIT?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -193,7 +193,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusBANK?Checktype=" + Checktype + "&ROID=" + Rid + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusBANK?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -251,7 +251,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> cc = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
                 // A string Roleid is appended as it is, whereas the closing-detail reads take an
                 // int Roleid.
-                result = cc.GetSingleItemRequest("api/Accounts/Getcentraldaybook?Roleid=" + Roleid + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/Getcentraldaybook?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -269,7 +269,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> cc = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
                 // The query key here is lowercase "rowid". GetReturnVerificationcdbId sends
                 // "Rowid" instead.
-                result = cc.GetSingleItemRequest("api/Accounts/GetcdbverificationbyId?rowid=" + Rowid + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetcdbverificationbyId?rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -308,7 +308,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<CentralDayBook>> cc = new ServiceRepositoryV1<ResponseResult<CentralDayBook>>();
                 // Returns a single entry, unlike GetVerificationcdbbyId, which returns a list for
                 // a row id.
-                result = cc.GetSingleItemRequest("api/Accounts/GetReturnCentraldaybookbyId?Rowid=" + Rowid + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetReturnCentraldaybookbyId?Rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -344,7 +344,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<NamebyCode>> cc = new ServiceRepositoryV1<ResponseResult<NamebyCode>>();
                 // Code and Type are concatenated unencoded. Type chooses what kind of code the
                 // server looks up.
-                result = cc.GetSingleItemRequest("api/Accounts/GetNamebyCode?Code=" + Code + "&Type=" + Type + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetNamebyCode?Code=" + EncodeQueryValue(Code) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -379,7 +379,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<ITCode>>> cc = new ServiceRepositoryV1<ResponseResult<List<ITCode>>>();
                 // The int Roleid is formatted with its default ToString, so only plain digits and
                 // a possible minus sign reach the URL.
-                result = cc.GetSingleItemRequest("api/Accounts/GetCloseITDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetCloseITDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -415,7 +415,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>> cc = new ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>>();
                 // Of the closing-detail reads, only this one takes a third filter, Uid.
-                result = cc.GetSingleItemRequest("api/Accounts/GetCloseCCDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type + "&UID=" + Uid + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetCloseCCDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -431,7 +431,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>> cc = new ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetCloseBankDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetCloseBankDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -449,7 +449,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DCAdetails>>> cc = new ServiceRepositoryV1<ResponseResult<List<DCAdetails>>>();
                 // Same Roleid/Type query pattern as the IT and bank closing reads, against the DCA
                 // endpoint.
-                result = cc.GetSingleItemRequest("api/Accounts/GetCloseDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type + "").Result.Data;
+                result = cc.GetSingleItemRequest("api/Accounts/GetCloseDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)
             {

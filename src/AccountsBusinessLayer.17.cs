@@ -3,6 +3,7 @@ using JalteTec.BusinessLayer.Interfaces;
 using JalteTec.BusinessLayer.ServiceRepository;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net.Http;
 using TalvaroTestApplication.Utilities;
 
@@ -27,7 +28,7 @@ namespace JalteTec.BusinessLayer
                 // Reading Result waits synchronously for the request. If this runs on a thread
                 // with a single-threaded synchronization context, that thread stays blocked until
                 // the response arrives.
-                GetCloseClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseSubDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type).Result.Data;
+                GetCloseClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseSubDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -68,7 +69,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> rprtp = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                CCList = rprtp.GetSingleItemRequest("api/Accounts/GetCostCentersbyType?CCType=" + CCType + "&SubType=" + SubType).Result.Data;
+                CCList = rprtp.GetSingleItemRequest("api/Accounts/GetCostCentersbyType?CCType=" + EncodeQueryValue(CCType) + "&SubType=" + EncodeQueryValue(SubType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -87,7 +88,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Years>>> repo = new ServiceRepositoryV1<ResponseResult<List<Years>>>();
-                userfinaclyr = repo.GetSingleItemRequest("api/Accounts/GetYearsbyCCCode?CCCode=" + CCCode).Result.Data;
+                userfinaclyr = repo.GetSingleItemRequest("api/Accounts/GetYearsbyCCCode?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -107,7 +108,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
-                GetCloseClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type).Result.Data;
+                GetCloseClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -127,7 +128,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddSubClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<AddSubClient>>>();
-                GetCloseSubClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseSubClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + Type).Result.Data;
+                GetCloseSubClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseSubClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -147,7 +148,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCDetails>>> respository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
-                GetCCBudgetDetailsByCodeForReport = respository.GetSingleItemRequest("api/Accounts/GetCCBudgetDetailsByCodeForReport?CCCode=" + CCCode + "&Year=" + Year).Result.Data;
+                GetCCBudgetDetailsByCodeForReport = respository.GetSingleItemRequest("api/Accounts/GetCCBudgetDetailsByCodeForReport?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -167,7 +168,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>> respository = new ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>>();
-                GetDCABudgetDetailsForReport = respository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailsForReport?CCCode=" + CCCode + "&Year=" + Year).Result.Data;
+                GetDCABudgetDetailsForReport = respository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailsForReport?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -187,7 +188,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<BudgetReportDCASummary>>> respository = new ServiceRepositoryV1<ResponseResult<List<BudgetReportDCASummary>>>();
-                GetDCABudgetDetailedSummary = respository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailedSummary?Role=" + Role + "&CCType=" + CCType + "&CCCode=" + CCCode + "&DCACode=" + DCACode + "&Year=" + Year + "&Year1=" + Year1).Result.Data;
+                GetDCABudgetDetailedSummary = respository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailedSummary?Role=" + EncodeQueryValue(Role) + "&CCType=" + EncodeQueryValue(CCType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&DCACode=" + EncodeQueryValue(DCACode) + "&Year=" + EncodeQueryValue(Year) + "&Year1=" + EncodeQueryValue(Year1)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -211,7 +212,7 @@ namespace JalteTec.BusinessLayer
                 // becomes "1234.5" under an invariant or English culture but "1234,5" under a
                 // culture that uses a comma for decimals, so the server receives whatever the
                 // thread culture produces.
-                GetCCInvoiceSummary = respository.GetSingleItemRequest("api/Accounts/GetCCInvoiceSummary?CCCode=" + CCCode + "&TotalDCABudget=" + TotalDCABudget + "&TotalCosumedDCABudget=" + TotalCosumedDCABudget).Result.Data;
+                GetCCInvoiceSummary = respository.GetSingleItemRequest("api/Accounts/GetCCInvoiceSummary?CCCode=" + EncodeQueryValue(CCCode) + "&TotalDCABudget=" + TotalDCABudget.ToString(CultureInfo.InvariantCulture) + "&TotalCosumedDCABudget=" + TotalCosumedDCABudget.ToString(CultureInfo.InvariantCulture)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -230,7 +231,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> respository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                GetAllInvoicebyCCCode = respository.GetSingleItemRequest("api/Accounts/GetAllInvoicebyCCCode?CCCode=" + CCCode).Result.Data;
+                GetAllInvoicebyCCCode = respository.GetSingleItemRequest("api/Accounts/GetAllInvoicebyCCCode?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -334,7 +335,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<MasterWorkFlowStatus>>> respository = new ServiceRepositoryV1<ResponseResult<List<MasterWorkFlowStatus>>>();
-                GetMasterDetails = respository.GetSingleItemRequest("api/Accounts/GetMasterWorkFlowStatus?Masterids=" + Masterids + "&Roleid=" + Roleid).Result.Data;
+                GetMasterDetails = respository.GetSingleItemRequest("api/Accounts/GetMasterWorkFlowStatus?Masterids=" + EncodeQueryValue(Masterids) + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -354,7 +355,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>>();
-                lstCCFinancialYear = respository.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCodebyRoleid?ClientCode=" + ClientCode + "&Roelid=" + Roelid).Result.Data;
+                lstCCFinancialYear = respository.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCodebyRoleid?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roelid=" + Roelid).Result.Data;
             }
             catch (Exception ex)
             {

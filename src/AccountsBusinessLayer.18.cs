@@ -118,7 +118,7 @@ namespace JalteTec.BusinessLayer
                 // "...&Logintype=". The values go into the query string unencoded, so callers must
                 // not pass text containing '&', '#' or '?'. Otherwise the server reads different
                 // parameters.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/CheckUserbyUsername?Username=" + Username + "&Logintype="+ Logintype ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/CheckUserbyUsername?Username=" + EncodeQueryValue(Username) + "&Logintype="+ EncodeQueryValue(Logintype) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -177,7 +177,7 @@ namespace JalteTec.BusinessLayer
                 // A null Cashcc is concatenated as empty text, so the request becomes
                 // "api/Accounts/GetCash?cc=" with an empty value rather than failing on the
                 // client.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetCash?cc=" + Cashcc ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetCash?cc=" + EncodeQueryValue(Cashcc) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -196,7 +196,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<PrintBankpayments>>();
                 // A null Refno turns into "Getprint?Refno=" with an empty value. The reference
                 // number is sent as typed, so it must not contain query-string separators.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/Getprint?Refno=" + Refno ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/Getprint?Refno=" + EncodeQueryValue(Refno) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -218,7 +218,7 @@ namespace JalteTec.BusinessLayer
                 // The method name and the endpoint differ: this reads "GetACCCCCode". Both UID and
                 // RID are sent unencoded, and either one being null gives an empty value, e.g.
                 // "UID=&RID=5".
-                cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetACCCCCode?UID=" + UID + "&RID=" + RID ?? "").Result.Data;
+                cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetACCCCCode?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -236,7 +236,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + NatureGroupId ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId) ?? "").Result.Data;
             }
 
             catch (Exception ex)
@@ -254,7 +254,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + GroupId ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId) ?? "").Result.Data;
             }
 
             catch (Exception ex)
@@ -289,7 +289,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<UserRoles>>();
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetRoleCCTypes?CCTypeIds=" + CCTypeIds ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetRoleCCTypes?CCTypeIds=" + EncodeQueryValue(CCTypeIds) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -327,7 +327,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<MenuItems>>>();
                 // This takes the same UID/RID pair as GetACCCashCostCenter but reads
                 // "GetCostCenterMenu", which returns menu items instead of cost centres.
-                cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetCostCenterMenu?UID=" + UID + "&RID=" + RID ?? "").Result.Data;
+                cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetCostCenterMenu?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -417,7 +417,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<JournalVoucherCreation>>>();
                 // Roleid is passed as text here, unlike the int role ids above. A null value gives
                 // "?Roleid=" with an empty value.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJV?Roleid=" + Roleid ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJV?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -436,7 +436,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<JournalVoucherCreation>>();
                 // A null TranNo gives "?TranNo=" with an empty value. The transaction number is
                 // sent unencoded.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJVbyNo?TranNo=" + TranNo ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJVbyNo?TranNo=" + EncodeQueryValue(TranNo) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -454,7 +454,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<JournalVoucherCreation>>>();
                 // This uses the same TranNo query as GetVerificationJVbyNo but returns the ledger
                 // lines of the voucher as a list.
-                ledgerlist = RequestRepo.GetSingleItemRequest("api/Accounts/GetJVledgerDetailsbyTranno?TranNo=" + TranNo ?? "").Result.Data;
+                ledgerlist = RequestRepo.GetSingleItemRequest("api/Accounts/GetJVledgerDetailsbyTranno?TranNo=" + EncodeQueryValue(TranNo) ?? "").Result.Data;
             }
             catch (Exception ex)
             {

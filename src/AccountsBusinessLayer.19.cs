@@ -55,7 +55,7 @@ namespace JalteTec.BusinessLayer
                 // not contain '&', '#' or spaces. The '??' binds after '+', so it applies to the
                 // whole built string, which is never null. A null date is sent as an empty value,
                 // e.g. "...&FromDate=&ToDate=...".
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerReportData?LedgerId=" + LedgerId + "&FromDate=" + FromDate + "&ToDate="+ ToDate + "&CurrentYear="+ CurrentYear + "&Nextyear="+  Nextyear ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerReportData?LedgerId=" + LedgerId + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate="+ EncodeQueryValue(ToDate) + "&CurrentYear="+ CurrentYear + "&Nextyear="+  Nextyear ?? "").Result;
                 result = Response.Data;
                 
             }
@@ -222,7 +222,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<AddTermLoan>>> repository = new ServiceRepositoryV1<ResponseResult<List<AddTermLoan>>>();
                 // The '??' covers the whole concatenation, not Roleid. A null Roleid becomes an
                 // empty query value.
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetApprovalTLAgency?Roleid=" + Roleid ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetApprovalTLAgency?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -242,7 +242,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<AddTermLoan>> repository = new ServiceRepositoryV1<ResponseResult<AddTermLoan>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetApproveTLAgencyCodebyid?id=" + id ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetApproveTLAgencyCodebyid?id=" + EncodeQueryValue(id) ?? "").Result;
                 result = Response.Data;
 
             }
@@ -335,7 +335,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> repository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetCostCenterbyInvType?InvType=" + InvType ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetCostCenterbyInvType?InvType=" + EncodeQueryValue(InvType) ?? "").Result;
                 result = Response.Data;
 
             }
@@ -380,7 +380,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<dynamic>>> repository = new ServiceRepositoryV1<ResponseResult<List<dynamic>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerDetailedSummary?ledgerid=" + ledgerid + "&id=" + id + "&year=" + year ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerDetailedSummary?ledgerid=" + ledgerid + "&id=" + EncodeQueryValue(id) + "&year=" + EncodeQueryValue(year) ?? "").Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -443,7 +443,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Termloancreation>>> repository = new ServiceRepositoryV1<ResponseResult<List<Termloancreation>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetVerificationtlDetails?Roleid=" + Roleid ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetVerificationtlDetails?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -465,7 +465,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Termloancreation>>> repository = new ServiceRepositoryV1<ResponseResult<List<Termloancreation>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GettlverificationbyId?rowid=" + Rowid ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GettlverificationbyId?rowid=" + EncodeQueryValue(Rowid) ?? "").Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -506,7 +506,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<Termloancreation>> repository = new ServiceRepositoryV1<ResponseResult<Termloancreation>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetReturnVerificationtlId?Rowid=" + Rowid ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetReturnVerificationtlId?Rowid=" + EncodeQueryValue(Rowid) ?? "").Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -544,7 +544,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Termloannos>>> repository = new ServiceRepositoryV1<ResponseResult<List<Termloannos>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetAllloans?Type=" + Type ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetAllloans?Type=" + EncodeQueryValue(Type) ?? "").Result;
                 result = Response.Data;
             }
             catch (Exception ex)

@@ -125,7 +125,7 @@ namespace JalteTec.BusinessLayer
                 // The ?? binds to the whole concatenated string, and string concatenation never
                 // yields null. A null UserName is therefore sent as an empty value, giving
                 // "...?UserName=".
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetEmployeeDetailsbyUser?UserName=" + UserName ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetEmployeeDetailsbyUser?UserName=" + EncodeQueryValue(UserName) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -180,7 +180,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<NewUsers>> serviceRepository = new ServiceRepositoryV1<ResponseResult<NewUsers>>();
                 // The ?? applies to the full URL, not to Logintype alone. A null part simply
                 // concatenates as empty.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserbyUsername?Username=" + Username + "&Logintype=" + Logintype ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserbyUsername?Username=" + EncodeQueryValue(Username) + "&Logintype=" + EncodeQueryValue(Logintype) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -277,7 +277,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<MasterGroup>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetGroupsForLedger?Ledgertype=" + Ledgertype + "&AccHead=" + AccHead + "&AccHeadRef=" + AccHeadRef ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetGroupsForLedger?Ledgertype=" + EncodeQueryValue(Ledgertype) + "&AccHead=" + EncodeQueryValue(AccHead) + "&AccHeadRef=" + EncodeQueryValue(AccHeadRef) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -296,7 +296,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubGroup>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroupsForLedger?Ledgertype=" + Ledgertype + "&AccHead=" + AccHead + "&AccHeadRef=" + AccHeadRef+"&Groupid=" + Groupid ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroupsForLedger?Ledgertype=" + EncodeQueryValue(Ledgertype) + "&AccHead=" + EncodeQueryValue(AccHead) + "&AccHeadRef=" + EncodeQueryValue(AccHeadRef)+"&Groupid=" + EncodeQueryValue(Groupid) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -317,7 +317,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCTypes>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterBudgetReportTypes?Roleid=" + Roleid ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterBudgetReportTypes?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -336,7 +336,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCForOD?Type=" + Type ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCForOD?Type=" + EncodeQueryValue(Type) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -355,7 +355,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCForODAccrued?Otype=" + Otype ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCForODAccrued?Otype=" + EncodeQueryValue(Otype) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -431,7 +431,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCAccurateDetails?Type=" + Type ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCAccurateDetails?Type=" + EncodeQueryValue(Type) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -454,7 +454,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedDepreciationCCForReport?Type=" + Type ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedDepreciationCCForReport?Type=" + EncodeQueryValue(Type) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -475,7 +475,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AccruedData>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AccruedData>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestReport?CCCode=" + CCCode + "&FromDate=" + FromDate + "&ToDate=" + ToDate ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestReport?CCCode=" + EncodeQueryValue(CCCode) + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -495,7 +495,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<AccruedDateData>> serviceRepository = new ServiceRepositoryV1<ResponseResult<AccruedDateData>>();
-                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestReportSummary?CCCode=" + CCCode + "&Date=" + Date+ "&Type=" + Type ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestReportSummary?CCCode=" + EncodeQueryValue(CCCode) + "&Date=" + EncodeQueryValue(Date)+ "&Type=" + Type ?? "").Result.Data;
             }
             catch (Exception ex)
             {

@@ -62,7 +62,7 @@ namespace JalteTec.BusinessLayer
                 var objBL = new ServiceRepositoryV1<ResponseResult<PrintCashVoucher>>();
                 // Vid is appended to the query string exactly as given. A null Vid yields "Vid="
                 // with no value, and the service decides what an empty id means.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/Getprintcashvoucher?Vid=" + Vid + "").Result.Data);
+                Res = (objBL.GetSingleItemRequest("api/Accounts/Getprintcashvoucher?Vid=" + EncodeQueryValue(Vid) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -148,7 +148,7 @@ namespace JalteTec.BusinessLayer
                 var objBL = new ServiceRepositoryV1<ResponseResult<List<TDSSDCAs>>>();
                 // The code is concatenated as it stands. A null code sends an empty "code="
                 // parameter.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetTDSSDCANames?code=" + code + "").Result.Data);
+                Res = (objBL.GetSingleItemRequest("api/Accounts/GetTDSSDCANames?code=" + EncodeQueryValue(code) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -189,7 +189,7 @@ namespace JalteTec.BusinessLayer
                 var objBL = new ServiceRepositoryV1<ResponseResult<List<TDSConfigure>>>();
                 // This gets the stored configuration for one code. The same code string is used by
                 // GetTDSSDCANames, so both calls must be given the same format.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetTDSConfigdetails?code=" + code + "").Result.Data);
+                Res = (objBL.GetSingleItemRequest("api/Accounts/GetTDSConfigdetails?code=" + EncodeQueryValue(code) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -240,7 +240,7 @@ namespace JalteTec.BusinessLayer
                 var objBL = new ServiceRepositoryV1<ResponseResult<EmployeeRegistration>>();
                 // The employee record is fetched from the Reports API, not the HR API, using the
                 // username as given.
-                Res = (objBL.GetSingleItemRequest("api/Reports/GetEmployeeData?username=" + username + "").Result.Data);
+                Res = (objBL.GetSingleItemRequest("api/Reports/GetEmployeeData?username=" + EncodeQueryValue(username) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -345,7 +345,7 @@ namespace JalteTec.BusinessLayer
             {
                 var objBL = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoiceCreation>>>();
                 // This gets the invoices for one cost centre. CCCode is inserted without change.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetGeneralInvoice?CCCode=" + CCCode + "").Result.Data);
+                Res = (objBL.GetSingleItemRequest("api/Accounts/GetGeneralInvoice?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -445,7 +445,7 @@ namespace JalteTec.BusinessLayer
                 var objBL = new ServiceRepositoryV1<ResponseResult<GeneralInvoicePayment>>();
                 // Refno and Type together identify a payment. Type is passed as plain text, and it
                 // is the service that separates the cash and bank records.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetGenInvPayByRefno?Refno=" + Refno + "&Type=" + Type + "").Result.Data);
+                Res = (objBL.GetSingleItemRequest("api/Accounts/GetGenInvPayByRefno?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -462,7 +462,7 @@ namespace JalteTec.BusinessLayer
                 var objBL = new ServiceRepositoryV1<ResponseResult<List<VerifyCostCenter>>>();
                 // Rid is a string here, unlike the int role ids used elsewhere in this class. It
                 // is appended without conversion.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetVerifyCostCenter?Rid=" + Rid + "").Result.Data);
+                Res = (objBL.GetSingleItemRequest("api/Accounts/GetVerifyCostCenter?Rid=" + EncodeQueryValue(Rid) + "").Result.Data);
             }
             catch (Exception e)
             {

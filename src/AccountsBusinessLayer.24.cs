@@ -21,7 +21,7 @@ namespace JalteTec.BusinessLayer
                 // The query string is built by plain concatenation, so cc and Roleid are sent as
                 // given; a null value becomes an empty parameter. Blocking on Result wraps any
                 // failure of the request in an AggregateException.
-                CashDcaList = serviceRepo.GetSingleItemRequest("api/Accounts/GetAllCashDCAs?cc=" + cc + "&Roleid=" + Roleid).Result.Data;
+                CashDcaList = serviceRepo.GetSingleItemRequest("api/Accounts/GetAllCashDCAs?cc=" + EncodeQueryValue(cc) + "&Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {

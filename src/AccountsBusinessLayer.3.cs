@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using TalvaroTestApplication.Utilities;
 using JalteTec.BusinessLayer.Interfaces;
 using JalteTec.BusinessLayer.ServiceRepository;
@@ -21,7 +22,7 @@ namespace JalteTec.BusinessLayer
                 // Blocks on the task via Result, so the calling thread (the UI thread in a Windows
                 // Forms caller) waits for the web call. A task failure arrives here wrapped in an
                 // AggregateException.
-                clienttax = serviceRepo.GetSingleItemRequest("api/Accounts/GetTaxesForClient?clientcode=" + clientcode).Result.Data;
+                clienttax = serviceRepo.GetSingleItemRequest("api/Accounts/GetTaxesForClient?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -57,7 +58,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientbyClientCode?ClientCode=" + ClientCode).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientbyClientCode?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -76,7 +77,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<AddSubClient>>>();
-                clientDta = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientDtails?ClientCode=" + ClientCode + "&Subclient=" + Subclient).Result.Data;
+                clientDta = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientDtails?ClientCode=" + EncodeQueryValue(ClientCode) + "&Subclient=" + EncodeQueryValue(Subclient)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -139,7 +140,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCostCenterbySubType?SubType=" + SubType).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCostCenterbySubType?SubType=" + EncodeQueryValue(SubType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -154,7 +155,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<Client>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientbyCostCenter?InvType=" + InvType + "&CcCode=" + CcCode).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientbyCostCenter?InvType=" + EncodeQueryValue(InvType) + "&CcCode=" + EncodeQueryValue(CcCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -173,7 +174,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientsbyClient?InvType=" + InvType + "&CcCode=" + CcCode + "&Clientcode=" + Clientcode).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientsbyClient?InvType=" + EncodeQueryValue(InvType) + "&CcCode=" + EncodeQueryValue(CcCode) + "&Clientcode=" + EncodeQueryValue(Clientcode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -192,7 +193,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientPOForInvoice?CcCode=" + CcCode + "&Clientcode=" + Clientcode + "&SubClient=" + SubClient).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientPOForInvoice?CcCode=" + EncodeQueryValue(CcCode) + "&Clientcode=" + EncodeQueryValue(Clientcode) + "&SubClient=" + EncodeQueryValue(SubClient)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -214,7 +215,7 @@ namespace JalteTec.BusinessLayer
                 // This method calls the GetInvoiceTaxDCACodes endpoint, while
                 // GetClientInvTaxDCACodes below calls GetClientInvTaxDCA. Keep the pairing in mind
                 // when changing either.
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetInvoiceTaxDCACodes?CCCode=" + CCCode + "&TaxType=" + TaxType + "&invdate=" + invdate).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetInvoiceTaxDCACodes?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&invdate=" + EncodeQueryValue(invdate.ToString(CultureInfo.InvariantCulture))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -233,7 +234,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxDCA?CCCode=" + CCCode + "&TaxType=" + TaxType + "&invdate=" + invdate).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxDCA?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&invdate=" + EncodeQueryValue(invdate)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -248,7 +249,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + DCACode).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + EncodeQueryValue(DCACode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -267,7 +268,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<TaxNo>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxNos?DCACode=" + DCACode + "&Taxtype=" + Taxtype).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxNos?DCACode=" + EncodeQueryValue(DCACode) + "&Taxtype=" + EncodeQueryValue(Taxtype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -334,7 +335,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvPObyCC?CCCode=" + CCCode).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvPObyCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -353,7 +354,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientInvoice>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvNobyCCPO?CCCode=" + CCCode+"&PONo="+PONo).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvNobyCCPO?CCCode=" + EncodeQueryValue(CCCode)+"&PONo="+EncodeQueryValue(PONo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -412,7 +413,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCCForCleintInvDeduction?CCCode=" + CCCode).Result.Data;
+                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCCForCleintInvDeduction?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {

@@ -27,7 +27,7 @@ namespace JalteTec.BusinessLayer
                 // The null-coalescing operator applies to the whole concatenated URL, not to
                 // SubClientCode. A null code is still sent as an empty query value, because string
                 // concatenation treats null as empty.
-                AdvPOCC = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPOCC?SubClientCode=" + SubClientCode ?? "").Result.Data;
+                AdvPOCC = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPOCC?SubClientCode=" + EncodeQueryValue(SubClientCode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -49,7 +49,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<ClientPO>>> advpay = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
                 // The three values are joined into the query as given. The trailing ?? "" covers
                 // the whole URL, so a null argument simply becomes an empty parameter.
-                AdvPOPON = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPO?ClientCode=" + ClientCode + "&SubClientCode=" + SubClientCode + "&CCcode=" + CCcode ?? "").Result.Data;
+                AdvPOPON = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SubClientCode=" + EncodeQueryValue(SubClientCode) + "&CCcode=" + EncodeQueryValue(CCcode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -90,7 +90,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> advpay = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                dca = advpay.GetSingleItemRequest("api/Accounts/GetDCAByCC?CCCode=" + CCCode ?? "").Result.Data;
+                dca = advpay.GetSingleItemRequest("api/Accounts/GetDCAByCC?CCCode=" + EncodeQueryValue(CCCode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -179,7 +179,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
-                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetLoanReturnDate?LoanNumber=" + LoanNumber ?? "").Result.Data;
+                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetLoanReturnDate?LoanNumber=" + EncodeQueryValue(LoanNumber) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -199,7 +199,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<decimal>> getLoan = new ServiceRepositoryV1<ResponseResult<decimal>>();
-                loanAmount = getLoan.GetSingleItemRequest("api/Accounts/GetLoanReturnAmount?Loanno=" + Loanno ?? "").Result.Data;
+                loanAmount = getLoan.GetSingleItemRequest("api/Accounts/GetLoanReturnAmount?Loanno=" + EncodeQueryValue(Loanno) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -218,7 +218,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> Un = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                UnDedLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsLoanDedDCA?loandate=" + loandate ?? "").Result.Data;
+                UnDedLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsLoanDedDCA?loandate=" + EncodeQueryValue(loandate) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -256,7 +256,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>>();
                 // The endpoint name GetCashCCCode differs from this method's name. The route
                 // string, not the method name, is what must match the service.
-                cashcc = cashcost.GetSingleItemRequest("api/Accounts/GetCashCCCode?id=" + CCId + "&Type="+Type ?? "").Result.Data;
+                cashcc = cashcost.GetSingleItemRequest("api/Accounts/GetCashCCCode?id=" + EncodeQueryValue(CCId) + "&Type="+EncodeQueryValue(Type) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -272,7 +272,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>>();
-                cashdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashDCACode?id=" + DCAId ?? "").Result.Data;
+                cashdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashDCACode?id=" + EncodeQueryValue(DCAId) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -288,7 +288,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>>();
-                ccCash = cashcost.GetSingleItemRequest("api/Accounts/GetCCCash?id=" + CCId ?? "").Result.Data;
+                ccCash = cashcost.GetSingleItemRequest("api/Accounts/GetCCCash?id=" + EncodeQueryValue(CCId) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -304,7 +304,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>>();
-                cashsdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashSDCACode?id=" + SDCAId ?? "").Result.Data;
+                cashsdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashSDCACode?id=" + EncodeQueryValue(SDCAId) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -362,7 +362,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>> Cashtransfercost = new ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>>();
-                cashtransferCostCenter = Cashtransfercost.GetSingleItemRequest("api/Accounts/GetTransferCostCenter?CCode=" + cccode ?? "").Result.Data;
+                cashtransferCostCenter = Cashtransfercost.GetSingleItemRequest("api/Accounts/GetTransferCostCenter?CCode=" + EncodeQueryValue(cccode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -472,7 +472,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>> advpay = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>>();
-                bankCCAmount = advpay.GetSingleItemRequest("api/Accounts/GetCCAmounts?CC=" + CC ?? "").Result.Data;
+                bankCCAmount = advpay.GetSingleItemRequest("api/Accounts/GetCCAmounts?CC=" + EncodeQueryValue(CC) ?? "").Result.Data;
             }
             catch (Exception ex)
             {

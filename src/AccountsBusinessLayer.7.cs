@@ -69,7 +69,7 @@ namespace JalteTec.BusinessLayer
                 // Concatenation binds tighter than ??, so the fallback applies to the whole URL,
                 // which is never null. A null Itcode still works because string concatenation
                 // treats null as empty, giving "...CheckITCodeExist?Itcode=".
-                itcodelist = serviceRepository.GetSingleItemRequest("api/Accounts/CheckITCodeExist?Itcode=" + Itcode ?? "").Result.Data;
+                itcodelist = serviceRepository.GetSingleItemRequest("api/Accounts/CheckITCodeExist?Itcode=" + EncodeQueryValue(Itcode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -257,7 +257,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<SubGroup>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
                 // The ?? here covers the whole concatenated URL, as in CheckITCodeExist. A null
                 // GropupId sends an empty value.
-                SubGrouplist = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroup?GropupId=" + GropupId ?? "").Result.Data;
+                SubGrouplist = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroup?GropupId=" + EncodeQueryValue(GropupId) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -278,7 +278,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>>();
                 // Only the last operand can be null-related here: a null Groupid or Ledgertype
                 // becomes an empty value in the query string, and ?? never takes effect.
-                LedgerSubGrouplist = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeads?Groupid=" + Groupid+ "&Subgroupid=" + Subgroupid+ "&Ledgertype=" + Ledgertype ?? "").Result.Data;
+                LedgerSubGrouplist = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeads?Groupid=" + EncodeQueryValue(Groupid)+ "&Subgroupid=" + Subgroupid+ "&Ledgertype=" + EncodeQueryValue(Ledgertype) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -298,7 +298,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>>();
-                ledgerType = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeadsbyLedgerType?Ledgertype=" + Ledgertype ?? "").Result.Data;
+                ledgerType = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeadsbyLedgerType?Ledgertype=" + EncodeQueryValue(Ledgertype) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -509,7 +509,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<FDPayments>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
                 // A null Fdno sends an empty value, because ?? applies to the concatenated URL
                 // rather than to Fdno.
-                fdNumbersList = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDDetailsbyFdno?Fdno=" + Fdno?? "").Result.Data;
+                fdNumbersList = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDDetailsbyFdno?Fdno=" + EncodeQueryValue(Fdno)?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -529,7 +529,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<FDPayments>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                fdLastTransactionList = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDLastTransaction?Fdno=" + Fdno ?? "").Result.Data;
+                fdLastTransactionList = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDLastTransaction?Fdno=" + EncodeQueryValue(Fdno) ?? "").Result.Data;
             }
             catch (Exception ex)
             {

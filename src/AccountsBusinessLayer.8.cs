@@ -4,6 +4,7 @@ using JalteTec.BusinessLayer.ServiceRepository;
 using TalvaroTestApplication.Utilities;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace JalteTec.BusinessLayer
 {
@@ -25,7 +26,7 @@ namespace JalteTec.BusinessLayer
                 // The DateTime is appended with its default ToString(), so the query text follows
                 // the current culture's date format and is not URL-encoded; the service must parse
                 // whatever format this machine produces, e.g. a date with slashes and a time part.
-                dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/GetPartialFdDca?closingdate=" + closingdate + "").Result.Data;
+                dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/GetPartialFdDca?closingdate=" + EncodeQueryValue(closingdate.ToString(CultureInfo.InvariantCulture)) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -68,7 +69,7 @@ namespace JalteTec.BusinessLayer
                 // None of the three values is URL-encoded, so a cost center or code containing
                 // '&', '=', '#' or a space changes the query the service receives. Intdate is
                 // formatted by the current culture, as in GetPartialFdDca.
-                dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/CheckBalanceofIntFdDca?Intdate=" + Intdate + "&IntDCACode=" + IntDCACode + "&IntCC=" + IntCC + "").Result.Data;
+                dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/CheckBalanceofIntFdDca?Intdate=" + EncodeQueryValue(Intdate.ToString(CultureInfo.InvariantCulture)) + "&IntDCACode=" + EncodeQueryValue(IntDCACode) + "&IntCC=" + EncodeQueryValue(IntCC) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -111,7 +112,7 @@ namespace JalteTec.BusinessLayer
                 // The service expects the key spelled "UID" here, while other endpoints use "Uid"
                 // or "Userid"; keep each spelling as the service defines it, since query keys may
                 // be matched case-sensitively.
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCostCenterDetails?Roleid=" + Roleid + "&UID=" + Uid + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCostCenterDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -132,7 +133,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AddCostCenter>>();
                 // CCCode goes into the URL unencoded; codes with reserved URL characters will be
                 // misread by the service.
-                ccDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCbyCC?CCCode=" + CCCode + "").Result.Data;
+                ccDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCbyCC?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -171,7 +172,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ITCode>>>();
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalItCodes?Roleid=" + Roleid + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalItCodes?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -280,7 +281,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AmendCCBudget>>>();
                 // Roleid and Uid are sent as raw strings; null values become empty query values,
                 // not missing keys.
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetCDetails?Roleid=" + Roleid + "&UID=" + Uid + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetCDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -299,7 +300,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AmendCCBudget>>();
                 // AmendType picks which kind of amendment the service looks up; it is passed
                 // unencoded, so it must not contain URL-reserved characters.
-                ccAmendDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetById?AmendId=" + AmendId + "&AmendType=" + AmendType + "").Result.Data;
+                ccAmendDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetById?AmendId=" + AmendId + "&AmendType=" + EncodeQueryValue(AmendType) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -336,7 +337,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
                 // Here the key is "Uid", not "UID" as in the cost center queries.
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCABudgets?Roleid=" + Roleid + "&Uid=" + Uid + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCABudgets?Roleid=" + EncodeQueryValue(Roleid) + "&Uid=" + EncodeQueryValue(Uid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -355,7 +356,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>>();
                 // RoleId is an int here although the other methods take role ids as strings; it
                 // reaches the service as plain digits either way.
-                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyDCABudgetbyId?CCCode=" + CCCode + "&Year=" + Year + "&CCType=" + CCType + "&RoleId=" + RoleId + "").Result.Data;
+                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyDCABudgetbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year) + "&CCType=" + EncodeQueryValue(CCType) + "&RoleId=" + RoleId + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -374,7 +375,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AssignDCABudget>>();
                 // Same CCCode, Year and CCType key as GetVerifyDCABudgetbyId but without a role,
                 // returning a single assignment rather than a list of details.
-                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetUpdationbyId?CCCode=" + CCCode + "&Year=" + Year + "&CCType=" + CCType + "").Result.Data;
+                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetUpdationbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year) + "&CCType=" + EncodeQueryValue(CCType) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -452,7 +453,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>>();
                 // The user key is "Userid" for this endpoint.
-                amendDcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCAAmends?Roleid=" + Roleid + "&Userid=" + Userid + "").Result.Data;
+                amendDcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCAAmends?Roleid=" + EncodeQueryValue(Roleid) + "&Userid=" + EncodeQueryValue(Userid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -471,7 +472,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AmendDCABudget>>();
                 // Status forms part of the lookup key together with CCCode, Fyear and Ctype, so
                 // the same cost center and year can return different amendments by status.
-                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyDCABudgetAmendbyId?CCCode=" + CCCode + "&Fyear=" + Fyear + "&Ctype=" + Ctype + "&Status=" + Status + "").Result.Data;
+                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyDCABudgetAmendbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Fyear=" + EncodeQueryValue(Fyear) + "&Ctype=" + EncodeQueryValue(Ctype) + "&Status=" + EncodeQueryValue(Status) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -488,7 +489,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AmendDCABudgetGrid>>>();
                 // Unlike the single-amendment lookup, the grid has no Ctype filter.
-                amendDcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetAmendgrid?CCCode=" + CCCode + "&Fyear=" + Fyear + "&Status=" + Status + "").Result.Data;
+                amendDcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetAmendgrid?CCCode=" + EncodeQueryValue(CCCode) + "&Fyear=" + EncodeQueryValue(Fyear) + "&Status=" + EncodeQueryValue(Status) + "").Result.Data;
             }
             catch (Exception ex)
             {

@@ -74,7 +74,7 @@ namespace JalteTec.BusinessLayer
                 // never applies. A null Roleid yields "...?Roleid=" with an empty value. The value
                 // is appended without encoding, so it must not contain &, # or other characters
                 // that carry meaning in a query string.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetails?Roleid=" + Roleid ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetails?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -98,7 +98,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddClient>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<AddClient>>();
                 // As with Roleid, ?? "" has no effect after the concatenation; a null ClientCode
                 // sends an empty parameter, and the code is not URL-encoded.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetailsbyCode?ClientCode=" + ClientCode ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetailsbyCode?ClientCode=" + EncodeQueryValue(ClientCode) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -142,7 +142,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>>();
                 // A null ClientCode sends "ClientCode=" with no value rather than omitting the
                 // parameter.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientTaxes?ClientCode=" + ClientCode ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientTaxes?ClientCode=" + EncodeQueryValue(ClientCode) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -165,7 +165,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<AddSubClient>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<AddSubClient>>>();
                 // The ?? "" applies to the whole URL, not to Roleid, so it never changes the
                 // request.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClient?Roleid=" + Roleid ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClient?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -185,7 +185,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddSubClient>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<AddSubClient>>();
                 // SubClientcode is appended raw; a code containing & or spaces would change the
                 // query the API receives.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClientbycode?SubClientcode=" + SubClientcode ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClientbycode?SubClientcode=" + EncodeQueryValue(SubClientcode) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -226,7 +226,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientNewAndAmendPO>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientNewAndAmendPO>>>();
                 // Same pattern: the URL is never null, and a null Roleid sends an empty value.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPO?Roleid=" + Roleid ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPO?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -246,7 +246,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>>();
                 // PoNumber goes into the query unencoded, so a PO number containing a slash, & or
                 // # reaches the API altered.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPObyNo?PoNumber=" + PoNumber ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPObyNo?PoNumber=" + EncodeQueryValue(PoNumber) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -312,7 +312,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientNewAndAmendPO>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientNewAndAmendPO>>>();
                 // The ?? "" never takes effect, because concatenation runs first.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmend?Roleid=" + Roleid ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmend?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -331,7 +331,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>>();
                 // Amendpono is sent unencoded; a null value sends an empty parameter.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmendbyno?Amendpono=" + Amendpono ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmendbyno?Amendpono=" + EncodeQueryValue(Amendpono) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -393,7 +393,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>>();
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationBankAccounts?Roleid=" + Roleid ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationBankAccounts?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -479,7 +479,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>>();
                 // GST and general tax lists both come back as CreateTaxes, so the endpoint alone
                 // decides which kind is returned.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGstTaxes?Roleid=" + Roleid ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGstTaxes?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -539,7 +539,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>>();
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralTaxes?Roleid=" + Roleid ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralTaxes?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (System.Exception ex)
             {

@@ -24,6 +24,11 @@ namespace JalteTec.BusinessLayer
         {
             _logHelper = logHelper;
         }
+
+        private static string EncodeQueryValue(string value)
+        {
+            return value == null ? string.Empty : Uri.EscapeDataString(value);
+        }
         /// <summary>
         /// Joined to the method name with no separator, so a failure in GetAllHolidays is logged
         /// under "HR Business LayerGetAllHolidays".
@@ -246,7 +251,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<string>> ccg = new ServiceRepositoryV1<ResponseResult<string>>();
                 // The answer comes back as a string in Data, not as a bool. Callers interpret its
                 // contents.
-                response = ccg.GetSingleItemRequest("api/HR/CheckCustomLeaveExist?leavetypeid=" + leavetypeid + "&CategoryId=" + CategoryId + "&States=" + States).Result.Data;
+                response = ccg.GetSingleItemRequest("api/HR/CheckCustomLeaveExist?leavetypeid=" + leavetypeid + "&CategoryId=" + CategoryId + "&States=" + EncodeQueryValue(States)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -455,7 +460,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<State>>> services = new ServiceRepositoryV1<ResponseResult<List<State>>>();
-                response = services.GetSingleItemRequest("api/HR/GetCostCenterStatesForMinWage?Skilltype=" + Skilltype).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetCostCenterStatesForMinWage?Skilltype=" + EncodeQueryValue(Skilltype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -705,7 +710,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeRegistration>>> services = new ServiceRepositoryV1<ResponseResult<List<EmployeeRegistration>>>();
-                response = services.GetSingleItemRequest("api/HR/GetOldEmpForRejoin?Category=" + Category + "&Prefix=" + Prefix).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetOldEmpForRejoin?Category=" + EncodeQueryValue(Category) + "&Prefix=" + EncodeQueryValue(Prefix)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -825,7 +830,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<EmployeeRegistration>> services = new ServiceRepositoryV1<ResponseResult<EmployeeRegistration>>();
-                response = services.GetSingleItemRequest("api/HR/GetStaffDetailsbyRefNo?EmpRefNo=" + EmpRefNo).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetStaffDetailsbyRefNo?EmpRefNo=" + EncodeQueryValue(EmpRefNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -876,7 +881,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<EmpSalaryRuleData>> services = new ServiceRepositoryV1<ResponseResult<EmpSalaryRuleData>>();
-                response = services.GetSingleItemRequest("api/HR/GetSalaryHeadsForCategory?CategoryId=" + CategoryId + "&CCCode=" + CCCode).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetSalaryHeadsForCategory?CategoryId=" + CategoryId + "&CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -927,7 +932,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<EmployeeRegistration>> services = new ServiceRepositoryV1<ResponseResult<EmployeeRegistration>>();
-                response = services.GetSingleItemRequest("api/HR/GetVerificationStaffDatabyId?EmpRefNo=" + EmpRefNo + "&RoleId=" + RoleId).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetVerificationStaffDatabyId?EmpRefNo=" + EncodeQueryValue(EmpRefNo) + "&RoleId=" + RoleId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -975,7 +980,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<CCHolidayRuleData>> services = new ServiceRepositoryV1<ResponseResult<CCHolidayRuleData>>();
-                response = services.GetSingleItemRequest("api/HR/GetCCHolidays?CCCode=" + CCCode).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetCCHolidays?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -995,7 +1000,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCEmployeeslist>>> services = new ServiceRepositoryV1<ResponseResult<List<CCEmployeeslist>>>();
-                response = services.GetSingleItemRequest("api/HR/GetCCEmpDataForAttendance?CCCode=" + CCCode + "&Date=" + Date).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetCCEmpDataForAttendance?CCCode=" + EncodeQueryValue(CCCode) + "&Date=" + EncodeQueryValue(Date)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1047,7 +1052,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<Attendance>> services = new ServiceRepositoryV1<ResponseResult<Attendance>>();
-                response = services.GetSingleItemRequest("api/HR/GetAttendancebyTransactionNo?TransNo=" + TransNo).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetAttendancebyTransactionNo?TransNo=" + EncodeQueryValue(TransNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1078,7 +1083,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeRegistration>>> services = new ServiceRepositoryV1<ResponseResult<List<EmployeeRegistration>>>();
-                response = services.GetSingleItemRequest("api/HR/GetEmployeesForAttendanceReport?Prefix=" + Prefix + "&PrefixType=" + PrefixType).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetEmployeesForAttendanceReport?Prefix=" + EncodeQueryValue(Prefix) + "&PrefixType=" + EncodeQueryValue(PrefixType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1098,7 +1103,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AttendanceReportList>>> services = new ServiceRepositoryV1<ResponseResult<List<AttendanceReportList>>>();
-                response = services.GetSingleItemRequest("api/HR/GetEmployeesReportData?TypeValue=" + TypeValue + "&FromDate=" + FromDate + "&ToDate=" + ToDate + "&ReportType=" + ReportType).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetEmployeesReportData?TypeValue=" + EncodeQueryValue(TypeValue) + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&ReportType=" + EncodeQueryValue(ReportType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1114,7 +1119,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmpLeaveTypes>>> services = new ServiceRepositoryV1<ResponseResult<List<EmpLeaveTypes>>>();
-                response = services.GetSingleItemRequest("api/HR/GetLeaveTypes?UID=" + UID).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetLeaveTypes?UID=" + EncodeQueryValue(UID)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1130,7 +1135,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LeaveApplication>>> services = new ServiceRepositoryV1<ResponseResult<List<LeaveApplication>>>();
-                response = services.GetSingleItemRequest("api/HR/GetLeaveCount?LeaveType=" + LeaveType + "&UID=" + UID).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetLeaveCount?LeaveType=" + EncodeQueryValue(LeaveType) + "&UID=" + EncodeQueryValue(UID)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1166,7 +1171,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LeaveApplication>>> services = new ServiceRepositoryV1<ResponseResult<List<LeaveApplication>>>();
-                response = services.GetSingleItemRequest("api/HR/GetVerificationLeaveApplicationDetails?Roleid=" + Roleid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetVerificationLeaveApplicationDetails?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1182,7 +1187,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LeaveApplication>>> services = new ServiceRepositoryV1<ResponseResult<List<LeaveApplication>>>();
-                response = services.GetSingleItemRequest("api/HR/VerifyLeaveApplicationView?Lvid=" + Lvid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/VerifyLeaveApplicationView?Lvid=" + EncodeQueryValue(Lvid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1233,7 +1238,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<LTARequestedEmployees>> services = new ServiceRepositoryV1<ResponseResult<LTARequestedEmployees>>();
-                response = services.GetSingleItemRequest("api/HR/LTARequestEmployees?ReportToUsername=" + ReportToUsername).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/LTARequestEmployees?ReportToUsername=" + EncodeQueryValue(ReportToUsername)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1253,7 +1258,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<LongTermAdvance>> services = new ServiceRepositoryV1<ResponseResult<LongTermAdvance>>();
-                response = services.GetSingleItemRequest("api/HR/LTARequestData?EmpId=" + EmpId + "&TransactionRefNo=" + TransactionRefNo + "&Advancetype=" + Advancetype).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/LTARequestData?EmpId=" + EncodeQueryValue(EmpId) + "&TransactionRefNo=" + EncodeQueryValue(TransactionRefNo) + "&Advancetype=" + EncodeQueryValue(Advancetype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1284,7 +1289,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LongTermAdvance>>> services = new ServiceRepositoryV1<ResponseResult<List<LongTermAdvance>>>();
-                response = services.GetSingleItemRequest("api/HR/LTARequestDataForVerification?CurrentUsername=" + CurrentUsername + "&Roleid=" + Roleid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/LTARequestDataForVerification?CurrentUsername=" + EncodeQueryValue(CurrentUsername) + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1315,7 +1320,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LongTermAdvance>>> services = new ServiceRepositoryV1<ResponseResult<List<LongTermAdvance>>>();
-                response = services.GetSingleItemRequest("api/HR/LTARequestDataForManager?CurrentUsername=" + CurrentUsername).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/LTARequestDataForManager?CurrentUsername=" + EncodeQueryValue(CurrentUsername)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1331,7 +1336,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> services = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
-                response = services.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + DCACode).Result.Data;
+                response = services.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + EncodeQueryValue(DCACode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1398,7 +1403,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<AdvanceRuleForLTA>> services = new ServiceRepositoryV1<ResponseResult<AdvanceRuleForLTA>>();
-                response = services.GetSingleItemRequest("api/HR/GETLTARule?EmpRefno=" + EmpRefno + "&TransactionNo=" + TransactionNo + "&Status=" + Status + "&AdvanceType=" + AdvanceType).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GETLTARule?EmpRefno=" + EncodeQueryValue(EmpRefno) + "&TransactionNo=" + EncodeQueryValue(TransactionNo) + "&Status=" + EncodeQueryValue(Status) + "&AdvanceType=" + EncodeQueryValue(AdvanceType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1430,7 +1435,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<LongTermAdvance>> services = new ServiceRepositoryV1<ResponseResult<LongTermAdvance>>();
-                response = services.GetSingleItemRequest("api/HR/LTADetailsbyTransNo?TransNo=" + TransNo).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/LTADetailsbyTransNo?TransNo=" + EncodeQueryValue(TransNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1461,7 +1466,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> services = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                response = services.GetSingleItemRequest("api/HR/GetLTACostCenters?EmpRefNo=" + EmpRefNo).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetLTACostCenters?EmpRefNo=" + EncodeQueryValue(EmpRefNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1558,7 +1563,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<GenaratedPayRollData>> services = new ServiceRepositoryV1<ResponseResult<GenaratedPayRollData>>();
-                response = services.GetSingleItemRequest("api/HR/GetGenaratedPayRollData?Type=" + Type + "&Createdby=" + Createdby + "&PayRoleDate=" + PayRoleDate).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetGenaratedPayRollData?Type=" + EncodeQueryValue(Type) + "&Createdby=" + EncodeQueryValue(Createdby) + "&PayRoleDate=" + EncodeQueryValue(PayRoleDate)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1574,7 +1579,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<StaffSalaryHeads>>> services = new ServiceRepositoryV1<ResponseResult<List<StaffSalaryHeads>>>();
-                response = services.GetSingleItemRequest("api/HR/GetBonusHeadsForEmployee?Employeeid=" + Employeeid + "&Type=" + Type).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetBonusHeadsForEmployee?Employeeid=" + EncodeQueryValue(Employeeid) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1590,7 +1595,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<StaffSalaryHeads>>> services = new ServiceRepositoryV1<ResponseResult<List<StaffSalaryHeads>>>();
-                response = services.GetSingleItemRequest("api/HR/GetBonusHeadTypesForEmployee?Employeeid=" + Employeeid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetBonusHeadTypesForEmployee?Employeeid=" + EncodeQueryValue(Employeeid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1644,7 +1649,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<GenaratedPayRollData>> services = new ServiceRepositoryV1<ResponseResult<GenaratedPayRollData>>();
-                response = services.GetSingleItemRequest("api/HR/GetVerificationPayRollData?Type=" + Type + "&Roleid=" + Roleid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetVerificationPayRollData?Type=" + EncodeQueryValue(Type) + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1690,7 +1695,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeRegistration>>> services = new ServiceRepositoryV1<ResponseResult<List<EmployeeRegistration>>>();
-                response = services.GetSingleItemRequest("api/HR/GetEmployeeExtender?Prefix=" + Prefix).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetEmployeeExtender?Prefix=" + EncodeQueryValue(Prefix)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1706,7 +1711,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeTransfer>>> services = new ServiceRepositoryV1<ResponseResult<List<EmployeeTransfer>>>();
-                response = services.GetSingleItemRequest("api/HR/GetEmployeeCCCode?Empid=" + Empid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetEmployeeCCCode?Empid=" + EncodeQueryValue(Empid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1722,7 +1727,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ToCCCode>>> services = new ServiceRepositoryV1<ResponseResult<List<ToCCCode>>>();
-                response = services.GetSingleItemRequest("api/HR/GetAllEmpCC?cc=" + cc).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetAllEmpCC?cc=" + EncodeQueryValue(cc)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1754,7 +1759,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeTransfer>>> services = new ServiceRepositoryV1<ResponseResult<List<EmployeeTransfer>>>();
-                response = services.GetSingleItemRequest("api/HR/VerifyEmployeeTransferGrid?Roleid=" + Roleid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/VerifyEmployeeTransferGrid?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1770,7 +1775,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeTransfer>>> services = new ServiceRepositoryV1<ResponseResult<List<EmployeeTransfer>>>();
-                response = services.GetSingleItemRequest("api/HR/VerifyEmployeeTransferView?Lvid=" + Lvid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/VerifyEmployeeTransferView?Lvid=" + EncodeQueryValue(Lvid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1801,7 +1806,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeRegistration>>> services = new ServiceRepositoryV1<ResponseResult<List<EmployeeRegistration>>>();
-                response = services.GetSingleItemRequest("api/HR/GetEmployeeExtenderReport?Prefix=" + Prefix).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetEmployeeExtenderReport?Prefix=" + EncodeQueryValue(Prefix)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1817,7 +1822,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeTransfer>>> services = new ServiceRepositoryV1<ResponseResult<List<EmployeeTransfer>>>();
-                response = services.GetSingleItemRequest("api/HR/VerifyEmployeeTransferReportView?Lvid=" + Lvid).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/VerifyEmployeeTransferReportView?Lvid=" + EncodeQueryValue(Lvid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1833,7 +1838,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LeaveApplication>>> services = new ServiceRepositoryV1<ResponseResult<List<LeaveApplication>>>();
-                response = services.GetSingleItemRequest("api/HR/ViewLeaveReportGrid?FromDate=" + FromDate+ "&ToDate="+ ToDate).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/ViewLeaveReportGrid?FromDate=" + EncodeQueryValue(FromDate)+ "&ToDate="+ EncodeQueryValue(ToDate)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1853,7 +1858,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<CMSPaymentFormat>> services = new ServiceRepositoryV1<ResponseResult<CMSPaymentFormat>>();
-                response = services.GetSingleItemRequest("api/HR/GetCMSReportData?Month=" + Month + "&Year=" + Year).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetCMSReportData?Month=" + EncodeQueryValue(Month) + "&Year=" + EncodeQueryValue(Year)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1885,7 +1890,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<PaySlipGeneration>> services = new ServiceRepositoryV1<ResponseResult<PaySlipGeneration>>();
-                response = services.GetSingleItemRequest("api/HR/GetPSReportData?Month=" + Month + "&Year=" + Year + "&EmpUID=" + EmpUID).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetPSReportData?Month=" + EncodeQueryValue(Month) + "&Year=" + EncodeQueryValue(Year) + "&EmpUID=" + EncodeQueryValue(EmpUID)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1917,7 +1922,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<CategorySalaryRuleData>> services = new ServiceRepositoryV1<ResponseResult<CategorySalaryRuleData>>();
-                response = services.GetSingleItemRequest("api/HR/CheckSalaryRuleForStaffCategory?CategoryId=" + CategoryId + "&CCCode=" + CCCode).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/CheckSalaryRuleForStaffCategory?CategoryId=" + CategoryId + "&CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1937,7 +1942,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<object>>> services = new ServiceRepositoryV1<ResponseResult<List<object>>>();
-                response = services.GetSingleItemRequest("api/HR/GetAttendanceData?TypeValue=" + TypeValue + "&Month=" + Month + "&year=" + year + "&ReportType=" + ReportType).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/GetAttendanceData?TypeValue=" + EncodeQueryValue(TypeValue) + "&Month=" + EncodeQueryValue(Month) + "&year=" + EncodeQueryValue(year) + "&ReportType=" + EncodeQueryValue(ReportType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -2021,7 +2026,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<string>> services = new ServiceRepositoryV1<ResponseResult<string>>();
-                response = services.GetSingleItemRequest("api/HR/CheckifESIExistforCC?EmpRefno=" + EmpRefno).Result.Data;
+                response = services.GetSingleItemRequest("api/HR/CheckifESIExistforCC?EmpRefno=" + EncodeQueryValue(EmpRefno)).Result.Data;
             }
             catch (Exception ex)
             {

@@ -1,6 +1,7 @@
 #region Using
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using JalteTec.BusinessLayer.Interfaces;
 using JalteTec.BusinessLayer.DomainEntities;
 using JalteTec.BusinessLayer.DomainEntities.Purchase;
@@ -79,7 +80,7 @@ namespace JalteTec.BusinessLayer
                 // Each value is appended to the query without URL encoding. A value containing
                 // '&', '#', '=' or a space would split or cut the query, so callers must pass
                 // plain tokens.
-                GSTReport = svc.GetSingleItemRequest("api/Purchase/GSTDetailedReport?FromDate=" + FromDate + "&ToDate=" + ToDate + "&Type=" + Type + "&Gst=" + Gst + "").Result.Data;
+                GSTReport = svc.GetSingleItemRequest("api/Purchase/GSTDetailedReport?FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&Type=" + EncodeQueryValue(Type) + "&Gst=" + EncodeQueryValue(Gst) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -101,7 +102,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<Vendor>>> svc = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
                 // The three filters go into the query unencoded, like the GST report parameters.
-                VendorList = svc.GetSingleItemRequest("api/Purchase/GetPendingVendorsForPayment?VendorType=" + VendorType + "&CCCode=" + CCCode + "&Transtype=" + Transtype + "").Result.Data;
+                VendorList = svc.GetSingleItemRequest("api/Purchase/GetPendingVendorsForPayment?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&Transtype=" + EncodeQueryValue(Transtype) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -126,7 +127,7 @@ namespace JalteTec.BusinessLayer
                 // culture. For example, 5 March 2024 becomes "3/5/2024 12:00:00 AM" under en-US
                 // and "05/03/2024 00:00:00" under en-GB. The server therefore receives a different
                 // string depending on the client's culture settings.
-                PoList = svc.GetSingleItemRequest("api/Purchase/GetTransitGridData?TomarrowDate=" + TomarrowDate + "").Result.Data;
+                PoList = svc.GetSingleItemRequest("api/Purchase/GetTransitGridData?TomarrowDate=" + EncodeQueryValue(TomarrowDate.ToString(CultureInfo.InvariantCulture)) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -146,7 +147,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<POQuantityData>>> svc = new ServiceRepositoryV1<ResponseResult<List<POQuantityData>>>();
-                POQuantityData = svc.GetSingleItemRequest("api/Purchase/GetPODetailsforExpiry?Pono=" + Pono + "&TransitType=" + TransitType + "").Result.Data;
+                POQuantityData = svc.GetSingleItemRequest("api/Purchase/GetPODetailsforExpiry?Pono=" + EncodeQueryValue(Pono) + "&TransitType=" + EncodeQueryValue(TransitType) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -189,7 +190,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<GSTConfigData>> svc = new ServiceRepositoryV1<ResponseResult<GSTConfigData>>();
                 // The parameter order in the query string follows the method signature. InvDate is
                 // passed as the caller's string, so its date format is set by the caller.
-                GSTConfigdata = svc.GetSingleItemRequest("api/Purchase/GetInvoiceGSTConfigDCASDCA?CompanyGST=" + CompanyGST + "&VendorClientGSTNo=" + VendorClientGSTNo + "&InvoiceType=" + InvoiceType + "&Cccode=" + Cccode + "&Taxtype=" + Taxtype + "&PONO=" + PONO + "&InvDate=" + InvDate + "&Configtyp=" + Configtyp + "&VendorOrClient=" + VendorOrClient + "").Result.Data;
+                GSTConfigdata = svc.GetSingleItemRequest("api/Purchase/GetInvoiceGSTConfigDCASDCA?CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorClientGSTNo=" + EncodeQueryValue(VendorClientGSTNo) + "&InvoiceType=" + EncodeQueryValue(InvoiceType) + "&Cccode=" + EncodeQueryValue(Cccode) + "&Taxtype=" + EncodeQueryValue(Taxtype) + "&PONO=" + EncodeQueryValue(PONO) + "&InvDate=" + EncodeQueryValue(InvDate) + "&Configtyp=" + EncodeQueryValue(Configtyp) + "&VendorOrClient=" + EncodeQueryValue(VendorOrClient) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -211,7 +212,7 @@ namespace JalteTec.BusinessLayer
             {
                 
                 ServiceRepositoryV1<ResponseResult<List<TaxNo>>> svc = new ServiceRepositoryV1<ResponseResult<List<TaxNo>>>();
-                TaxNo = svc.GetSingleItemRequest("api/Purchase/GetVendorClientGSTNos?Taxtype=" + Taxtype + "&Taxfor=" + Taxfor + "").Result.Data;
+                TaxNo = svc.GetSingleItemRequest("api/Purchase/GetVendorClientGSTNos?Taxtype=" + EncodeQueryValue(Taxtype) + "&Taxfor=" + EncodeQueryValue(Taxfor) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -262,7 +263,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                List = svc.GetSingleItemRequest("api/Purchase/AutoCompleteEmpAsset?prefix=" + prefix + "&CCCode=" + CCCode + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/AutoCompleteEmpAsset?prefix=" + EncodeQueryValue(prefix) + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -309,7 +310,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                List = svc.GetSingleItemRequest("api/Purchase/GetItemCodesbyempid?EmpRefno=" + EmpRefno + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/GetItemCodesbyempid?EmpRefno=" + EncodeQueryValue(EmpRefno) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -383,7 +384,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
                 // The API's query names differ from the parameter names: CreatedBy is sent as
                 // "Created" and UID as "Userid". Renaming either side breaks the binding.
-                List = svc.GetSingleItemRequest("api/Purchase/VerifyEmployeeAssetAllocationGrid?Roleid=" + Roleid + "&Created=" + CreatedBy + "&Userid=" + UID + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/VerifyEmployeeAssetAllocationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid=" + EncodeQueryValue(UID) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -405,7 +406,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
                 // The allocation reference is sent under the query key "AllRefno".
-                List = svc.GetSingleItemRequest("api/Purchase/ViewemployeeAssetitemsDetailsVerify?AllRefno=" + AllocationRefno + "&Roleid=" + Roleid + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/ViewemployeeAssetitemsDetailsVerify?AllRefno=" + EncodeQueryValue(AllocationRefno) + "&Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -477,7 +478,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                List = svc.GetSingleItemRequest("api/Purchase/GetDeItemCodesbyempid?EmpRefno=" + EmpRefno + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/GetDeItemCodesbyempid?EmpRefno=" + EncodeQueryValue(EmpRefno) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -521,7 +522,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                List = svc.GetSingleItemRequest("api/Purchase/VerifyEmployeeAssetDeAllocationGrid?Roleid=" + Roleid + "&Created=" + CreatedBy + "&Userid=" + UID + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/VerifyEmployeeAssetDeAllocationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid=" + EncodeQueryValue(UID) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -543,7 +544,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
                 // The deallocation reference is sent under the query key "DeAllRefno".
-                List = svc.GetSingleItemRequest("api/Purchase/ViewempAssetDeAllocationitemsDetailsverify?DeAllRefno=" + DeallocationRefno + "&Roleid=" + Roleid + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/ViewempAssetDeAllocationitemsDetailsverify?DeAllRefno=" + EncodeQueryValue(DeallocationRefno) + "&Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {

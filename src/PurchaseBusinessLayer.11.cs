@@ -47,7 +47,7 @@ namespace JalteTec.BusinessLayer
                 // The id is concatenated into the query string without URL encoding. A value
                 // containing '&', '#', '?' or spaces would change which parameters the service
                 // receives. A null id is sent as an empty value.
-                itmLst = svcRepository.GetSingleItemRequest("api/Purchase/GetEmployeeRepDetails?Id=" + id + "" + "").Result.Data;
+                itmLst = svcRepository.GetSingleItemRequest("api/Purchase/GetEmployeeRepDetails?Id=" + EncodeQueryValue(id) + "" + "").Result.Data;
 
             }
             catch (Exception ex)
@@ -67,7 +67,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
                 // Both values go into the query unescaped. Callers must pass EmpRefno and Type
                 // already free of characters that are reserved in URLs.
-                itmLst = svcRepository.GetSingleItemRequest("api/Purchase/ViewemployeeitemsDetails?EmpRefno=" + EmpRefno + "&Type=" + Type + "" + "").Result.Data;
+                itmLst = svcRepository.GetSingleItemRequest("api/Purchase/ViewemployeeitemsDetails?EmpRefno=" + EncodeQueryValue(EmpRefno) + "&Type=" + EncodeQueryValue(Type) + "" + "").Result.Data;
 
             }
             catch (Exception ex)
@@ -127,7 +127,7 @@ namespace JalteTec.BusinessLayer
                 // The dates are sent as the caller formatted them, with no parsing or validation
                 // on this side. The service must accept that exact text. An empty or null date
                 // reaches it as an empty parameter.
-                LstData = svcRepository.GetSingleItemRequest("api/Purchase/CashVoucherReportGrid?CCVal="+ CCVal + "&FromDate="+ FromDate + "&ToDate="+ ToDate + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Purchase/CashVoucherReportGrid?CCVal="+ EncodeQueryValue(CCVal) + "&FromDate="+ EncodeQueryValue(FromDate) + "&ToDate="+ EncodeQueryValue(ToDate) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -201,7 +201,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<TDSPayData>> svcRepository = new ServiceRepositoryV1<ResponseResult<TDSPayData>>();
-                ResultData = svcRepository.GetSingleItemRequest("api/Purchase/GetTDSPaymentbyNo?Transactionno=" + Transactionno + "" + "").Result.Data;
+                ResultData = svcRepository.GetSingleItemRequest("api/Purchase/GetTDSPaymentbyNo?Transactionno=" + EncodeQueryValue(Transactionno) + "" + "").Result.Data;
 
             }
             catch (Exception ex)
@@ -242,7 +242,7 @@ namespace JalteTec.BusinessLayer
                 // The Vendor Reports methods call the Reports controller. The TDS and asset
                 // methods call the Purchase controller. A route change has to keep the matching
                 // prefix.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorsbyType?VendorType=" + VendorType + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorsbyType?VendorType=" + EncodeQueryValue(VendorType) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -261,7 +261,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DomainEntities.CostCenter>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.CostCenter>>>();
                 // VendorCode and VendorType must both be given. An omitted value is still sent, as
                 // an empty parameter, not left out of the query.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetCCByVendor?VendorCode=" + VendorCode + "&VendorType=" + VendorType + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetCCByVendor?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -280,7 +280,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<PONumbers>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
                 // CCCodes is passed as a single string. Any list separator inside it must survive
                 // unescaped in a query string.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetPOForInvoiceReport?VendorCode=" + VendorCode + "&VendorType=" + VendorType + "&CCCodes=" + CCCodes + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetPOForInvoiceReport?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -299,7 +299,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // All seven filters are always present in the URL. Unused filters are sent as
                 // empty values, and the service decides how to treat them.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoices?VendorCode=" + VendorCode + "&VendorType=" + VendorType + "&CCCodes=" + CCCodes + "&PONos=" + PONos + "&Year=" + Year + "&From=" + From + "&To=" + To + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoices?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes) + "&PONos=" + EncodeQueryValue(PONos) + "&Year=" + EncodeQueryValue(Year) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -318,7 +318,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // This uses singular CCCode and PONo parameter names, unlike GetVendorInvoices.
                 // The names must match the service's binding exactly.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoiceDetailSummary?VendorCode=" + VendorCode + "&VendorType=" + VendorType + "&CCCode=" + CCCode + "&PONo=" + PONo + "&Year=" + Year + "&InvoiceNo=" + InvoiceNo + "&CompanyGST=" + CompanyGST + "&VendorGST=" + VendorGST + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoiceDetailSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -337,7 +337,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // This call has the same parameters as the detail summary plus MRRNo, placed after
                 // InvoiceNo. The order does not matter to the service, but the names do.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierInvoiceSummary?VendorCode=" + VendorCode + "&VendorType=" + VendorType + "&CCCode=" + CCCode + "&PONo=" + PONo + "&Year=" + Year + "&InvoiceNo=" + InvoiceNo + "&MRRNo=" + MRRNo + "&CompanyGST=" + CompanyGST + "&VendorGST=" + VendorGST + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierInvoiceSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&MRRNo=" + EncodeQueryValue(MRRNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -358,7 +358,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<SupplierPO>> svcRepository = new ServiceRepositoryV1<ResponseResult<SupplierPO>>();
                 // GetSupplierPObyPO is served by the Reports controller, while the other methods
                 // in this region use Purchase.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierPObyPO?PONo=" + PONo + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierPObyPO?PONo=" + EncodeQueryValue(PONo) + "" + "").Result.Data;
 
             }
             catch (Exception ex)
@@ -376,7 +376,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ExchangeITems>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<ExchangeITems>>>();
                 // PONo is sent unescaped. A null PONo is sent as an empty value.
-                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetPOExchangeITems?PONo=" + PONo + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetPOExchangeITems?PONo=" + EncodeQueryValue(PONo) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -393,7 +393,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<string>> svcRepository = new ServiceRepositoryV1<ResponseResult<string>>();
                 // No log entry is written on failure; the exception only propagates.
-                ResultData = svcRepository.GetSingleItemRequest("api/Purchase/CheckSupplierPOType?PONo=" + PONo + "").Result.Data;
+                ResultData = svcRepository.GetSingleItemRequest("api/Purchase/CheckSupplierPOType?PONo=" + EncodeQueryValue(PONo) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -428,7 +428,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<TLAgency>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<TLAgency>>>();
                 // Loanno is sent unescaped, so loan numbers containing reserved URL characters
                 // would be split or truncated.
-                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetAgencybyTermloan?Loanno=" + Loanno + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetAgencybyTermloan?Loanno=" + EncodeQueryValue(Loanno) + "" + "").Result.Data;
             }
             catch (Exception ex)
             {

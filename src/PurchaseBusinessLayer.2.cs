@@ -36,7 +36,7 @@ namespace JalteTec.BusinessLayer
                 // The + concatenation runs before ??, and concatenation already turns a null
                 // Roleid into an empty string, so a null Roleid sends "Roleid=" with no value and
                 // the ?? fallback never applies.
-                _itemcodeDet = (_service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + Roleid??"")).Result.Data;
+                _itemcodeDet = (_service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + EncodeQueryValue(Roleid)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -58,7 +58,7 @@ namespace JalteTec.BusinessLayer
 
                 // A null Rowid goes out as an empty "rowid=" value, because concatenation makes it
                 // empty before ?? is checked.
-                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + Rowid??"")).Result.Data;
+                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + EncodeQueryValue(Rowid)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -100,7 +100,7 @@ namespace JalteTec.BusinessLayer
 
                 // The route here is GetReturnICbyId, not the method's own name, so keep the two in
                 // step separately.
-                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetReturnICbyId?Rowid=" + Rowid??"")).Result.Data;
+                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetReturnICbyId?Rowid=" + EncodeQueryValue(Rowid)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -209,7 +209,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVerificationVendor?RoleId=" + RoleId??"")).Result.Data;
+                "api/Purchase/GetVerificationVendor?RoleId=" + EncodeQueryValue(RoleId)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -232,7 +232,7 @@ namespace JalteTec.BusinessLayer
                 var _service = new ServiceRepositoryV1<ResponseResult<Vendor>>();
                 // The ?? applies to the whole concatenated URL, which is never null, so it has no
                 // effect. A null VendorCode is sent as an empty value.
-                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + VendorCode + "&RoleId=" + RoleId??"")).Result.Data;
+                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -272,7 +272,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + NatureGroupId??"")).Result.Data;
+                "api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -293,7 +293,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + GroupId??"")).Result.Data;
+                "api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -363,7 +363,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<string>>();
                 returnResult = (_service.GetSingleItemRequest(
-                "api/Purchase/GetDatebyVendorCode?VendorCode=" + VendorCode??"")).Result.Data;
+                "api/Purchase/GetDatebyVendorCode?VendorCode=" + EncodeQueryValue(VendorCode)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -384,7 +384,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetDCAByCCForSPPO?CCCode=" + CCCode??"")).Result.Data;
+                "api/Purchase/GetDCAByCCForSPPO?CCCode=" + EncodeQueryValue(CCCode)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -468,7 +468,7 @@ namespace JalteTec.BusinessLayer
 
                 // The ?? here covers the whole URL, so it never substitutes anything.
                 x = (_service.GetSingleItemRequest(
-               "api/Purchase/ViewItemCodesGridDetail?ICC=" + ItemCategoryCode + "&MGC=" + Majorgroupcode??"")).Result.Data;
+               "api/Purchase/ViewItemCodesGridDetail?ICC=" + EncodeQueryValue(ItemCategoryCode) + "&MGC=" + EncodeQueryValue(Majorgroupcode)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -487,7 +487,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVerificationSPPO?RoleId=" + RoleId??"")).Result.Data;
+                "api/Purchase/GetVerificationSPPO?RoleId=" + EncodeQueryValue(RoleId)??"")).Result.Data;
             }
             catch (Exception ex)
             {
@@ -509,7 +509,7 @@ namespace JalteTec.BusinessLayer
                 var _service = new ServiceRepositoryV1<ResponseResult<SPPO>>();
                 // Values are joined in order Sppono, CCCode, VendorCode. The ?? at the end applies
                 // to the full string only.
-                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + Sppono + "&CCCode=" + CCCode + "&VendorCode=" + VendorCode??"")).Result.Data;
+                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode)??"")).Result.Data;
             }
             catch (Exception ex)
             {

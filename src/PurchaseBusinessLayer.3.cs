@@ -46,7 +46,7 @@ namespace JalteTec.BusinessLayer
                 // The + binds tighter than ??, so the ?? applies to the whole URL string, which is
                 // never null. A null DCACode therefore sends "DCACode=" with an empty value rather
                 // than being caught here.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + DCACode ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + EncodeQueryValue(DCACode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -103,7 +103,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
                 // A null VendorCode becomes an empty query value, because ?? applies to the
                 // concatenated URL, not to VendorCode.
-                CC = serviceRepository.GetSingleItemRequest("api/Purchase/GetCCForSPPOAmendbyVendor?VendorCode="+ VendorCode ?? "").Result.Data;
+                CC = serviceRepository.GetSingleItemRequest("api/Purchase/GetCCForSPPOAmendbyVendor?VendorCode="+ EncodeQueryValue(VendorCode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -125,7 +125,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<PONumbers>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
                 // Both values are appended as they are. A null in either one yields an empty
                 // parameter, because the trailing ?? only guards the full string.
-                PONumbers = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForSPPOAmend?VendorCode=" + VendorCode +"&CCCode="+ CCCode ?? "").Result.Data;
+                PONumbers = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForSPPOAmend?VendorCode=" + EncodeQueryValue(VendorCode) +"&CCCode="+ EncodeQueryValue(CCCode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -288,7 +288,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
                 // Example: prefix "ce", Type "M" and Cat "1" produce "?Pfx=ce&Typ=M&Cat=1". Any
                 // null argument is sent as an empty value.
-                Result  = serviceRepository.GetSingleItemRequest("api/Purchase/GetAutoComplete?Pfx=" + prefix + "&Typ=" + Type + "&Cat=" + Cat ?? "").Result.Data;
+                Result  = serviceRepository.GetSingleItemRequest("api/Purchase/GetAutoComplete?Pfx=" + EncodeQueryValue(prefix) + "&Typ=" + EncodeQueryValue(Type) + "&Cat=" + EncodeQueryValue(Cat) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -326,7 +326,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCC?CCode=" + cccode ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCC?CCode=" + EncodeQueryValue(cccode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -402,7 +402,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
                 // Example: Roleid "4", CreatedBy "x" and UID "9" produce
                 // "?Roleid=4&Created=x&Userid=9". Null strings go out as empty values.
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/VerifyIndentCreationGrid?Roleid=" + Roleid + "&Created=" + CreatedBy + "&Userid="+ UID ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/VerifyIndentCreationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid="+ EncodeQueryValue(UID) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -421,7 +421,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<IndentDefineType>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<IndentDefineType>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetIndentDefineType?CCode=" + CCode ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetIndentDefineType?CCode=" + EncodeQueryValue(CCode) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -441,7 +441,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCCDetails?Indent=" + indentno  ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCCDetails?Indent=" + EncodeQueryValue(indentno)  ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -459,7 +459,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetRemarksbyCCDetails?Indent=" + indentno ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetRemarksbyCCDetails?Indent=" + EncodeQueryValue(indentno) ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -479,7 +479,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<Indent>> serviceRepository = new ServiceRepositoryV1<ResponseResult<Indent>>();
                 // Example: indentno "IN1" and RoleId 5 produce "?Indentno=IN1&RoleId=5".
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationIndentbyCode?Indentno=" + indentno +"&RoleId="+ RoleId ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationIndentbyCode?Indentno=" + EncodeQueryValue(indentno) +"&RoleId="+ RoleId ?? "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -497,7 +497,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesSubtotalDetails?Indent=" + indentno ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesSubtotalDetails?Indent=" + EncodeQueryValue(indentno) ?? "").Result.Data;
             }
             catch (Exception ex)
             {

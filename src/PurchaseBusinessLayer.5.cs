@@ -55,7 +55,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<InvoiceTaxDeductionDetails>>>();
-                taxDeductionDetails = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetInvoiceTaxDeduction?InvoiceNo=" + InvoiceNo + "" ?? "").Result.Data;
+                taxDeductionDetails = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetInvoiceTaxDeduction?InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -79,7 +79,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<SPPOInvoicePayment>>();
-                advance = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetAdvancebyPO?PONumber=" + PONumber + "&InvNumber=" + InvNumber + "" ?? "").Result.Data;
+                advance = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetAdvancebyPO?PONumber=" + EncodeQueryValue(PONumber) + "&InvNumber=" + EncodeQueryValue(InvNumber) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -206,7 +206,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoicePayment>>>();
                 // The verification list depends on both the role and the pay type. The same role
                 // can therefore get different lists for different pay types.
-                advance = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVerificationInvoiceAdvancePay?Roleid=" + Roleid + "&paytype=" + paytype + "" ?? "").Result.Data;
+                advance = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVerificationInvoiceAdvancePay?Roleid=" + Roleid + "&paytype=" + EncodeQueryValue(paytype) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -276,7 +276,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<SPPOInvoicePayment>>();
-                pays = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVerificationVendorPaybyRefno?Refno=" + Refno + "&Transtype=" + Transtype + "&Vendorcode=" + Vendorcode + "" ?? "").Result.Data;
+                pays = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVerificationVendorPaybyRefno?Refno=" + EncodeQueryValue(Refno) + "&Transtype=" + EncodeQueryValue(Transtype) + "&Vendorcode=" + EncodeQueryValue(Vendorcode) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -372,7 +372,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                vendors = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSPPOPaymentVendorbyCC?VendorType=" + VendorType + "&CCCode=" +CCCode+"&PaymentType="+PaymentType+ "" ?? "").Result.Data;
+                vendors = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSPPOPaymentVendorbyCC?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" +EncodeQueryValue(CCCode)+"&PaymentType="+EncodeQueryValue(PaymentType)+ "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -396,7 +396,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                ccList = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVendorPaymentOtherCC?CurrentCC="+CurrentCC+ "" ?? "").Result.Data;
+                ccList = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVendorPaymentOtherCC?CurrentCC="+EncodeQueryValue(CurrentCC)+ "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -446,7 +446,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<CheckPOType>>();
-                pOType = serviceRepositoy.GetSingleItemRequest("api/Purchase/CheckIfPartIndentExistForIndentNo?IndentNo=" + IndentNo + "" ?? "").Result.Data;
+                pOType = serviceRepositoy.GetSingleItemRequest("api/Purchase/CheckIfPartIndentExistForIndentNo?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -470,7 +470,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<POQuantityData>>>();
-                poQty = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSupplerPOGridData?IndentNo=" + IndentNo + "" ?? "").Result.Data;
+                poQty = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSupplerPOGridData?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -518,7 +518,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<SupplierPO>>>();
-                supplierPOs = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetPreviousePODetails?Itemcode=" + Itemcode + "" ?? "").Result.Data;
+                supplierPOs = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetPreviousePODetails?Itemcode=" + EncodeQueryValue(Itemcode) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -586,7 +586,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<string>>();
                 // The indent number is appended unencoded, and a null number is sent as an empty
                 // value.
-                result = serviceRepositoy.GetSingleItemRequest("api/Accounts/CancelIndent?IndentNo=" + IndentNo + "" ?? "").Result.Data;
+                result = serviceRepositoy.GetSingleItemRequest("api/Accounts/CancelIndent?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)

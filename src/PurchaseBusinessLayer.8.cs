@@ -30,7 +30,7 @@ namespace JalteTec.BusinessLayer
                 // an AggregateException wrapping the real error. The empty list set above is
                 // replaced here, so a null Data from the service comes back as null, not as an
                 // empty list.
-                getItemlist = sr.GetSingleItemRequest("api/Purchase/GetItemsTransferOtherRemarks?Mrrno=" + Mrrno + "").Result.Data;
+                getItemlist = sr.GetSingleItemRequest("api/Purchase/GetItemsTransferOtherRemarks?Mrrno=" + EncodeQueryValue(Mrrno) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -98,7 +98,7 @@ namespace JalteTec.BusinessLayer
 
                 // The empty list from the declaration is overwritten, so callers must still handle
                 // a null result.
-                GetItemlist = sr.GetSingleItemRequest("api/Purchase/GetLostOrDamageItem?CCCode=" + CCCode + "").Result.Data;
+                GetItemlist = sr.GetSingleItemRequest("api/Purchase/GetLostOrDamageItem?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -198,7 +198,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<LostDamagedData>> sr = new ServiceRepositoryV1<ResponseResult<LostDamagedData>>();
 
-                getdata = sr.GetSingleItemRequest("api/Purchase/GetVerificationLDItemsbyRefno?Refno=" + Refno + "").Result.Data;
+                getdata = sr.GetSingleItemRequest("api/Purchase/GetVerificationLDItemsbyRefno?Refno=" + EncodeQueryValue(Refno) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -255,7 +255,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<MRRVendorDetails>> sr = new ServiceRepositoryV1<ResponseResult<MRRVendorDetails>>();
 
-                details = sr.GetSingleItemRequest("api/Purchase/GetVendorDetailsbyMRR?MRRNo=" + MRRNo + "").Result.Data;
+                details = sr.GetSingleItemRequest("api/Purchase/GetVendorDetailsbyMRR?MRRNo=" + EncodeQueryValue(MRRNo) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -275,7 +275,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<SupplierPOInvoice>> sr = new ServiceRepositoryV1<ResponseResult<SupplierPOInvoice>>();
 
-                details = sr.GetSingleItemRequest("api/Purchase/GetItemsbyMRRNo?Gstno=" + Gstno + "&Vendorgstno=" + Vendorgstno + "&Mrrno=" + Mrrno + "&VendorType=" + VendorType + "").Result.Data;
+                details = sr.GetSingleItemRequest("api/Purchase/GetItemsbyMRRNo?Gstno=" + EncodeQueryValue(Gstno) + "&Vendorgstno=" + EncodeQueryValue(Vendorgstno) + "&Mrrno=" + EncodeQueryValue(Mrrno) + "&VendorType=" + EncodeQueryValue(VendorType) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -291,7 +291,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<TaxNo>>> sr = new ServiceRepositoryV1<ResponseResult<List<TaxNo>>>();
 
-                taxnos = sr.GetSingleItemRequest("api/Purchase/GetCompanyGSTNos?Taxtype=" + Taxtype + "").Result.Data;
+                taxnos = sr.GetSingleItemRequest("api/Purchase/GetCompanyGSTNos?Taxtype=" + EncodeQueryValue(Taxtype) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -330,7 +330,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> sr = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
 
-                dca = sr.GetSingleItemRequest("api/Purchase/GetSupplierOtherDeductionDCA?MRRNo=" + MRRNo + "&TaxType=" + TaxType + "").Result.Data;
+                dca = sr.GetSingleItemRequest("api/Purchase/GetSupplierOtherDeductionDCA?MRRNo=" + EncodeQueryValue(MRRNo) + "&TaxType=" + EncodeQueryValue(TaxType) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -406,7 +406,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<SupplierPOInvoice>> sr = new ServiceRepositoryV1<ResponseResult<SupplierPOInvoice>>();
 
-                data = sr.GetSingleItemRequest("api/Purchase/GetSupplierInvoiceByNo?InvoiceNo=" + InvoiceNo + "").Result.Data;
+                data = sr.GetSingleItemRequest("api/Purchase/GetSupplierInvoiceByNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -444,7 +444,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ItemStockCostCenters>>> sr = new ServiceRepositoryV1<ResponseResult<List<ItemStockCostCenters>>>();
 
-                CCodes_List = sr.GetSingleItemRequest("api/Purchase/GetStockCostCenterCodes?UID=" + UID + "&RID=" + RID + "").Result.Data;
+                CCodes_List = sr.GetSingleItemRequest("api/Purchase/GetStockCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -480,7 +480,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ItemStockReport>>> sr = new ServiceRepositoryV1<ResponseResult<List<ItemStockReport>>>();
 
-                CCodes_List = sr.GetSingleItemRequest("api/Purchase/ViewItemsGrid?CCode=" + CCVal + "&Cat=" + Catid + "").Result.Data;
+                CCodes_List = sr.GetSingleItemRequest("api/Purchase/ViewItemsGrid?CCode=" + EncodeQueryValue(CCVal) + "&Cat=" + EncodeQueryValue(Catid) + "").Result.Data;
             }
             catch (Exception ex)
             {

@@ -28,6 +28,11 @@ namespace JalteTec.BusinessLayer
             _logHelper = logHelper;
         }
 
+        private static string EncodeQueryValue(string value)
+        {
+            return value == null ? string.Empty : Uri.EscapeDataString(value);
+        }
+
         public string SaveHSNdetails(HSN newhsndetails)
         {
             // Starts as an empty string here, while the verify, update and other save methods
@@ -66,7 +71,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<HSN>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/Gethsndetails?Roleid=" + Roleid + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/Gethsndetails?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -86,7 +91,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<HSN>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
                 // The query key here is "rowid" in lower case, while GetReturnVerificationHSNId
                 // sends "Rowid"; each must match what its own endpoint binds.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GethsnverificationbyId?rowid=" + Rowid + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GethsnverificationbyId?rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -121,7 +126,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<HSN>> _loginrepository = new ServiceRepositoryV1<ResponseResult<HSN>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetReturnHSNbyId?Rowid=" + Rowid + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetReturnHSNbyId?Rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -174,7 +179,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<HSN>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetHSNDetails?Id=" + id + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetHSNDetails?Id=" + EncodeQueryValue(id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -258,7 +263,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DCAS>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<DCAS>>>();
                 // GetDcas and GetSDcas take the same "Id" parameter but return different types
                 // from separate endpoints.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetDcas?Id=" + id + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetDcas?Id=" + EncodeQueryValue(id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -274,7 +279,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubDCAS>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<SubDCAS>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetSDcas?Id=" + id + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetSDcas?Id=" + EncodeQueryValue(id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -290,7 +295,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<HSNCodes>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSNCodes>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetHsn?Id=" + Id + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetHsn?Id=" + EncodeQueryValue(Id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -312,7 +317,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>>();
                 // Both values go into the query unencoded; for example val "A&B" would send Val=A
                 // and an extra parameter B.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetMajougroupcode?Val=" + val + "&Txt=" + txt + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetMajougroupcode?Val=" + EncodeQueryValue(val) + "&Txt=" + EncodeQueryValue(txt) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -350,7 +355,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/HsnDesc?Id=" + Id + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/HsnDesc?Id=" + EncodeQueryValue(Id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -385,7 +390,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<Subgroupcode>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<Subgroupcode>>>();
                 // Cat and Grp are passed together; the endpoint filters subgroups by both.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetMajorsubgroups?Cat=" + Cat + "&Grp=" + Grp + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetMajorsubgroups?Cat=" + EncodeQueryValue(Cat) + "&Grp=" + EncodeQueryValue(Grp) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -403,7 +408,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
                 // All three levels (category, major group, subgroup) are sent unencoded; an empty
                 // value still sends the key with no value, for example "&SGrp=".
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetSpecificationcode?Cat=" + Cat + "&MGrp=" + MGrp + "&SGrp=" + SGrp + "").Result.Data;
+                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetSpecificationcode?Cat=" + EncodeQueryValue(Cat) + "&MGrp=" + EncodeQueryValue(MGrp) + "&SGrp=" + EncodeQueryValue(SGrp) + "").Result.Data;
             }
             catch (Exception ex)
             {

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using JalteTec.BusinessLayer;
 using JalteTec.BusinessLayer.DomainEntities;
 using Xunit;
@@ -17,9 +19,11 @@ namespace BackEnd.Tests
         {
             Reply("GET", "api/Security/GetValidUser", "{\"isValidUser\":true,\"UserId\":7,\"UserName\":\"asha\"}");
             Reply("PUT", "api/Accounts/UpdatePassword", "\"Password updated\"");
+            Reply("GET", "api/Accounts/CheckUserbyUsername", "\"User exists\"");
             AccountsBusinessLayer accounts = new AccountsBusinessLayer(Logger());
 
             UserInformation user = accounts.GetValidUser("asha", "p&ss word");
+            string exists = accounts.CheckUserbyUsername("R&D clerk", "Employee");
             string updated = accounts.UpdatePassword(new Users { userid = 7 });
 
             Assert.True(user.isValidUser);
@@ -27,6 +31,9 @@ namespace BackEnd.Tests
             Assert.Equal("asha", user.UserName);
             Assert.Equal("asha", Query("api/Security/GetValidUser")["userName"]);
             Assert.Equal("p&ss word", Query("api/Security/GetValidUser")["passWord"]);
+            Assert.Equal("User exists", exists);
+            Assert.Equal("R&D clerk", Query("api/Accounts/CheckUserbyUsername")["Username"]);
+            Assert.Equal("Employee", Query("api/Accounts/CheckUserbyUsername")["Logintype"]);
             Assert.Equal("Password updated", updated);
             Assert.Equal(7, (int)Body("PUT", "api/Accounts/UpdatePassword")["userid"]);
         }
@@ -51,6 +58,16 @@ namespace BackEnd.Tests
             Exception ex = Assert.ThrowsAny<Exception>(() => new AccountsBusinessLayer(Logger()).CheckCCCodeExist("CC-100"));
 
             Assert.Equal("Cost centre code CC-100 already exists", ex.GetBaseException().Message);
+        }
+
+        [Fact]
+        public void ServerError_SurfacesWithItsStatus()
+        {
+            Server.SetReply("GET", "api/Accounts/GetCostCenterDetails", 500, "{}");
+
+            Exception ex = Assert.ThrowsAny<Exception>(() => new AccountsBusinessLayer(Logger()).GetCostCenterDetails());
+
+            Assert.Equal(HttpStatusCode.InternalServerError, Assert.IsType<HttpRequestException>(ex.GetBaseException()).StatusCode);
         }
 
         [Fact]

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using JalteTec.BusinessLayer;
 using JalteTec.BusinessLayer.DomainEntities;
@@ -44,7 +46,7 @@ namespace BackEnd.Tests
 
             List<CostCenter> centres = accounts.GetCostCentersbyType("Performing", "Civil");
             List<BudgetReportDCASummary> summary = accounts.GetDCABudgetDetailedSummary("Chairman", "Performing", "CC-171", "DCA-17", "2023-24", "2024-25");
-            BudgetReportInvoiceData invoices = accounts.GetCCInvoiceSummary("CC-171", 5000m, 3200m);
+            BudgetReportInvoiceData invoices = InCulture("de-DE", () => accounts.GetCCInvoiceSummary("CC-171", 5000.5m, 3200m));
 
             Assert.Equal(new[] { "CC-171", "CC-172" }, centres.Select(c => c.CC_Code));
             Assert.Equal("Canal", centres[1].CC_Name);
@@ -57,7 +59,7 @@ namespace BackEnd.Tests
             Assert.Equal(new[] { 4000m, 2500m }, invoices.InvoiceStatusDetails.Select(s => s.Status));
             Assert.Equal("64%", invoices.InvoiceAndBudgetConsumed.Single().ProjectbudgetCunsumption);
             query = Query("api/Accounts/GetCCInvoiceSummary");
-            Assert.Equal(new[] { "CC-171", "5000", "3200" }, new[] { query["CCCode"], query["TotalDCABudget"], query["TotalCosumedDCABudget"] });
+            Assert.Equal(new[] { "CC-171", "5000.5", "3200" }, new[] { query["CCCode"], query["TotalDCABudget"], query["TotalCosumedDCABudget"] });
         }
 
         [Fact]
@@ -129,15 +131,20 @@ namespace BackEnd.Tests
             Reply("GET", "api/Accounts/GetSubClientPOForInvoice", "[{\"ClientPOId\":211,\"PONumber\":\"PO-211\"},{\"ClientPOId\":212,\"PONumber\":\"PO-212\"}]");
             Reply("POST", "api/Accounts/SaveClientInvoiceCreation", "true");
             Reply("PUT", "api/Accounts/ApproveClientInvoice", "\"Invoice INV-214 approved\"");
+            Reply("GET", "api/Accounts/GetInvoiceTaxDCACodes", "[{\"DCAID\":21,\"DCACode\":\"DCA-21\"}]");
             AccountsBusinessLayer accounts = new AccountsBusinessLayer(Logger());
+            DateTime invoiceDate = new DateTime(2024, 3, 5);
 
             List<ClientPO> pos = accounts.GetSubClientPOForInvoice("SC-211", "CC-210", "CL-210");
+            List<DCA> taxDcas = InCulture("de-DE", () => accounts.GetClientInvTaxDCA("CC-210", "GST", invoiceDate));
             bool saved = accounts.SaveClientInvoiceCreation(new ClientInvoiceCreation { InvoiceNo = "INV-213" });
             string approved = accounts.ApproveClientInvoice(new ClientInvoiceCreation { InvId = 214, InvoiceNo = "INV-214" });
 
             Assert.Equal(new[] { "PO-211", "PO-212" }, pos.Select(p => p.PONumber));
             var query = Query("api/Accounts/GetSubClientPOForInvoice");
             Assert.Equal(new[] { "SC-211", "CC-210", "CL-210" }, new[] { query["SubClient"], query["CcCode"], query["Clientcode"] });
+            Assert.Equal("DCA-21", taxDcas.Single().DCACode);
+            Assert.Equal(invoiceDate, DateTime.Parse(Query("api/Accounts/GetInvoiceTaxDCACodes")["invdate"], CultureInfo.InvariantCulture));
             Assert.True(saved);
             Assert.Equal("INV-213", (string)Body("POST", "api/Accounts/SaveClientInvoiceCreation")["InvoiceNo"]);
             Assert.Equal("Invoice INV-214 approved", approved);

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using JalteTec.BusinessLayer;
 using JalteTec.BusinessLayer.DomainEntities;
 using Xunit;
@@ -288,9 +290,12 @@ namespace BackEnd.Tests
             Reply("GET", "api/Accounts/GetFDDetailsbyFdno", "[{\"Transactionno\":\"PW-431\",\"Fdno\":\"FDN-430\"},{\"Transactionno\":\"PW-432\",\"Fdno\":\"FDN-430\"}]");
             Reply("POST", "api/Accounts/SaveParitalFD", "\"Partial withdrawal FDN-430 saved\"");
             Reply("PUT", "api/Accounts/ApprovePartialFD", "\"Partial withdrawal PW-431 approved\"");
+            Reply("GET", "api/Accounts/GetPartialFdDca", "[{\"DCAID\":43,\"DCACode\":\"DCA-43\"}]");
             AccountsBusinessLayer accounts = new AccountsBusinessLayer(Logger());
+            DateTime closingDate = new DateTime(2024, 3, 5);
 
             List<FDPayments> details = accounts.GetFDDetailsbyFdno("FDN-430");
+            List<DCA> dcas = InCulture("de-DE", () => accounts.GetPartialFdDca(closingDate));
             string saved = accounts.SaveParitalFD(new FDPayments { Fdno = "FDN-430" });
             string approved = accounts.ApprovePartialFD(new FDPayments { Transactionno = "PW-431" });
 
@@ -298,6 +303,8 @@ namespace BackEnd.Tests
             Assert.Equal("PW-431", details[0].Transactionno);
             Assert.Equal("PW-432", details[1].Transactionno);
             Assert.Equal("FDN-430", Query("api/Accounts/GetFDDetailsbyFdno")["Fdno"]);
+            Assert.Equal("DCA-43", Assert.Single(dcas).DCACode);
+            Assert.Equal(closingDate, DateTime.Parse(Query("api/Accounts/GetPartialFdDca")["closingdate"], CultureInfo.InvariantCulture));
             Assert.Equal("Partial withdrawal FDN-430 saved", saved);
             Assert.Equal("FDN-430", (string)Body("POST", "api/Accounts/SaveParitalFD")["Fdno"]);
             Assert.Equal("Partial withdrawal PW-431 approved", approved);

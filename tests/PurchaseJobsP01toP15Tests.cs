@@ -219,9 +219,11 @@ namespace BackEnd.Tests
             Reply("GET", "api/Purchase/GetItemTransferDetails", "[{\"ItId\":\"81\",\"ItemCode\":\"IC-1001\",\"IssQuantity\":\"4\"},{\"ItId\":\"82\",\"ItemCode\":\"IC-1002\",\"IssQuantity\":\"9\"}]");
             Reply("POST", "api/Purchase/SaveItemsTransfer", "\"TR-301\"");
             Reply("PUT", "api/Purchase/VerifyitemstrasnferBelowDefinelevel", "\"TR-301 verified\"");
+            Reply("GET", "api/Purchase/GetItemstransferDetailsUpd", "[{\"ItId\":\"83\",\"ItemCode\":\"IC-1003\"}]");
             PurchaseBusinessLayer purchase = new PurchaseBusinessLayer(Logger());
 
             List<ItemsTransfer> items = purchase.GetItemTransferDetails("CC-100", "3");
+            List<ItemsTransfer> returned = purchase.GetItemstransferDetailsUpd("TR-301", 1, 2, "R&M-100");
             string saved = purchase.SaveItemsTransfer(new ItemsTransfer { FromCC = "CC-100", ToCC = "CC-200", Remarks = "Shift" });
             string verified = purchase.VerifyitemstrasnferBelowDefinelevel(new ItemsTransfer { Refno = "TR-301", IndentPresentLevel = 1 });
 
@@ -229,6 +231,8 @@ namespace BackEnd.Tests
             Assert.Equal(new[] { "4", "9" }, items.Select(i => i.IssQuantity));
             Assert.Equal("CC-100", Query("api/Purchase/GetItemTransferDetails")["CCode"]);
             Assert.Equal("3", Query("api/Purchase/GetItemTransferDetails")["RID"]);
+            Assert.Equal("IC-1003", returned.Single().ItemCode);
+            Assert.Equal(new[] { "TR-301", "R&M-100" }, new[] { Query("api/Purchase/GetItemstransferDetailsUpd")["Refno"], Query("api/Purchase/GetItemstransferDetailsUpd")["CCCode"] });
             Assert.Equal("TR-301", saved);
             Assert.Equal("CC-100", (string)Body("POST", "api/Purchase/SaveItemsTransfer")["FromCC"]);
             Assert.Equal("CC-200", (string)Body("POST", "api/Purchase/SaveItemsTransfer")["ToCC"]);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using JalteTec.BusinessLayer;
 using JalteTec.BusinessLayer.DomainEntities;
@@ -25,12 +26,12 @@ namespace BackEnd.Tests
             PurchaseBusinessLayer purchase = new PurchaseBusinessLayer(Logger());
             DateTime tomorrow = new DateTime(2024, 3, 5);
 
-            List<object> grid = purchase.GetTransitGridData(tomorrow);
+            List<object> grid = InCulture("de-DE", () => purchase.GetTransitGridData(tomorrow));
             List<POQuantityData> expiring = purchase.GetPODetailsforExpiry("PO-161", "Road");
             string saved = purchase.SaveTransitDays(new TransitDays { TransitDaysId = 16, TransitDaysDescription = "Road" });
 
             Assert.Equal(new[] { "PO-160", "PO-161" }, grid.Select(row => (string)((JObject)row)["Pono"]));
-            Assert.Equal(tomorrow.ToString(), Query("api/Purchase/GetTransitGridData")["TomarrowDate"]);
+            Assert.Equal(tomorrow, DateTime.Parse(Query("api/Purchase/GetTransitGridData")["TomarrowDate"], CultureInfo.InvariantCulture));
             Assert.Equal(new[] { "IND-71", "IND-72" }, expiring.Select(po => po.IndentNo));
             Assert.All(expiring, po => Assert.Equal("PO-161", po.Pono));
             Assert.Equal("PO-161", Query("api/Purchase/GetPODetailsforExpiry")["Pono"]);

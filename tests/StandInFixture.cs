@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
 using System.Web;
 using NLog;
@@ -88,6 +89,23 @@ namespace BackEnd.Tests
             string pathAndQuery = Sent(verb, path).PathAndQuery;
             int mark = pathAndQuery.IndexOf('?');
             return HttpUtility.ParseQueryString(mark < 0 ? string.Empty : pathAndQuery.Substring(mark + 1));
+        }
+
+        /// <summary>
+        /// Runs the call under the culture named, e.g. "de-DE", which writes 5000,5 and 05.03.2024.
+        /// </summary>
+        protected static T InCulture<T>(string name, Func<T> call)
+        {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
         }
 
         /// <summary>

@@ -29,8 +29,8 @@ namespace JalteTec.BusinessLayer.ServiceRepository
         }
 
         /// <summary>
-        /// Returns null for any non-success status other than 400, so callers cannot tell an empty
-        /// result from a 401, 404 or 500 without checking for null.
+        /// Any non-success status other than 400 throws an HttpRequestException that carries the
+        /// status, so a 401, 404 or 500 is not mistaken for an empty result.
         /// </summary>
         public async Task<T> GetResponse(string apiUrl)
         {
@@ -50,7 +50,7 @@ namespace JalteTec.BusinessLayer.ServiceRepository
                     // the awaited task instead of silently leaving result null.
                     if (x.IsFaulted)
                         throw x.Exception;
-                    // A body of "null" or an empty body yields null here as well.
+                    // A body of "null" or an empty body yields null here.
                     result = JsonConvert.DeserializeObject<T>(x.Result);
                 });
             }
@@ -67,6 +67,7 @@ namespace JalteTec.BusinessLayer.ServiceRepository
                     throw new Exception(JsonConvert.DeserializeObject<ResultEntity>(x.Result).ErrorDetails.ErrorMessage);
                 });
             }
+            httpResponse.EnsureSuccessStatusCode();
             return result;
         }
 
@@ -99,6 +100,7 @@ namespace JalteTec.BusinessLayer.ServiceRepository
                     throw new Exception(JsonConvert.DeserializeObject<ResultEntity>(x.Result).ErrorDetails.ErrorMessage);
                 });
             }
+            httpResponse.EnsureSuccessStatusCode();
             return result;
         }
 
@@ -130,10 +132,11 @@ namespace JalteTec.BusinessLayer.ServiceRepository
                     throw new Exception(JsonConvert.DeserializeObject<ResultEntity>(x.Result).ErrorDetails.ErrorMessage);
                 });
             }
+            httpResponse.EnsureSuccessStatusCode();
             return result;
         }
         /// <summary>
-        /// PUT counterpart of PostRequest: non-400 failures also come back as null here.
+        /// PUT counterpart of PostRequest: non-400 failures also throw with their status here.
         /// </summary>
         public async Task<T> PutRequest(string apiUrl, T putObject)
         {
@@ -159,6 +162,7 @@ namespace JalteTec.BusinessLayer.ServiceRepository
                 });
             }
 
+            httpResponse.EnsureSuccessStatusCode();
             return result;
         }
         /// <summary>
@@ -187,6 +191,7 @@ namespace JalteTec.BusinessLayer.ServiceRepository
                     throw new Exception(JsonConvert.DeserializeObject<ResultEntity>(x.Result).ErrorDetails.ErrorMessage);
                 });
             }
+            httpResponse.EnsureSuccessStatusCode();
             return result;
         }
     }
