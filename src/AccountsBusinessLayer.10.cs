@@ -28,9 +28,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
-                // The role id goes into the query string without URL encoding, so it must not
-                // contain '&', '=', '#', '?' or spaces, or the server will see different
-                // parameters. A null role id is sent as an empty value.
+                // The role id is escaped for the query string, so '&', '=', '#', '?' or spaces in
+                // it reach the server as part of the value. A null role id is sent as an empty
+                // value.
                 var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationMasterGroups?" + "Roleid=" + EncodeQueryValue(Roleid));
                 lstMasterGroups = res.Result.Data;
             }
@@ -58,8 +58,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<MasterGroup>>();
-                // The group id is inserted without encoding; the same character limits as the role
-                // id apply. A null id becomes an empty parameter.
+                // The group id is escaped in the same way as the role id. A null id becomes an
+                // empty parameter.
                 var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationMasterGroupsbyid?" + "GroupId=" + EncodeQueryValue(GroupId));
                 Details = res.Result.Data;
             }
@@ -114,7 +114,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                // The role id is sent unencoded; a null value becomes "Roleid=" with nothing after
+                // The role id is sent escaped; a null value becomes "Roleid=" with nothing after
                 // it.
                 var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationSubGroupDetials?" + "Roleid=" + EncodeQueryValue(Roleid));
                 lstSubGroups = res.Result.Data;
@@ -198,7 +198,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                // The role id is sent unencoded; a null value becomes an empty parameter.
+                // The role id is sent escaped; a null value becomes an empty parameter.
                 var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationChildGroups?" + "Roleid=" + EncodeQueryValue(Roleid));
                 lstChildGroups = res.Result.Data;
             }
@@ -251,7 +251,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<LedgerDetails>>>();
-                // The role id is sent unencoded; a null value becomes an empty parameter.
+                // The role id is sent escaped; a null value becomes an empty parameter.
                 var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationLedgerDetails?" + "Roleid=" + EncodeQueryValue(Roleid));
                 lstLedgerDetails = res.Result.Data;
             }
@@ -327,10 +327,10 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                // Neither the cost-centre code nor the date is encoded or null-checked. A null
-                // value becomes an empty parameter, and the date is sent exactly as given, so its
-                // format must match what the server parses. The "invdate" parameter name differs
-                // from the method's "date" argument.
+                // Both the cost-centre code and the date are escaped. A null value becomes an
+                // empty parameter, and the date text is not reformatted, so its format must match
+                // what the server parses. The "invdate" parameter name differs from the method's
+                // "date" argument.
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetmsicTaxDCA?" + "CcCode=" + EncodeQueryValue(CcCode) + "&invdate=" + EncodeQueryValue(date) + "");
                 res = response.Result.Data;
             }
@@ -355,7 +355,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
-                // The code is sent unencoded under the name "DCACode". A null code becomes an
+                // The code is sent escaped under the name "DCACode". A null code becomes an
                 // empty parameter.
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscTaxSDCA?" + "DCACode=" + EncodeQueryValue(DCA) + "");
                 res = response.Result.Data;
@@ -403,7 +403,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<MiscSubClient>>>();
-                // The client id is sent unencoded under the lowercase name "clientid". A null id
+                // The client id is sent escaped under the lowercase name "clientid". A null id
                 // becomes an empty value.
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscSubclient?" + "clientid=" + EncodeQueryValue(Clientid));
                 titles = response.Result.Data;
@@ -428,7 +428,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<MiscDedCC>>>();
-                // The value is passed through unencoded; a null value becomes an empty parameter.
+                // The value is escaped; a null value becomes an empty parameter.
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscDedCC?" + "Value=" + EncodeQueryValue(Value));
                 titles = response.Result.Data;
             }

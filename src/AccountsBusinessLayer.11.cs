@@ -195,9 +195,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                // Roleid is appended to the query string without URL encoding. A value containing
-                // characters such as &, # or spaces would change the request, so callers should
-                // pass a plain identifier.
+                // Roleid is escaped before it is appended to the query string, so a value
+                // containing characters such as &, # or spaces reaches the service intact.
                 verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoice?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
@@ -219,9 +218,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<ClientInvoiceCreation>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<ClientInvoiceCreation>>();
-                // InvoiceNo goes into the query unencoded. An invoice number containing '/', '&'
-                // or '#' would not reach the service intact. A null InvoiceNo concatenates as an
-                // empty string, so the parameter is sent blank rather than omitted.
+                // InvoiceNo goes into the query encoded, so an invoice number containing '/', '&'
+                // or '#' reaches the service intact. A null InvoiceNo is escaped to an empty
+                // string, so the parameter is sent blank rather than omitted.
                 verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoicebyNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
             }
             catch (Exception ex)
@@ -234,7 +233,7 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Returns the tax lines attached to one invoice. InvNo is sent unencoded, just as it is in
+        /// Returns the tax lines attached to one invoice. InvNo is sent encoded, just as it is in
         /// GetVerificationClientInvoicebyNo.
         /// </summary>
         public List<ClientTaxes> GetClientInvTaxDetailsbyInvno(string InvNo)
@@ -281,7 +280,7 @@ namespace JalteTec.BusinessLayer
         #region ClientRecievables
         /// <summary>
         /// Lists the receivables waiting for verification by the given role. The role id is
-        /// appended unencoded.
+        /// escaped before it is appended.
         /// </summary>
         public List<ClientRecievables> GetVerificationClientRecievable(string Roleid)
         {
@@ -321,8 +320,8 @@ namespace JalteTec.BusinessLayer
             return verifyInvoiceData;
         }
         /// <summary>
-        /// Returns the deductions recorded against an invoice number. The number is appended to the
-        /// query unencoded.
+        /// Returns the deductions recorded against an invoice number. The number is escaped and
+        /// appended to the query.
         /// </summary>
         public List<ClientDeductions> GetClientDeductions(string InvoiceNo)
         {

@@ -62,9 +62,9 @@ namespace JalteTec.BusinessLayer
             return _result;
         }
         /// <summary>
-        /// Returns the advance payments waiting for verification by the given role. Roleid is put
-        /// into the query string as it is, so it should hold no characters such as &amp;, # or
-        /// spaces. For example, Roleid "3" gives
+        /// Returns the advance payments waiting for verification by the given role. Roleid is
+        /// escaped for the query string, so characters such as &amp;, # or spaces stay part of the
+        /// value. For example, Roleid "3" gives
         /// api/Accounts/GetVerificationAdvancePeyments?Roleid=3.
         /// </summary>
         public List<AdvancePayment> GetVerificationAdvancePeyments(string Roleid)
@@ -168,8 +168,8 @@ namespace JalteTec.BusinessLayer
             return _result;
         }
         /// <summary>
-        /// Same pattern as the advance list. Roleid goes into the query as it is, so it must not
-        /// contain query delimiters.
+        /// Same pattern as the advance list. Roleid is escaped for the query string, so query
+        /// delimiters in it stay part of the value.
         /// </summary>
         public List<RetentionPayment> GetVerificationRetentionPeyments(string Roleid)
         {
@@ -190,8 +190,8 @@ namespace JalteTec.BusinessLayer
             return instrumentSearch;
         }
         /// <summary>
-        /// Returns the invoices linked to a transaction reference number. TransRefno is inserted as
-        /// it is, so a reference holding &amp; or # would split the query.
+        /// Returns the invoices linked to a transaction reference number. TransRefno is escaped
+        /// before it is inserted, so a reference holding &amp; or # stays one value.
         /// </summary>
         public List<ClientInvoiceCreation> GetTransactionInvoicebyRefno(string TransRefno)
         {
@@ -424,9 +424,9 @@ namespace JalteTec.BusinessLayer
             return _result;
         }
         /// <summary>
-        /// Both Roleid and type are joined into the query as they are. For example, Roleid "2" and
-        /// type "L" give ?Roleid=2&amp;type=L, and an &amp; inside either value would shift the
-        /// parameters.
+        /// Both Roleid and type are escaped and joined into the query. For example, Roleid "2" and
+        /// type "L" give ?Roleid=2&amp;type=L, and an &amp; inside either value stays part of that
+        /// value.
         /// </summary>
         public List<UnSecuredLoan> GetVerificationUnsecuredLoans(string Roleid, string type)
         {
@@ -448,7 +448,7 @@ namespace JalteTec.BusinessLayer
         }
         /// <summary>
         /// The server needs the Type parameter as well as the reference number to pick the right
-        /// loan record. Both values are sent unescaped.
+        /// loan record. Both values are sent escaped.
         /// </summary>
         public UnSecuredLoan GetLoanbyRefno(string TransRefno, string Type)
         {

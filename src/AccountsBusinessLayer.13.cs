@@ -43,8 +43,8 @@ namespace JalteTec.BusinessLayer
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
                 // The + binds tighter than ??, so ?? tests the whole concatenated URL, which is
-                // never null. A null Roleid still gives "...?Roleid=" because string concatenation
-                // treats null as empty.
+                // never null. A null Roleid still gives "...?Roleid=" because EncodeQueryValue
+                // turns null into an empty string.
                 response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationPartialFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
@@ -481,8 +481,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var getRespples = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
-                // The reference number is appended as-is. A null value gives an empty RefNo,
-                // because the ?? applies to the whole URL.
+                // The reference number is escaped for the query string. A null value gives an empty
+                // RefNo, because the ?? applies to the whole URL.
                 response = getRespples.GetSingleItemRequest("api/Accounts/GetBankVerificationdepositbyId?RefNo=" + EncodeQueryValue(BankTranRefno) ?? "").Result.Data;
             }
             catch (Exception Ex)

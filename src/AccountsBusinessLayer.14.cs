@@ -32,7 +32,7 @@ namespace JalteTec.BusinessLayer
         }
         /// <summary>
         /// Lists the miscellaneous entries awaiting verification for the given role. The role id
-        /// goes into the query string as written, with no encoding.
+        /// is escaped for the query string.
         /// </summary>
         public List<MiscDetails> GetVerificationMiscDetails(string Roleid)
         {

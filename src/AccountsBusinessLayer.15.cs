@@ -134,8 +134,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddCostCenter>> notifications
                             = new ServiceRepositoryV1<ResponseResult<AddCostCenter>>();
 
-                // CCCode and CCType are strings placed into the URL unescaped. A value containing
-                // '&', '=', '#' or a space would split or change the query, and a null value
+                // CCCode and CCType are strings escaped for the query string, and a null value
                 // becomes an empty parameter.
                 getNotification = notifications.GetSingleItemRequest("api/Accounts/GetCCCloseVerificationPendings?CCCode=" + EncodeQueryValue(CCCode) + "&Roleid=" + Roleid + "&CCType=" + EncodeQueryValue(CCType) + "").Result.Data;
             }
@@ -184,7 +183,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<DCAdetails>> notifications
                             = new ServiceRepositoryV1<ResponseResult<DCAdetails>>();
 
-                // DCACode is a string joined in without escaping, while Dcaid and Roleid are
+                // DCACode is a string escaped for the query string, while Dcaid and Roleid are
                 // integers. All three go to the service together.
                 getNotification = notifications.GetSingleItemRequest("api/Accounts/GetDCACloseVerificationPendings?Dcaid=" + Dcaid + "&DCACode=" + EncodeQueryValue(DCACode) + "&Roleid=" + Roleid + "").Result.Data;
             }
@@ -232,8 +231,6 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<SubDCA>> notifications
                             = new ServiceRepositoryV1<ResponseResult<SubDCA>>();
 
-                // SDCACode is inserted unescaped, so it has the same query-string limits as the
-                // other code parameters.
                 getNotification = notifications.GetSingleItemRequest("api/Accounts/GetSubDCACloseVerificationPendings?SDCACode=" + EncodeQueryValue(SDCACode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
@@ -326,7 +323,6 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddClient>> notifications
                             = new ServiceRepositoryV1<ResponseResult<AddClient>>();
 
-                // ClientCode is placed into the URL as text without escaping.
                 getNotification = notifications.GetSingleItemRequest("api/Accounts/GetClientCloseVerificationPendings?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
@@ -371,7 +367,6 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddSubClient>> notifications
                             = new ServiceRepositoryV1<ResponseResult<AddSubClient>>();
 
-                // SubClientCode is inserted without escaping.
                 getNotification = notifications.GetSingleItemRequest("api/Accounts/GetSubClientCloseVerificationPendings?SubClientCode=" + EncodeQueryValue(SubClientCode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
@@ -513,8 +508,8 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<BasicDCADetails>>> basicDetails
                             = new ServiceRepositoryV1<ResponseResult<List<BasicDCADetails>>>();
 
-                // Because Roleid is a string here, it is concatenated unescaped, and a null Roleid
-                // sends an empty value.
+                // Because Roleid is a string here, it is escaped for the query string, and a null
+                // Roleid sends an empty value.
                 dcaDetails = basicDetails.GetSingleItemRequest("api/Accounts/GetVerificationDCA?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
@@ -587,7 +582,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepo1
                             = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
 
-                // Roleid is a string and is passed through unescaped.
+                // Roleid is a string and is escaped for the query string.
                 subDcaDetails = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationSubDCA?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
@@ -637,7 +632,8 @@ namespace JalteTec.BusinessLayer
                             = new ServiceRepositoryV1<ResponseResult<List<AssignCCBudget>>>();
 
                 // The key is sent as "UID" while the parameter is Uid. Both Roleid and Uid are
-                // strings inserted without escaping, so a null Uid produces "UID=" with no value.
+                // strings escaped for the query string, and a null Uid produces "UID=" with no
+                // value.
                 ccBudget = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationCCBudget?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
             }
             catch (Exception ex)

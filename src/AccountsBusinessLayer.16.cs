@@ -111,9 +111,7 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Rid goes out under the query key ROID, and CCCode is appended as it is. Values are
-        /// concatenated into the URL without encoding, so callers control what reaches the query
-        /// string.
+        /// Rid goes out under the query key ROID, and CCCode is escaped for the query string.
         /// </summary>
         public List<Approvalstatus> Getapprstatusother(string Checktype, int Rid,string CCCode)
         {
@@ -249,8 +247,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> cc = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
-                // A string Roleid is appended as it is, whereas the closing-detail reads take an
-                // int Roleid.
+                // A string Roleid is escaped for the query string, whereas the closing-detail reads
+                // take an int Roleid.
                 result = cc.GetSingleItemRequest("api/Accounts/Getcentraldaybook?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
@@ -342,8 +340,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<NamebyCode>> cc = new ServiceRepositoryV1<ResponseResult<NamebyCode>>();
-                // Code and Type are concatenated unencoded. Type chooses what kind of code the
-                // server looks up.
+                // Code and Type are escaped for the query string. Type chooses what kind of code
+                // the server looks up.
                 result = cc.GetSingleItemRequest("api/Accounts/GetNamebyCode?Code=" + EncodeQueryValue(Code) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)

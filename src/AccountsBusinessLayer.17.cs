@@ -60,8 +60,8 @@ namespace JalteTec.BusinessLayer
             return userfinaclyr;
         }
         /// <summary>
-        /// The cost centre type and subtype are appended to the URL as given. A null value becomes
-        /// an empty query value, because string concatenation treats null as empty.
+        /// The cost centre type and subtype are escaped for the query string. A null value becomes
+        /// an empty query value.
         /// </summary>
         public List<CostCenter> GetCostCentersbyType(string CCType, string SubType)
         {
@@ -99,8 +99,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Returns closed client details visible to the role. Type is passed through to the server
-        /// unchanged.
+        /// Returns closed client details visible to the role. Type is escaped for the query
+        /// string.
         /// </summary>
         public List<AddClient> GetCloseClientDetailsbyRoleid(int Roleid, string Type)
         {
@@ -208,10 +208,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<BudgetReportInvoiceData>> respository = new ServiceRepositoryV1<ResponseResult<BudgetReportInvoiceData>>();
-                // The decimals are turned into text with the current culture. For example, 1234.5m
-                // becomes "1234.5" under an invariant or English culture but "1234,5" under a
-                // culture that uses a comma for decimals, so the server receives whatever the
-                // thread culture produces.
+                // The decimals are turned into text with the invariant culture. For example,
+                // 1234.5m becomes "1234.5" whatever the thread culture is.
                 GetCCInvoiceSummary = respository.GetSingleItemRequest("api/Accounts/GetCCInvoiceSummary?CCCode=" + EncodeQueryValue(CCCode) + "&TotalDCABudget=" + TotalDCABudget.ToString(CultureInfo.InvariantCulture) + "&TotalCosumedDCABudget=" + TotalCosumedDCABudget.ToString(CultureInfo.InvariantCulture)).Result.Data;
             }
             catch (Exception ex)
@@ -326,8 +324,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Masterids goes into a single query value exactly as the caller formats it, so any list
-        /// separator must match what the server parses.
+        /// Masterids is escaped into a single query value, so any list separator the caller uses
+        /// must match what the server parses.
         /// </summary>
         public List<MasterWorkFlowStatus> GetMasterWorkFlowStatus(string Masterids, int Roleid)
         {

@@ -115,9 +115,7 @@ namespace JalteTec.BusinessLayer
                 // The call blocks on .Result, so a failed request surfaces here as an
                 // AggregateException wrapping the real error, and that wrapper is what gets logged
                 // and rethrown. A null Logintype is concatenated as empty text, giving
-                // "...&Logintype=". The values go into the query string unencoded, so callers must
-                // not pass text containing '&', '#' or '?'. Otherwise the server reads different
-                // parameters.
+                // "...&Logintype=". Both values are escaped for the query string.
                 obj = RequestRepo.GetSingleItemRequest("api/Accounts/CheckUserbyUsername?Username=" + EncodeQueryValue(Username) + "&Logintype="+ EncodeQueryValue(Logintype) ?? "").Result.Data;
             }
             catch (Exception ex)
@@ -195,7 +193,7 @@ namespace JalteTec.BusinessLayer
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<PrintBankpayments>>();
                 // A null Refno turns into "Getprint?Refno=" with an empty value. The reference
-                // number is sent as typed, so it must not contain query-string separators.
+                // number is escaped for the query string.
                 obj = RequestRepo.GetSingleItemRequest("api/Accounts/Getprint?Refno=" + EncodeQueryValue(Refno) ?? "").Result.Data;
             }
             catch (Exception ex)
@@ -216,8 +214,8 @@ namespace JalteTec.BusinessLayer
 
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<AccountantCostCenter>>>();
                 // The method name and the endpoint differ: this reads "GetACCCCCode". Both UID and
-                // RID are sent unencoded, and either one being null gives an empty value, e.g.
-                // "UID=&RID=5".
+                // RID are escaped for the query string, and either one being null gives an empty
+                // value, e.g. "UID=&RID=5".
                 cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetACCCCCode?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result.Data;
 
             }
@@ -435,7 +433,7 @@ namespace JalteTec.BusinessLayer
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<JournalVoucherCreation>>();
                 // A null TranNo gives "?TranNo=" with an empty value. The transaction number is
-                // sent unencoded.
+                // escaped for the query string.
                 obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJVbyNo?TranNo=" + EncodeQueryValue(TranNo) ?? "").Result.Data;
             }
             catch (Exception ex)

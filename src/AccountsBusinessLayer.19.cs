@@ -51,10 +51,9 @@ namespace JalteTec.BusinessLayer
             {
                 
                 ServiceRepositoryV1<ResponseResult<LedgerReport>> repository = new ServiceRepositoryV1<ResponseResult<LedgerReport>>();
-                // The values are concatenated without URL encoding, so FromDate and ToDate must
-                // not contain '&', '#' or spaces. The '??' binds after '+', so it applies to the
-                // whole built string, which is never null. A null date is sent as an empty value,
-                // e.g. "...&FromDate=&ToDate=...".
+                // FromDate and ToDate are escaped for the query string. The '??' binds after '+',
+                // so it applies to the whole built string, which is never null. A null date is sent
+                // as an empty value, e.g. "...&FromDate=&ToDate=...".
                 var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerReportData?LedgerId=" + LedgerId + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate="+ EncodeQueryValue(ToDate) + "&CurrentYear="+ CurrentYear + "&Nextyear="+  Nextyear ?? "").Result;
                 result = Response.Data;
                 
@@ -211,8 +210,8 @@ namespace JalteTec.BusinessLayer
             return result;
         }
         /// <summary>
-        /// Roleid decides which pending agencies come back. It is not encoded, so it must be
-        /// URL-safe. Null is sent as "Roleid=".
+        /// Roleid decides which pending agencies come back. It is escaped for the query string.
+        /// Null is sent as "Roleid=".
         /// </summary>
         public List<AddTermLoan> GetApprovalTLAgency(string Roleid)
         {
@@ -233,8 +232,8 @@ namespace JalteTec.BusinessLayer
             return result;
         }
         /// <summary>
-        /// The id is not encoded, and null is sent as "id=". The service's Data may be null when no
-        /// agency matches.
+        /// The id is escaped for the query string, and null is sent as "id=". The service's Data
+        /// may be null when no agency matches.
         /// </summary>
         public AddTermLoan GetApproveTLAgencyCodebyid(string id)
         {
@@ -326,8 +325,8 @@ namespace JalteTec.BusinessLayer
             return result;
         }
         /// <summary>
-        /// InvType is sent as-is. Null becomes an empty InvType value rather than omitting the
-        /// parameter.
+        /// InvType is escaped for the query string. Null becomes an empty InvType value rather
+        /// than omitting the parameter.
         /// </summary>
         public List<CostCenter> GetCostCenterbyInvType(string InvType)
         {
@@ -371,8 +370,8 @@ namespace JalteTec.BusinessLayer
         #endregion Term Loan
 
         /// <summary>
-        /// Three query values are joined unencoded. A null id or year is sent as an empty value,
-        /// e.g. "ledgerid=5&amp;id=&amp;year=".
+        /// Three query values are joined, with id and year escaped. A null id or year is sent as
+        /// an empty value, e.g. "ledgerid=5&amp;id=&amp;year=".
         /// </summary>
         public List<dynamic> GetLedgerDetailedSummary(int ledgerid, string id, string year)
         {
@@ -434,8 +433,8 @@ namespace JalteTec.BusinessLayer
             return result;
         }
         /// <summary>
-        /// Lists term loans awaiting verification for the given role. Roleid is unencoded, and null
-        /// is sent as "Roleid=".
+        /// Lists term loans awaiting verification for the given role. Roleid is escaped for the
+        /// query string, and null is sent as "Roleid=".
         /// </summary>
         public List<Termloancreation> GetVerificationtlDetails(string Roleid)
         {
@@ -536,7 +535,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Type filters which loans are returned. It is sent unencoded, and null becomes "Type=".
+        /// Type filters which loans are returned. It is escaped for the query string, and null
+        /// becomes "Type=".
         /// </summary>
         public List<Termloannos> GetAllloans(string Type)
         {

@@ -50,8 +50,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCDetails>>> response = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
-                // CCCode and Year are joined into the query string as they are, without URL
-                // encoding. For example, CCCode "CC01" and Year "2020-21" build
+                // CCCode and Year are escaped and joined into the query string. For example,
+                // CCCode "CC01" and Year "2020-21" build
                 // "api/Accounts/GetBudgetAssignedCCByID?CCCode=CC01&Year=2020-21". A null value
                 // becomes an empty parameter, such as "CCCode=".
                 costs = response.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByID?CCCode=" + EncodeQueryValue(CCCode)+"&Year="+EncodeQueryValue(Year) ?? "").Result.Data;
@@ -123,7 +123,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>> response = new ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>>();
-                // CCCode is appended without URL encoding. A null code sends "CCCode=" with an
+                // CCCode is escaped for the query string. A null code sends "CCCode=" with an
                 // empty value.
                 DCAs = response.GetSingleItemRequest("api/Accounts/GetAmendedDCA?CCCode=" + EncodeQueryValue(CCCode) ?? "").Result.Data;
             }
@@ -186,7 +186,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> response = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                // The four parameters go into the query in a fixed order and without encoding. For
+                // The four parameters are escaped and go into the query in a fixed order. For
                 // example, "CC01", "Project", "A", "2020-21" build
                 // "?CCCode=CC01&CCtype=Project&SubType=A&FnYear=2020-21".
                 DCAs = response.GetSingleItemRequest("api/Accounts/GetUnAmendedDCAByCCID?CCCode="+EncodeQueryValue(CCCode)+"&CCtype="+EncodeQueryValue(CCtype)+"&SubType="+EncodeQueryValue(SubType)+"&FnYear="+EncodeQueryValue(FnYear) ?? "").Result.Data;
@@ -297,7 +297,7 @@ namespace JalteTec.BusinessLayer
         #region  GetBudgetAssignedCCByCCType
         /// <summary>
         /// CCtypeId is an int, so it is written into the query in its decimal form. SubType and
-        /// FnYear are appended as raw strings.
+        /// FnYear are escaped for the query string.
         /// </summary>
         public List<CostCenter> GetBudgetAssignedCCByCCType(int CCtypeId, string SubType, string FnYear)
         {
@@ -405,8 +405,8 @@ namespace JalteTec.BusinessLayer
 
         #region GetSubClientsByClientCode
         /// <summary>
-        /// Lists the sub-clients of one client. The code is sent as the "clientcode" parameter
-        /// without encoding.
+        /// Lists the sub-clients of one client. The code is escaped and sent as the "clientcode"
+        /// parameter.
         /// </summary>
         public List<SubClient> GetSubClientsbyClientID(string clientcode)
         {
@@ -457,7 +457,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientPO>>> response = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                // CCcode is appended as it is. A null code sends an empty "CCcode=" parameter.
+                // CCcode is escaped. A null code sends an empty "CCcode=" parameter.
                 po = response.GetSingleItemRequest("api/Accounts/GetPobyCC?CCcode=" + EncodeQueryValue(CCcode) ?? "").Result.Data;
 
             }
@@ -568,7 +568,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddClient>>> response = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
-                // clientcode is concatenated into the query without encoding.
+                // clientcode is escaped before it is concatenated into the query.
                 clients = response.GetSingleItemRequest("api/Accounts/GetClientDetailsbyCode?clientcode=" + EncodeQueryValue(clientcode) ?? "").Result.Data;
             }
             catch (Exception ex)

@@ -87,8 +87,8 @@ namespace JalteTec.BusinessLayer
                 VerificationTL = new List<TermloanPayment>();
                 ServiceRepositoryV1<ResponseResult<List<TermloanPayment>>> svc2;
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<TermloanPayment>>>();
-                // Roleid is passed as a string and appended as-is. For example, "3" gives
-                // "...GetVerificationtlPDetails?Roleid=3".
+                // Roleid is passed as a string and escaped for the query string. For example, "3"
+                // gives "...GetVerificationtlPDetails?Roleid=3".
                 string requestpath = "api/Accounts/GetVerificationtlPDetails?Roleid=" + EncodeQueryValue(Roleid) + "";
                 VerificationTL = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
@@ -266,7 +266,7 @@ namespace JalteTec.BusinessLayer
                 lstCodes = new List<Codes>();             
                 ServiceRepositoryV1<ResponseResult<List<Codes>>> svc2;
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<Codes>>>();
-                // code is appended without encoding. For example, "AB" gives
+                // code is escaped for the query string. For example, "AB" gives
                 // "...GetCodes?code=AB".
                 string requestpath = "api/Accounts/GetCodes?code=" + EncodeQueryValue(code) + "";
                 lstCodes = svc2.GetSingleItemRequest(requestpath).Result.Data;
@@ -589,7 +589,7 @@ namespace JalteTec.BusinessLayer
                 lstusers = new AddTermLoan();
                 ServiceRepositoryV1<ResponseResult<AddTermLoan>> svc2;
                 svc2 = new ServiceRepositoryV1<ResponseResult<AddTermLoan>>();
-                // The two ints are appended as decimal text and AgencyCode as raw text. For
+                // The two ints are appended as decimal text and AgencyCode as escaped text. For
                 // example, (4,2,"X") gives "?AgencyId=4&Roleid=2&AgencyCode=X".
                 string requestpath = "api/Accounts/GetAgencyCloseVerificationPendings?AgencyId="+AgencyId+"&Roleid="+Roleid+"&AgencyCode="+ EncodeQueryValue(AgencyCode) + "";
                 // A single AddTermLoan is returned, despite the list-style local name.

@@ -112,10 +112,6 @@ namespace JalteTec.BusinessLayer
             return result;
         }
 
-        /// <summary>
-        /// UserName goes into the query string without URL encoding. Characters such as '&amp;',
-        /// '=' or '#' in it would change how the query is read.
-        /// </summary>
         public NewUsers GetEmployeeDetailsbyUser(string UserName)
         {
             NewUsers result = new NewUsers();
@@ -169,7 +165,7 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Both values are appended unencoded. With a null Logintype the request ends in
+        /// Both values are escaped for the query string. With a null Logintype the request ends in
         /// "&amp;Logintype=" with an empty value.
         /// </summary>
         public NewUsers GetUserbyUsername(string Username, string Logintype)
@@ -268,7 +264,7 @@ namespace JalteTec.BusinessLayer
             return result;
         }
         /// <summary>
-        /// The three values are joined in this order with no encoding. A null value becomes an
+        /// The three values are escaped and joined in this order. A null value becomes an
         /// empty parameter, e.g. "Ledgertype=&amp;AccHead=x&amp;AccHeadRef=y".
         /// </summary>
         public List<MasterGroup> GetGroupsForLedger(string Ledgertype, string AccHead, string AccHeadRef)
@@ -328,7 +324,7 @@ namespace JalteTec.BusinessLayer
 
         }
         /// <summary>
-        /// Type is passed through unencoded. A null Type sends "Type=" with an empty value.
+        /// Type is escaped for the query string. A null Type sends "Type=" with an empty value.
         /// </summary>
         public List<CostCenter> GetCCForOD(string Type)
         {
@@ -466,8 +462,7 @@ namespace JalteTec.BusinessLayer
 
         /// <summary>
         /// Dates travel as caller-formatted strings and are not parsed or checked here. The server
-        /// must accept whatever format the caller uses, and a '+' or '&amp;' in them would be
-        /// misread because nothing is encoded.
+        /// must accept whatever format the caller uses.
         /// </summary>
         public List<AccruedData> GetAccruedInterestReport(string CCCode, string FromDate, string ToDate)
         {

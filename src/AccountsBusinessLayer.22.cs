@@ -47,8 +47,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<object>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<object>>>();
-                // The query string is built by plain concatenation. Each argument goes into the
-                // URL exactly as it was passed in.
+                // The query string is built by concatenation. Each argument is escaped before it
+                // goes into the URL.
                 Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetStockReconcilationData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
 
             }
@@ -281,7 +281,7 @@ namespace JalteTec.BusinessLayer
 
         /// <summary>
         /// Fetches client invoice rows. Seven filters are sent, including a From/To range, and each
-        /// is forwarded as given.
+        /// is escaped for the query string.
         /// </summary>
         public List<ClientInvoiceData> GetClientInvoiceData(string Client, string SubClient, string From, string To, string CCCode, string PO, string Type)
         {

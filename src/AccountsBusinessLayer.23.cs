@@ -60,7 +60,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var objBL = new ServiceRepositoryV1<ResponseResult<PrintCashVoucher>>();
-                // Vid is appended to the query string exactly as given. A null Vid yields "Vid="
+                // Vid is escaped for the query string. A null Vid yields "Vid="
                 // with no value, and the service decides what an empty id means.
                 Res = (objBL.GetSingleItemRequest("api/Accounts/Getprintcashvoucher?Vid=" + EncodeQueryValue(Vid) + "").Result.Data);
             }
@@ -146,7 +146,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var objBL = new ServiceRepositoryV1<ResponseResult<List<TDSSDCAs>>>();
-                // The code is concatenated as it stands. A null code sends an empty "code="
+                // The code is escaped for the query string. A null code sends an empty "code="
                 // parameter.
                 Res = (objBL.GetSingleItemRequest("api/Accounts/GetTDSSDCANames?code=" + EncodeQueryValue(code) + "").Result.Data);
             }
@@ -239,7 +239,7 @@ namespace JalteTec.BusinessLayer
             {
                 var objBL = new ServiceRepositoryV1<ResponseResult<EmployeeRegistration>>();
                 // The employee record is fetched from the Reports API, not the HR API, using the
-                // username as given.
+                // username escaped for the query string.
                 Res = (objBL.GetSingleItemRequest("api/Reports/GetEmployeeData?username=" + EncodeQueryValue(username) + "").Result.Data);
             }
             catch (Exception e)
@@ -344,7 +344,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var objBL = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoiceCreation>>>();
-                // This gets the invoices for one cost centre. CCCode is inserted without change.
+                // This gets the invoices for one cost centre. CCCode is escaped for the query
+                // string.
                 Res = (objBL.GetSingleItemRequest("api/Accounts/GetGeneralInvoice?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data);
             }
             catch (Exception e)
@@ -443,8 +444,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var objBL = new ServiceRepositoryV1<ResponseResult<GeneralInvoicePayment>>();
-                // Refno and Type together identify a payment. Type is passed as plain text, and it
-                // is the service that separates the cash and bank records.
+                // Refno and Type together identify a payment. Type is passed as escaped text, and
+                // it is the service that separates the cash and bank records.
                 Res = (objBL.GetSingleItemRequest("api/Accounts/GetGenInvPayByRefno?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data);
             }
             catch (Exception e)
@@ -461,7 +462,7 @@ namespace JalteTec.BusinessLayer
             {
                 var objBL = new ServiceRepositoryV1<ResponseResult<List<VerifyCostCenter>>>();
                 // Rid is a string here, unlike the int role ids used elsewhere in this class. It
-                // is appended without conversion.
+                // is appended as escaped text.
                 Res = (objBL.GetSingleItemRequest("api/Accounts/GetVerifyCostCenter?Rid=" + EncodeQueryValue(Rid) + "").Result.Data);
             }
             catch (Exception e)

@@ -18,9 +18,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<VerifyAccountHead>>> serviceRepo = new ServiceRepositoryV1<ResponseResult<List<VerifyAccountHead>>>();
-                // The query string is built by plain concatenation, so cc and Roleid are sent as
-                // given; a null value becomes an empty parameter. Blocking on Result wraps any
-                // failure of the request in an AggregateException.
+                // cc and Roleid are escaped for the query string; a null value becomes an empty
+                // parameter. Blocking on Result wraps any failure of the request in an
+                // AggregateException.
                 CashDcaList = serviceRepo.GetSingleItemRequest("api/Accounts/GetAllCashDCAs?cc=" + EncodeQueryValue(cc) + "&Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)

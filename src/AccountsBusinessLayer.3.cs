@@ -10,8 +10,8 @@ namespace JalteTec.BusinessLayer
     public partial class AccountsBusinessLayer : IAccountsBusinessLayer
     {
         /// <summary>
-        /// Fetches the taxes for one client code. The code is appended to the query string as
-        /// given, so any characters it holds go into the URL unchanged.
+        /// Fetches the taxes for one client code. The code is escaped and appended to the query
+        /// string.
         /// </summary>
         public List<ClientTax> GetTaxesForClient(string clientcode)
         {
@@ -68,8 +68,8 @@ namespace JalteTec.BusinessLayer
             return cc;
         }
         /// <summary>
-        /// Both codes are appended unencoded, in the order ClientCode then Subclient, to match the
-        /// service's parameter names.
+        /// Both codes are escaped and appended, in the order ClientCode then Subclient, to match
+        /// the service's parameter names.
         /// </summary>
         public List<AddSubClient> GetSubClientDtails(string ClientCode, string Subclient)
         {
@@ -203,8 +203,8 @@ namespace JalteTec.BusinessLayer
             return cc;
         }
         /// <summary>
-        /// Takes the invoice date as a DateTime. Concatenating it calls DateTime.ToString() under
-        /// the current culture, so the date text sent depends on the machine's regional settings.
+        /// Takes the invoice date as a DateTime. It is formatted with the invariant culture and
+        /// escaped, so the date text sent does not depend on the machine's regional settings.
         /// </summary>
         public List<DCA> GetClientInvTaxDCA(string CCCode, string TaxType, DateTime invdate)
         {
@@ -225,8 +225,8 @@ namespace JalteTec.BusinessLayer
             return cc;
         }
         /// <summary>
-        /// Takes the invoice date as a string that is already formatted. It is sent exactly as the
-        /// caller built it, with no culture conversion here.
+        /// Takes the invoice date as a string that is already formatted. It is escaped for the
+        /// query string, with no culture conversion here.
         /// </summary>
         public List<DCA> GetClientInvTaxDCACodes(string CCCode, string TaxType, string invdate)
         {

@@ -47,7 +47,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
-                // A null DCAid adds nothing after "DCAid=", because joining a null string gives
+                // A null DCAid adds nothing after "DCAid=", because escaping a null value gives
                 // empty text.
                 lstSubDCAnames = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetSubDCAForCleintInvDeduction?DCAid=" + EncodeQueryValue(DCAid) ?? "")).Result.Data;
                 return lstSubDCAnames;
@@ -247,7 +247,7 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Both codes go into the query unencoded, in the order ClientCode and then SClientcode.
+        /// Both codes go into the query escaped, in the order ClientCode and then SClientcode.
         /// </summary>
         public List<CostCenter> GetRetentPayInvCCbyClients(string ClientCode, string SClientcode)
         {
@@ -308,8 +308,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// The bank name goes into the query as it stands. A name with '&amp;' or spaces changes
-        /// the query unless the caller encodes it.
+        /// The bank name is escaped for the query, so a name with '&amp;' or spaces reaches the
+        /// service as one value.
         /// </summary>
         public List<BankchequeNos> GetChequeNos(string bankname)
         {

@@ -25,8 +25,8 @@ namespace JalteTec.BusinessLayer
                 // between requests.
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> advpay = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
                 // The null-coalescing operator applies to the whole concatenated URL, not to
-                // SubClientCode. A null code is still sent as an empty query value, because string
-                // concatenation treats null as empty.
+                // SubClientCode. A null code is still sent as an empty query value, because
+                // escaping turns null into empty text.
                 AdvPOCC = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPOCC?SubClientCode=" + EncodeQueryValue(SubClientCode) ?? "").Result.Data;
             }
             catch (Exception ex)
@@ -47,7 +47,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientPO>>> advpay = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                // The three values are joined into the query as given. The trailing ?? "" covers
+                // The three values are escaped and joined into the query. The trailing ?? "" covers
                 // the whole URL, so a null argument simply becomes an empty parameter.
                 AdvPOPON = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SubClientCode=" + EncodeQueryValue(SubClientCode) + "&CCcode=" + EncodeQueryValue(CCcode) ?? "").Result.Data;
             }
@@ -210,7 +210,7 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// loandate is passed through as text. Its format must match what the service parses.
+        /// loandate is escaped and sent as text. Its format must match what the service parses.
         /// </summary>
         public List<DCA> GetUnsLoanDedDCA(string loandate)
         {
@@ -246,7 +246,7 @@ namespace JalteTec.BusinessLayer
 
         /// <summary>
         /// Type is sent alongside the id so the service can pick which cost centre set to return.
-        /// Both are passed unchanged.
+        /// Both are escaped for the query string.
         /// </summary>
         public List<CashpaymentCostCenter> GetCashCC(string CCId,string Type)
         {

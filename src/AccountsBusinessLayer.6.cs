@@ -146,7 +146,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> _service = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                // CCCode is inserted unencoded into the query string.
+                // CCCode is escaped and inserted into the query string.
                 result = _service.GetSingleItemRequest("api/Accounts/GetCashBookPaidToCC?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
             }
             catch (Exception ex)
@@ -170,8 +170,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> _service = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                // Both the cost-centre code and PaidAgainstCC are inserted unencoded, in the order
-                // that the service's parameter names expect.
+                // Both the cost-centre code and PaidAgainstCC are escaped and inserted, in the
+                // order that the service's parameter names expect.
                 result = _service.GetSingleItemRequest("api/Accounts/GetCashBookDCA?CCCode=" + EncodeQueryValue(CCCode) + "&PaidAgainstCC=" + EncodeQueryValue(PaidAgainstCC) + "").Result.Data;
             }
             catch (Exception ex)
@@ -196,7 +196,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> _service = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
-                // All three values are sent unencoded, and an empty value still produces its
+                // All three values are sent escaped, and an empty value still produces its
                 // parameter name with no value after it.
                 result = _service.GetSingleItemRequest("api/Accounts/GetCashBookSDCA?CCCode=" + EncodeQueryValue(CCCode) + "&DCACode=" + EncodeQueryValue(DCACode) + "&PaidAgainstCC="+EncodeQueryValue(PaidAgainstCC)+"").Result.Data;
 

@@ -67,8 +67,8 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ITCode>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ITCode>>>();
                 // Concatenation binds tighter than ??, so the fallback applies to the whole URL,
-                // which is never null. A null Itcode still works because string concatenation
-                // treats null as empty, giving "...CheckITCodeExist?Itcode=".
+                // which is never null. A null Itcode still works because escaping turns null into
+                // empty text, giving "...CheckITCodeExist?Itcode=".
                 itcodelist = serviceRepository.GetSingleItemRequest("api/Accounts/CheckITCodeExist?Itcode=" + EncodeQueryValue(Itcode) ?? "").Result.Data;
             }
             catch (Exception ex)

@@ -23,9 +23,9 @@ namespace JalteTec.BusinessLayer
                 // UI or ASP.NET synchronization context this can deadlock if the repository's
                 // awaits resume on that context. Failures arrive wrapped in an AggregateException.
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                // The DateTime is appended with its default ToString(), so the query text follows
-                // the current culture's date format and is not URL-encoded; the service must parse
-                // whatever format this machine produces, e.g. a date with slashes and a time part.
+                // The DateTime is formatted with the invariant culture and escaped, so the query
+                // text does not depend on this machine's culture; the service must parse the
+                // invariant format, e.g. a date with slashes and a time part.
                 dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/GetPartialFdDca?closingdate=" + EncodeQueryValue(closingdate.ToString(CultureInfo.InvariantCulture)) + "").Result.Data;
             }
             catch (Exception ex)
@@ -66,9 +66,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCABalance>>>();
-                // None of the three values is URL-encoded, so a cost center or code containing
-                // '&', '=', '#' or a space changes the query the service receives. Intdate is
-                // formatted by the current culture, as in GetPartialFdDca.
+                // All three values are URL-encoded, so a cost center or code containing '&', '=',
+                // '#' or a space reaches the service intact. Intdate is formatted with the
+                // invariant culture, as in GetPartialFdDca.
                 dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/CheckBalanceofIntFdDca?Intdate=" + EncodeQueryValue(Intdate.ToString(CultureInfo.InvariantCulture)) + "&IntDCACode=" + EncodeQueryValue(IntDCACode) + "&IntCC=" + EncodeQueryValue(IntCC) + "").Result.Data;
             }
             catch (Exception ex)
@@ -131,8 +131,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AddCostCenter>>();
-                // CCCode goes into the URL unencoded; codes with reserved URL characters will be
-                // misread by the service.
+                // CCCode goes into the URL encoded, so codes with reserved URL characters reach
+                // the service intact.
                 ccDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCbyCC?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
             }
             catch (Exception ex)
@@ -279,7 +279,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AmendCCBudget>>>();
-                // Roleid and Uid are sent as raw strings; null values become empty query values,
+                // Roleid and Uid are sent URL-encoded; null values become empty query values,
                 // not missing keys.
                 grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetCDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
             }
@@ -299,7 +299,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AmendCCBudget>>();
                 // AmendType picks which kind of amendment the service looks up; it is passed
-                // unencoded, so it must not contain URL-reserved characters.
+                // URL-encoded.
                 ccAmendDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetById?AmendId=" + AmendId + "&AmendType=" + EncodeQueryValue(AmendType) + "").Result.Data;
             }
             catch (Exception ex)

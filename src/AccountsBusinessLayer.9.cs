@@ -72,8 +72,8 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<AddClient>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
                 // + binds tighter than ??, so the URL is built first and is never null; the ?? ""
                 // never applies. A null Roleid yields "...?Roleid=" with an empty value. The value
-                // is appended without encoding, so it must not contain &, # or other characters
-                // that carry meaning in a query string.
+                // is escaped before it is appended, so &, # or other characters that carry meaning
+                // in a query string reach the API as part of the value.
                 verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetails?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (System.Exception ex)
@@ -97,7 +97,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<AddClient>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<AddClient>>();
                 // As with Roleid, ?? "" has no effect after the concatenation; a null ClientCode
-                // sends an empty parameter, and the code is not URL-encoded.
+                // sends an empty parameter, and the code is URL-encoded.
                 verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetailsbyCode?ClientCode=" + EncodeQueryValue(ClientCode) ?? "").Result.Data;
             }
             catch (System.Exception ex)
@@ -183,8 +183,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<AddSubClient>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<AddSubClient>>();
-                // SubClientcode is appended raw; a code containing & or spaces would change the
-                // query the API receives.
+                // SubClientcode is escaped before it is appended; a code containing & or spaces
+                // reaches the API intact.
                 verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClientbycode?SubClientcode=" + EncodeQueryValue(SubClientcode) ?? "").Result.Data;
             }
             catch (System.Exception ex)
@@ -244,8 +244,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>>();
-                // PoNumber goes into the query unencoded, so a PO number containing a slash, & or
-                // # reaches the API altered.
+                // PoNumber goes into the query encoded, so a PO number containing a slash, & or #
+                // reaches the API intact.
                 verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPObyNo?PoNumber=" + EncodeQueryValue(PoNumber) ?? "").Result.Data;
             }
             catch (System.Exception ex)
@@ -330,7 +330,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>>();
-                // Amendpono is sent unencoded; a null value sends an empty parameter.
+                // Amendpono is sent encoded; a null value sends an empty parameter.
                 verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmendbyno?Amendpono=" + EncodeQueryValue(Amendpono) ?? "").Result.Data;
             }
             catch (System.Exception ex)

@@ -239,8 +239,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Integer ids and the States string are concatenated into the query exactly as given. With
-        /// leavetypeid 3, CategoryId 7 and States "KA", the path is
+        /// Integer ids are concatenated into the query as they are, and the States string is
+        /// escaped. With leavetypeid 3, CategoryId 7 and States "KA", the path is
         /// "api/HR/CheckCustomLeaveExist?leavetypeid=3&amp;CategoryId=7&amp;States=KA".
         /// </summary>
         public string CheckCustomLeaveExist(int leavetypeid, int CategoryId, string States)
@@ -452,7 +452,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Skilltype is appended as given. A null value yields "Skilltype=" with nothing after it.
+        /// Skilltype is escaped for the query string. A null value yields "Skilltype=" with nothing
+        /// after it.
         /// </summary>
         public List<State> GetCostCenterStatesForMinWage(string Skilltype)
         {
@@ -1095,7 +1096,7 @@ namespace JalteTec.BusinessLayer
 
         /// <summary>
         /// Four values form the query in the fixed order TypeValue, FromDate, ToDate, ReportType.
-        /// The dates are strings taken as given.
+        /// The dates are strings, escaped like the other values.
         /// </summary>
         public List<AttendanceReportList> GetEmployeesReportData(string TypeValue, string FromDate, string ToDate, string ReportType)
         {
@@ -1555,7 +1556,7 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// PayRoleDate is a string passed through unchanged, together with Type and Createdby.
+        /// PayRoleDate is a string, escaped for the query together with Type and Createdby.
         /// </summary>
         public GenaratedPayRollData GetGenaratedPayRollData(string Type, string Createdby, string PayRoleDate)
         {

@@ -77,9 +77,6 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<GSTReport>>> svc = new ServiceRepositoryV1<ResponseResult<List<GSTReport>>>();
-                // Each value is appended to the query without URL encoding. A value containing
-                // '&', '#', '=' or a space would split or cut the query, so callers must pass
-                // plain tokens.
                 GSTReport = svc.GetSingleItemRequest("api/Purchase/GSTDetailedReport?FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&Type=" + EncodeQueryValue(Type) + "&Gst=" + EncodeQueryValue(Gst) + "").Result.Data;
             }
             catch (Exception ex)
@@ -101,7 +98,6 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Vendor>>> svc = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                // The three filters go into the query unencoded, like the GST report parameters.
                 VendorList = svc.GetSingleItemRequest("api/Purchase/GetPendingVendorsForPayment?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&Transtype=" + EncodeQueryValue(Transtype) + "").Result.Data;
             }
             catch (Exception ex)
@@ -123,10 +119,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<object>>> svc = new ServiceRepositoryV1<ResponseResult<List<object>>>();
-                // Concatenating a DateTime calls its ToString(), which uses the current thread
-                // culture. For example, 5 March 2024 becomes "3/5/2024 12:00:00 AM" under en-US
-                // and "05/03/2024 00:00:00" under en-GB. The server therefore receives a different
-                // string depending on the client's culture settings.
+                // The DateTime is formatted with the invariant culture and then escaped. For
+                // example, 5 March 2024 becomes "03/05/2024 00:00:00" before escaping. The server
+                // therefore receives the same string whatever the client's culture settings.
                 PoList = svc.GetSingleItemRequest("api/Purchase/GetTransitGridData?TomarrowDate=" + EncodeQueryValue(TomarrowDate.ToString(CultureInfo.InvariantCulture)) + "").Result.Data;
             }
             catch (Exception ex)
@@ -253,8 +248,8 @@ namespace JalteTec.BusinessLayer
 
 
         /// <summary>
-        /// Autocomplete lookup. The typed prefix and the cost centre go into the query unencoded,
-        /// so a prefix containing '&amp;' or '#' changes what the server sees.
+        /// Autocomplete lookup. The typed prefix and the cost centre are escaped for the query, so
+        /// a prefix containing '&amp;' or '#' reaches the server intact.
         /// </summary>
         public List<EmployeeAssetAllocation> AutoCompleteEmpAsset(string prefix, string CCCode)
         {

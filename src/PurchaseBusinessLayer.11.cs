@@ -44,9 +44,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Employees>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<Employees>>>();
-                // The id is concatenated into the query string without URL encoding. A value
-                // containing '&', '#', '?' or spaces would change which parameters the service
-                // receives. A null id is sent as an empty value.
+                // The id is URL-encoded before it is concatenated into the query string. A null
+                // id is sent as an empty value.
                 itmLst = svcRepository.GetSingleItemRequest("api/Purchase/GetEmployeeRepDetails?Id=" + EncodeQueryValue(id) + "" + "").Result.Data;
 
             }
@@ -65,8 +64,6 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                // Both values go into the query unescaped. Callers must pass EmpRefno and Type
-                // already free of characters that are reserved in URLs.
                 itmLst = svcRepository.GetSingleItemRequest("api/Purchase/ViewemployeeitemsDetails?EmpRefno=" + EncodeQueryValue(EmpRefno) + "&Type=" + EncodeQueryValue(Type) + "" + "").Result.Data;
 
             }
@@ -278,8 +275,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<PONumbers>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
-                // CCCodes is passed as a single string. Any list separator inside it must survive
-                // unescaped in a query string.
+                // CCCodes is passed as a single string. Any list separator inside it is escaped
+                // along with the rest of the value.
                 LstData = svcRepository.GetSingleItemRequest("api/Reports/GetPOForInvoiceReport?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes) + "" + "").Result.Data;
             }
             catch (Exception ex)
@@ -375,7 +372,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ExchangeITems>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<ExchangeITems>>>();
-                // PONo is sent unescaped. A null PONo is sent as an empty value.
+                // PONo is sent escaped. A null PONo is sent as an empty value.
                 LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetPOExchangeITems?PONo=" + EncodeQueryValue(PONo) + "" + "").Result.Data;
             }
             catch (Exception ex)
@@ -426,8 +423,6 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<TLAgency>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<TLAgency>>>();
-                // Loanno is sent unescaped, so loan numbers containing reserved URL characters
-                // would be split or truncated.
                 LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetAgencybyTermloan?Loanno=" + EncodeQueryValue(Loanno) + "" + "").Result.Data;
             }
             catch (Exception ex)

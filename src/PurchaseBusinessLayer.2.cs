@@ -33,7 +33,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
                 
-                // The + concatenation runs before ??, and concatenation already turns a null
+                // The + concatenation runs before ??, and EncodeQueryValue already turns a null
                 // Roleid into an empty string, so a null Roleid sends "Roleid=" with no value and
                 // the ?? fallback never applies.
                 _itemcodeDet = (_service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + EncodeQueryValue(Roleid)??"")).Result.Data;
@@ -56,8 +56,8 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
 
-                // A null Rowid goes out as an empty "rowid=" value, because concatenation makes it
-                // empty before ?? is checked.
+                // A null Rowid goes out as an empty "rowid=" value, because EncodeQueryValue makes
+                // it empty before ?? is checked.
                 _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + EncodeQueryValue(Rowid)??"")).Result.Data;
             }
             catch (Exception ex)

@@ -123,8 +123,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<PONumbers>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
-                // Both values are appended as they are. A null in either one yields an empty
-                // parameter, because the trailing ?? only guards the full string.
+                // Both values are escaped before they are appended. A null in either one yields an
+                // empty parameter, because the trailing ?? only guards the full string.
                 PONumbers = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForSPPOAmend?VendorCode=" + EncodeQueryValue(VendorCode) +"&CCCode="+ EncodeQueryValue(CCCode) ?? "").Result.Data;
             }
             catch (Exception ex)

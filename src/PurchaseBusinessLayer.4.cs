@@ -12,8 +12,8 @@ namespace JalteTec.BusinessLayer
     {
 
         /// <summary>
-        /// Fetches indent items for the CSK flow. Indent number and role go into the query string
-        /// exactly as passed, with no encoding.
+        /// Fetches indent items for the CSK flow. Indent number and role are escaped for the query
+        /// string.
         /// </summary>
         public List<Indent> GetItemCodesbyCSKDetails(string indentno, string Role)
         {

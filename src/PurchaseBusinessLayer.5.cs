@@ -46,8 +46,8 @@ namespace JalteTec.BusinessLayer
         #region Invoice Payment For SPPO
         
         /// <summary>
-        /// The invoice number is joined into the query string as raw text. A null number is sent as
-        /// an empty value, because string concatenation turns null into empty text.
+        /// The invoice number is escaped for the query string. A null number is sent as an empty
+        /// value, because EncodeQueryValue turns null into empty text.
         /// </summary>
         public List<InvoiceTaxDeductionDetails> GetInvoiceTaxDeduction(string InvoiceNo)
         {
@@ -195,8 +195,8 @@ namespace JalteTec.BusinessLayer
             return result;
         }
         /// <summary>
-        /// The role id is written as a plain integer. The pay type is sent as raw text, so null
-        /// becomes an empty value.
+        /// The role id is written as a plain integer. The pay type is escaped, and null becomes an
+        /// empty value.
         /// </summary>
         public List<SPPOInvoicePayment> GetVerificationInvoiceAdvancePay(int Roleid, string paytype)
         {
@@ -267,7 +267,7 @@ namespace JalteTec.BusinessLayer
             return vendors;
         }
         /// <summary>
-        /// All three keys go into the query unencoded and in a fixed order: reference number,
+        /// All three keys go into the query escaped and in a fixed order: reference number,
         /// transaction type, vendor code.
         /// </summary>
         public SPPOInvoicePayment GetVerificationVendorPaybyRefno(string Refno, string Transtype, string Vendorcode)
@@ -584,8 +584,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<string>>();
-                // The indent number is appended unencoded, and a null number is sent as an empty
-                // value.
+                // The indent number is escaped before it is appended, and a null number is sent as
+                // an empty value.
                 result = serviceRepositoy.GetSingleItemRequest("api/Accounts/CancelIndent?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
 
             }

@@ -40,7 +40,7 @@ namespace JalteTec.BusinessLayer
 
         /// <summary>
         /// Loads a single PO for verification. It is keyed by both PO number and indent number, and
-        /// both go into the query string exactly as passed.
+        /// both are escaped for the query string.
         /// </summary>
         public SupplierPO GetVerificationSupplierPObyPO(string PONo, string IndentNo)
         {
@@ -233,7 +233,7 @@ namespace JalteTec.BusinessLayer
 
         /// <summary>
         /// Fetches the approval levels for one item transfer as a single ItemsTransfer. Both ids
-        /// are strings and go into the query as given.
+        /// are strings and are escaped for the query.
         /// </summary>
         public ItemsTransfer GetIndentLevelsIT(string MOID, string Roleid)
         {
@@ -455,8 +455,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// RoleId is an int and is written in decimal. The reference number is sent exactly as
-        /// given.
+        /// RoleId is an int and is written in decimal. The reference number is escaped for the
+        /// query string.
         /// </summary>
         public ItemsTransfer GetVerificationItemsTransferbyCode(string Refno, int RoleId)
         {

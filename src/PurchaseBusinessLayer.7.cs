@@ -33,8 +33,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoGetItem = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>>>();
-                // Arguments go into the query string as they are, with no escaping. A value
-                // holding "&", "#", "=" or a space would change what the service receives. A null
+                // Refno and CCCode are escaped for the query string, so a value holding "&", "#",
+                // "=" or a space reaches the service intact instead of changing the query. A null
                 // argument is sent as an empty value. Note the key names: PresentLevel is sent as
                 // PLevel and DefineLevel as DLevel.
                 var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemstransferDetailsUpd?Refno=" + EncodeQueryValue(Refno) + "&PLevel=" + PresentLevel + "&DLevel=" + DefineLevel + "&CCCode=" + EncodeQueryValue(CCCode) ?? "").Result;
@@ -64,7 +64,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepoGetItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.ItemsTransfer>>>();
-                // Refno is concatenated without escaping, and a null Refno is sent as an empty
+                // Refno is escaped before it is concatenated, and a null Refno is sent as an empty
                 // value.
                 var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemsTransferRemarks?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
                 // The caller receives Data as returned, which may be null.
@@ -148,8 +148,8 @@ namespace JalteTec.BusinessLayer
 
         #region ItemsTransfer CSK
         /// <summary>
-        /// Lists the cost centres a transfer can be sent to. UID, RID and CC go into the query
-        /// without escaping, and null values are sent empty.
+        /// Lists the cost centres a transfer can be sent to. UID, RID and CC are escaped for the
+        /// query, and null values are sent empty.
         /// </summary>
         public List<JalteTec.BusinessLayer.DomainEntities.Purchase.ToCC> GetCentralCostCenterCodesITTO(string UID, string RID, string CC)
         {
@@ -444,7 +444,7 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Type is passed through unchanged. This method does not restrict its values.
+        /// Type is only escaped for the query. This method does not restrict its values.
         /// </summary>
         public List<DomainEntities.Purchase.TransferReciept> GetTransferRecieptDataGrid(string Refno, string Type)
         {

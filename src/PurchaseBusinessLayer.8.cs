@@ -15,9 +15,8 @@ namespace JalteTec.BusinessLayer
     {
         #region Transfer Receipt Module
         /// <summary>
-        /// Reads the transfer receipt items for one MRR number. Mrrno goes into the query string
-        /// unescaped, so it must not contain '&amp;', '#' or '=', or the query the service receives
-        /// will change.
+        /// Reads the transfer receipt items for one MRR number. Mrrno is escaped for the query
+        /// string.
         /// </summary>
         public List<TransferReciept> GetItemsTransferOtherRemarks(string Mrrno)
         {
@@ -86,8 +85,8 @@ namespace JalteTec.BusinessLayer
 
         #region LostOrDamagedModule
         /// <summary>
-        /// Lists lost or damaged items for one cost centre code. CCCode is concatenated into the
-        /// URL as is.
+        /// Lists lost or damaged items for one cost centre code. CCCode is escaped before it is
+        /// concatenated into the URL.
         /// </summary>
         public List<LostOrDamageItem> GetLostOrDamageItem(string CCCode)
         {
@@ -395,10 +394,6 @@ namespace JalteTec.BusinessLayer
             }
             return InvoiceList;
         }
-        /// <summary>
-        /// InvoiceNo is placed in the URL unescaped. An invoice number containing '/' or '&amp;'
-        /// would alter the request.
-        /// </summary>
         public SupplierPOInvoice GetSupplierInvoiceByNo(string InvoiceNo)
         {
             SupplierPOInvoice data = new SupplierPOInvoice();
@@ -435,7 +430,7 @@ namespace JalteTec.BusinessLayer
 
         }
         /// <summary>
-        /// UID and RID are strings here, unlike the int ids above, and are inserted as given.
+        /// UID and RID are strings here, unlike the int ids above, and are escaped when inserted.
         /// </summary>
         public List<ItemStockCostCenters> GetStockCostCenterCodes(string UID, string RID)
         {

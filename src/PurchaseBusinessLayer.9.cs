@@ -80,8 +80,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// Fetches daily issue items for a cost centre code and role id. Both values go into the
-        /// query exactly as given.
+        /// Fetches daily issue items for a cost centre code and role id. Both values are escaped
+        /// for the query.
         /// </summary>
         public List<DailyIssue> GetItemsDailyIssueSK(string cccode,string Rid)
         {

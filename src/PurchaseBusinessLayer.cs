@@ -59,10 +59,6 @@ namespace JalteTec.BusinessLayer
             return response;
         }
 
-        /// <summary>
-        /// The role id is appended to the query string without encoding; a value containing '&amp;'
-        /// or '#' would split or truncate the query.
-        /// </summary>
         public List<HSN> GetVerificationhsnDetails(string Roleid)
         {
             List<HSN> res = new List<HSN>();
@@ -315,8 +311,6 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>>();
-                // Both values go into the query unencoded; for example val "A&B" would send Val=A
-                // and an extra parameter B.
                 res = _loginrepository.GetSingleItemRequest("api/Purchase/GetMajougroupcode?Val=" + EncodeQueryValue(val) + "&Txt=" + EncodeQueryValue(txt) + "").Result.Data;
             }
             catch (Exception ex)
@@ -406,8 +400,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
-                // All three levels (category, major group, subgroup) are sent unencoded; an empty
-                // value still sends the key with no value, for example "&SGrp=".
+                // All three levels (category, major group, subgroup) are escaped; an empty value
+                // still sends the key with no value, for example "&SGrp=".
                 res = _loginrepository.GetSingleItemRequest("api/Purchase/GetSpecificationcode?Cat=" + EncodeQueryValue(Cat) + "&MGrp=" + EncodeQueryValue(MGrp) + "&SGrp=" + EncodeQueryValue(SGrp) + "").Result.Data;
             }
             catch (Exception ex)
