@@ -140,10 +140,10 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<HRRules, ResponseResult<string>> ccg = new ServiceRepository<HRRules, ResponseResult<string>>();
+                ServiceRepository<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepository<HRRules, ResponseResult<string>>();
                 // The string in Data is passed straight back, so an empty or null result reaches
                 // the caller as is.
-                response = ccg.PostRequestMultipleType("api/HR/SaveNewHoliday", objHRRules).Result.Data;
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveNewHoliday", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -189,8 +189,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<HRRules, ResponseResult<string>> ccg = new ServiceRepository<HRRules, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveNewEmpCategory", objHRRules).Result.Data;
+                ServiceRepository<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepository<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveNewEmpCategory", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -228,8 +228,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<HRRules, ResponseResult<string>> ccg = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/DeleteHoliday", objHRRules).Result.Data;
+                ServiceRepositoryV2<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/DeleteHoliday", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -248,10 +248,10 @@ namespace JalteTec.BusinessLayer
             string response = "";
             try
             {
-                ServiceRepositoryV1<ResponseResult<string>> ccg = new ServiceRepositoryV1<ResponseResult<string>>();
+                ServiceRepositoryV1<ResponseResult<string>> serviceRepository = new ServiceRepositoryV1<ResponseResult<string>>();
                 // The answer comes back as a string in Data, not as a bool. Callers interpret its
                 // contents.
-                response = ccg.GetSingleItemRequest("api/HR/CheckCustomLeaveExist?leavetypeid=" + leavetypeid + "&CategoryId=" + CategoryId + "&States=" + EncodeQueryValue(States)).Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/HR/CheckCustomLeaveExist?leavetypeid=" + leavetypeid + "&CategoryId=" + CategoryId + "&States=" + EncodeQueryValue(States)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -266,8 +266,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<HRRules, ResponseResult<string>> ccg = new ServiceRepository<HRRules, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveELorPaidLeaveRule", objHRRules).Result.Data;
+                ServiceRepository<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepository<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveELorPaidLeaveRule", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -301,8 +301,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<HRRules, ResponseResult<string>> ccg = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/DeleteELPaidLeave", objHRRules).Result.Data;
+                ServiceRepositoryV2<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/DeleteELPaidLeave", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -332,8 +332,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<HRRules, ResponseResult<string>> ccg = new ServiceRepository<HRRules, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveHRAdvanceRule", objHRRules).Result.Data;
+                ServiceRepository<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepository<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveHRAdvanceRule", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -347,8 +347,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<HRRules, ResponseResult<string>> ccg = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/DeleteAdvanceRule", objHRRules).Result.Data;
+                ServiceRepositoryV2<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/DeleteAdvanceRule", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -410,8 +410,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<HRRules, ResponseResult<string>> ccg = new ServiceRepository<HRRules, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveHRNoticePeriodRule", objHRRules).Result.Data;
+                ServiceRepository<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepository<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveHRNoticePeriodRule", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -425,8 +425,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<HRRules, ResponseResult<string>> ccg = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/DeleteNoticePeriod", objHRRules).Result.Data;
+                ServiceRepositoryV2<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/DeleteNoticePeriod", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -480,8 +480,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<SalaryMinWages, ResponseResult<string>> ccg = new ServiceRepository<SalaryMinWages, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveHRSalaryRules", objHRRules).Result.Data;
+                ServiceRepository<SalaryMinWages, ResponseResult<string>> serviceRepository = new ServiceRepository<SalaryMinWages, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveHRSalaryRules", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -528,8 +528,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<SalaryMinWages, ResponseResult<string>> ccg = new ServiceRepositoryV2<SalaryMinWages, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/DeleteHRSalaryHeadMinWage", objHRRules).Result.Data;
+                ServiceRepositoryV2<SalaryMinWages, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<SalaryMinWages, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/DeleteHRSalaryHeadMinWage", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -559,8 +559,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<GratuityEligibility, ResponseResult<string>> ccg = new ServiceRepository<GratuityEligibility, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveHRGratuityRule", objHRRules).Result.Data;
+                ServiceRepository<GratuityEligibility, ResponseResult<string>> serviceRepository = new ServiceRepository<GratuityEligibility, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveHRGratuityRule", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -610,8 +610,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<ProfessionalTaxRules, ResponseResult<string>> ccg = new ServiceRepository<ProfessionalTaxRules, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveHRTaxRule", objHRRules).Result.Data;
+                ServiceRepository<ProfessionalTaxRules, ResponseResult<string>> serviceRepository = new ServiceRepository<ProfessionalTaxRules, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveHRTaxRule", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -625,8 +625,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<ProfessionalTaxRules, ResponseResult<string>> ccg = new ServiceRepositoryV2<ProfessionalTaxRules, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/DeleteProfessionalTax", objHRRules).Result.Data;
+                ServiceRepositoryV2<ProfessionalTaxRules, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<ProfessionalTaxRules, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/DeleteProfessionalTax", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -672,8 +672,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<PFESIRules, ResponseResult<string>> ccg = new ServiceRepository<PFESIRules, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveHRPFESIRule", objHRRules).Result.Data;
+                ServiceRepository<PFESIRules, ResponseResult<string>> serviceRepository = new ServiceRepository<PFESIRules, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveHRPFESIRule", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -811,8 +811,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<EmployeeRegistration, ResponseResult<string>> ccg = new ServiceRepository<EmployeeRegistration, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveStaffRegistration", empReg).Result.Data;
+                ServiceRepository<EmployeeRegistration, ResponseResult<string>> serviceRepository = new ServiceRepository<EmployeeRegistration, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveStaffRegistration", empReg).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1021,8 +1021,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<Attendance, ResponseResult<string>> ccg = new ServiceRepository<Attendance, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveStaffAttendance", attendance).Result.Data;
+                ServiceRepository<Attendance, ResponseResult<string>> serviceRepository = new ServiceRepository<Attendance, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveStaffAttendance", attendance).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1152,8 +1152,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<LeaveApplication, ResponseResult<string>> ccg = new ServiceRepository<LeaveApplication, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveLeavedetails", newdetails).Result.Data;
+                ServiceRepository<LeaveApplication, ResponseResult<string>> serviceRepository = new ServiceRepository<LeaveApplication, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveLeavedetails", newdetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1223,8 +1223,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<LongTermAdvance, ResponseResult<string>> ccg = new ServiceRepository<LongTermAdvance, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveEmployeeLTARequest", advance).Result.Data;
+                ServiceRepository<LongTermAdvance, ResponseResult<string>> serviceRepository = new ServiceRepository<LongTermAdvance, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveEmployeeLTARequest", advance).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1498,8 +1498,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<OtherConfigurations, ResponseResult<string>> ccg = new ServiceRepository<OtherConfigurations, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveHROtherRules", otherData).Result.Data;
+                ServiceRepository<OtherConfigurations, ResponseResult<string>> serviceRepository = new ServiceRepository<OtherConfigurations, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveHROtherRules", otherData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1529,8 +1529,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<OtherConfigurations, ResponseResult<string>> ccg = new ServiceRepositoryV2<OtherConfigurations, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/DeleteOtherRules", otherData).Result.Data;
+                ServiceRepositoryV2<OtherConfigurations, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<OtherConfigurations, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/DeleteOtherRules", otherData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1615,8 +1615,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<SingleEmpPayRoll, ResponseResult<string>> ccg = new ServiceRepository<SingleEmpPayRoll, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SavePayRollForSingleEmp", payRoll).Result.Data;
+                ServiceRepository<SingleEmpPayRoll, ResponseResult<string>> serviceRepository = new ServiceRepository<SingleEmpPayRoll, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SavePayRollForSingleEmp", payRoll).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1634,8 +1634,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<PayRollGeneration, ResponseResult<string>> ccg = new ServiceRepository<PayRollGeneration, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SavePayRoll", payRoll).Result.Data;
+                ServiceRepository<PayRollGeneration, ResponseResult<string>> serviceRepository = new ServiceRepository<PayRollGeneration, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SavePayRoll", payRoll).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1665,8 +1665,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<SingleEmpPayRoll, ResponseResult<string>> ccg = new ServiceRepositoryV2<SingleEmpPayRoll, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/UpdatePayRollForSingleEmp", payRoll).Result.Data;
+                ServiceRepositoryV2<SingleEmpPayRoll, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<SingleEmpPayRoll, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/UpdatePayRollForSingleEmp", payRoll).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1680,8 +1680,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<PayRollGeneration, ResponseResult<string>> ccg = new ServiceRepositoryV2<PayRollGeneration, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/ApprovePayRoll", payRoll).Result.Data;
+                ServiceRepositoryV2<PayRollGeneration, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<PayRollGeneration, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/ApprovePayRoll", payRoll).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1744,8 +1744,8 @@ namespace JalteTec.BusinessLayer
             var response = "";
             try
             {
-                ServiceRepository<EmployeeTransfer, ResponseResult<string>> ccg = new ServiceRepository<EmployeeTransfer, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveEmployeeTransferDetails", newdetails).Result.Data;
+                ServiceRepository<EmployeeTransfer, ResponseResult<string>> serviceRepository = new ServiceRepository<EmployeeTransfer, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveEmployeeTransferDetails", newdetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -1958,8 +1958,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<HRRules, ResponseResult<string>> ccg = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
-                response = ccg.PutRequestMultipleType("api/HR/UpdateEmpCategory", objHRRules).Result.Data;
+                ServiceRepositoryV2<HRRules, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<HRRules, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/HR/UpdateEmpCategory", objHRRules).Result.Data;
             }
             catch (Exception ex)
             {
@@ -2008,8 +2008,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<EmployeeBanks, ResponseResult<string>> ccg = new ServiceRepositoryV2<EmployeeBanks, ResponseResult<string>>();
-                response = ccg.PostRequestMultipleType("api/HR/SaveEmployeeBank", bank).Result.Data;
+                ServiceRepositoryV2<EmployeeBanks, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<EmployeeBanks, ResponseResult<string>>();
+                response = serviceRepository.PostRequestMultipleType("api/HR/SaveEmployeeBank", bank).Result.Data;
             }
             catch (Exception ex)
             {
