@@ -1490,7 +1490,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetReportToEmpid");
                 throw ex;
             }
-            return response;;
+            return response;
         }
 
         public string SaveHROtherRules(OtherConfigurations otherData)
