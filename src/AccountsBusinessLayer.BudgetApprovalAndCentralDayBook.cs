@@ -22,8 +22,8 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                ServiceRepositoryV2<AssignCCBudget, ResponseResult<string>> cc = new ServiceRepositoryV2<AssignCCBudget, ResponseResult<string>>();
-                result = cc.PutRequestMultipleType("api/Accounts/UpdateCCBudget", updateBudget).Result.Data;
+                ServiceRepositoryV2<AssignCCBudget, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AssignCCBudget, ResponseResult<string>>();
+                result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateCCBudget", updateBudget).Result.Data;
             }
 
             catch (Exception ex)
@@ -46,10 +46,10 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                ServiceRepositoryV2<AmendCCBudget, ResponseResult<string>> cc = new ServiceRepositoryV2<AmendCCBudget, ResponseResult<string>>();
+                ServiceRepositoryV2<AmendCCBudget, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AmendCCBudget, ResponseResult<string>>();
                 // Same PUT pattern as UpdateCCBudget, with the amended-budget shape and its own
                 // endpoint.
-                result = cc.PutRequestMultipleType("api/Accounts/UpdateCCAmendBudget", amendCCBudget).Result.Data;
+                result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateCCAmendBudget", amendCCBudget).Result.Data;
             }
             catch (Exception ex)
             {
@@ -63,10 +63,10 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                ServiceRepositoryV2<BusinessApprovalHierarchy, ResponseResult<string>> cc = new ServiceRepositoryV2<BusinessApprovalHierarchy, ResponseResult<string>>();
+                ServiceRepositoryV2<BusinessApprovalHierarchy, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<BusinessApprovalHierarchy, ResponseResult<string>>();
                 // The hierarchy object goes in the PUT body as it is, and the server's Data string
                 // is returned unchanged.
-                result = cc.PutRequestMultipleType("api/Accounts/UpdateApprovalHierarchy", businessApprHier).Result.Data;
+                result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateApprovalHierarchy", businessApprHier).Result.Data;
             }
             catch (Exception ex)
             {
@@ -84,8 +84,8 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                ServiceRepositoryV2<AddCostCenter, ResponseResult<string>> cc = new ServiceRepositoryV2<AddCostCenter, ResponseResult<string>>();
-                result = cc.PutRequestMultipleType("api/Accounts/CloseCostCenter", addCostCenter).Result.Data;
+                ServiceRepositoryV2<AddCostCenter, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AddCostCenter, ResponseResult<string>>();
+                result = serviceRepository.PutRequestMultipleType("api/Accounts/CloseCostCenter", addCostCenter).Result.Data;
             }
             catch (Exception ex)
             {
@@ -99,9 +99,9 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                ServiceRepositoryV2<AddBankDetails, ResponseResult<string>> cc = new ServiceRepositoryV2<AddBankDetails, ResponseResult<string>>();
+                ServiceRepositoryV2<AddBankDetails, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AddBankDetails, ResponseResult<string>>();
                 // The closing request reuses the AddBankDetails shape, sent as a PUT body.
-                result = cc.PutRequestMultipleType("api/Accounts/CloseBankAccounts", closeBankAcc).Result.Data;
+                result = serviceRepository.PutRequestMultipleType("api/Accounts/CloseBankAccounts", closeBankAcc).Result.Data;
             }
             catch (Exception ex)
             {
@@ -120,10 +120,10 @@ namespace JalteTec.BusinessLayer
             List<Approvalstatus> result = new List<Approvalstatus>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
+                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
                 // The endpoint is GetStatuslistother, while the method is named
                 // Getapprstatusother.
-                result = cc.GetSingleItemRequest("api/Accounts/GetStatuslistother?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetStatuslistother?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -142,8 +142,8 @@ namespace JalteTec.BusinessLayer
             List<Approvalstatus> result = new List<Approvalstatus>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -158,8 +158,8 @@ namespace JalteTec.BusinessLayer
             List<Approvalstatus> result = new List<Approvalstatus>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusSDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusSDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -174,8 +174,8 @@ namespace JalteTec.BusinessLayer
             List<Approvalstatus> result = new List<Approvalstatus>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusIT?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusIT?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -190,8 +190,8 @@ namespace JalteTec.BusinessLayer
             List<Approvalstatus> result = new List<Approvalstatus>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> cc = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetapprstatusBANK?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusBANK?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -211,9 +211,9 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepository<CentralDayBook, ResponseResult<string>> cc = new ServiceRepository<CentralDayBook, ResponseResult<string>>();
+                ServiceRepository<CentralDayBook, ResponseResult<string>> serviceRepository = new ServiceRepository<CentralDayBook, ResponseResult<string>>();
                 // Posts to Savecentraldaybook; the method name does not match the endpoint.
-                result = cc.PostRequestMultipleType("api/Accounts/Savecentraldaybook", newcdbdetails).Result.Data;
+                result = serviceRepository.PostRequestMultipleType("api/Accounts/Savecentraldaybook", newcdbdetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -230,8 +230,8 @@ namespace JalteTec.BusinessLayer
             List<centraldaybookamounts> result = new List<centraldaybookamounts>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<centraldaybookamounts>>> cc = new ServiceRepositoryV1<ResponseResult<List<centraldaybookamounts>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetCashAmounts").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<centraldaybookamounts>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<centraldaybookamounts>>>();
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCashAmounts").Result.Data;
             }
             catch (Exception ex)
             {
@@ -246,10 +246,10 @@ namespace JalteTec.BusinessLayer
             List<CentralDayBook> result = new List<CentralDayBook>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> cc = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
+                ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
                 // A string Roleid is escaped for the query string, whereas the closing-detail reads
                 // take an int Roleid.
-                result = cc.GetSingleItemRequest("api/Accounts/Getcentraldaybook?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/Getcentraldaybook?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -264,10 +264,10 @@ namespace JalteTec.BusinessLayer
             List<CentralDayBook> result = new List<CentralDayBook>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> cc = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
+                ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
                 // The query key here is lowercase "rowid". GetReturnVerificationcdbId sends
                 // "Rowid" instead.
-                result = cc.GetSingleItemRequest("api/Accounts/GetcdbverificationbyId?rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetcdbverificationbyId?rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -286,8 +286,8 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                ServiceRepositoryV2<CentralDayBook, ResponseResult<string>> cc = new ServiceRepositoryV2<CentralDayBook, ResponseResult<string>>();
-                result = cc.PutRequestMultipleType("api/Accounts/Verifycdb", cdb).Result.Data;
+                ServiceRepositoryV2<CentralDayBook, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<CentralDayBook, ResponseResult<string>>();
+                result = serviceRepository.PutRequestMultipleType("api/Accounts/Verifycdb", cdb).Result.Data;
             }
             catch (Exception ex)
             {
@@ -303,10 +303,10 @@ namespace JalteTec.BusinessLayer
             CentralDayBook result = new CentralDayBook();
             try
             {
-                ServiceRepositoryV1<ResponseResult<CentralDayBook>> cc = new ServiceRepositoryV1<ResponseResult<CentralDayBook>>();
+                ServiceRepositoryV1<ResponseResult<CentralDayBook>> serviceRepository = new ServiceRepositoryV1<ResponseResult<CentralDayBook>>();
                 // Returns a single entry, unlike GetVerificationcdbbyId, which returns a list for
                 // a row id.
-                result = cc.GetSingleItemRequest("api/Accounts/GetReturnCentraldaybookbyId?Rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnCentraldaybookbyId?Rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -324,8 +324,8 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                ServiceRepositoryV2<CentralDayBook, ResponseResult<string>> cc = new ServiceRepositoryV2<CentralDayBook, ResponseResult<string>>();
-                result = cc.PutRequestMultipleType("api/Accounts/UpdateCentralDaybookData", cdb).Result.Data;
+                ServiceRepositoryV2<CentralDayBook, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<CentralDayBook, ResponseResult<string>>();
+                result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateCentralDaybookData", cdb).Result.Data;
             }
             catch (Exception ex)
             {
@@ -339,10 +339,10 @@ namespace JalteTec.BusinessLayer
             NamebyCode result = new NamebyCode();
             try
             {
-                ServiceRepositoryV1<ResponseResult<NamebyCode>> cc = new ServiceRepositoryV1<ResponseResult<NamebyCode>>();
+                ServiceRepositoryV1<ResponseResult<NamebyCode>> serviceRepository = new ServiceRepositoryV1<ResponseResult<NamebyCode>>();
                 // Code and Type are escaped for the query string. Type chooses what kind of code
                 // the server looks up.
-                result = cc.GetSingleItemRequest("api/Accounts/GetNamebyCode?Code=" + EncodeQueryValue(Code) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetNamebyCode?Code=" + EncodeQueryValue(Code) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -358,8 +358,8 @@ namespace JalteTec.BusinessLayer
             List<SubGroup> result = new List<SubGroup>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<SubGroup>>> cc = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetSubGroupsForLedger").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<SubGroup>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroupsForLedger").Result.Data;
             }
             catch (Exception ex)
             {
@@ -374,10 +374,10 @@ namespace JalteTec.BusinessLayer
             List<ITCode> result = new List<ITCode>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ITCode>>> cc = new ServiceRepositoryV1<ResponseResult<List<ITCode>>>();
+                ServiceRepositoryV1<ResponseResult<List<ITCode>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ITCode>>>();
                 // The int Roleid is formatted with its default ToString, so only plain digits and
                 // a possible minus sign reach the URL.
-                result = cc.GetSingleItemRequest("api/Accounts/GetCloseITDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseITDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -392,8 +392,8 @@ namespace JalteTec.BusinessLayer
             List<ClosingDetailsForAll> result = new List<ClosingDetailsForAll>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClosingDetailsForAll>>> cc = new ServiceRepositoryV1<ResponseResult<List<ClosingDetailsForAll>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetClosingDetailsForAll").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ClosingDetailsForAll>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClosingDetailsForAll>>>();
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetClosingDetailsForAll").Result.Data;
             }
             catch (Exception ex)
             {
@@ -411,9 +411,9 @@ namespace JalteTec.BusinessLayer
             List<AddCostCenter> result = new List<AddCostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>> cc = new ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>>();
+                ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>>();
                 // Of the closing-detail reads, only this one takes a third filter, Uid.
-                result = cc.GetSingleItemRequest("api/Accounts/GetCloseCCDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseCCDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -428,8 +428,8 @@ namespace JalteTec.BusinessLayer
             List<AddBankDetails> result = new List<AddBankDetails>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>> cc = new ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>>();
-                result = cc.GetSingleItemRequest("api/Accounts/GetCloseBankDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>>();
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseBankDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -444,10 +444,10 @@ namespace JalteTec.BusinessLayer
             List<DCAdetails> result = new List<DCAdetails>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<DCAdetails>>> cc = new ServiceRepositoryV1<ResponseResult<List<DCAdetails>>>();
+                ServiceRepositoryV1<ResponseResult<List<DCAdetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCAdetails>>>();
                 // Same Roleid/Type query pattern as the IT and bank closing reads, against the DCA
                 // endpoint.
-                result = cc.GetSingleItemRequest("api/Accounts/GetCloseDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception ex)
             {

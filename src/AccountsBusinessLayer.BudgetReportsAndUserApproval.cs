@@ -24,11 +24,11 @@ namespace JalteTec.BusinessLayer
             List<SubDCA> GetCloseClientDetailsbyRoleid = new List<SubDCA>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<SubDCA>>> respository = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
+                ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
                 // Reading Result waits synchronously for the request. If this runs on a thread
                 // with a single-threaded synchronization context, that thread stays blocked until
                 // the response arrives.
-                GetCloseClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseSubDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
+                GetCloseClientDetailsbyRoleid = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseSubDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -49,8 +49,8 @@ namespace JalteTec.BusinessLayer
             List<Years> userfinaclyr = new List<Years>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Years>>> cntrprter = new ServiceRepositoryV1<ResponseResult<List<Years>>>();
-                userfinaclyr = cntrprter.GetSingleItemRequest("api/Accounts/GetAllFinancialYears").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Years>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Years>>>();
+                userfinaclyr = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllFinancialYears").Result.Data;
             }
             catch (Exception ex)
             {
@@ -68,8 +68,8 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> CCList = new List<CostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> rprtp = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                CCList = rprtp.GetSingleItemRequest("api/Accounts/GetCostCentersbyType?CCType=" + EncodeQueryValue(CCType) + "&SubType=" + EncodeQueryValue(SubType)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                CCList = serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCentersbyType?CCType=" + EncodeQueryValue(CCType) + "&SubType=" + EncodeQueryValue(SubType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -107,8 +107,8 @@ namespace JalteTec.BusinessLayer
             List<AddClient> GetCloseClientDetailsbyRoleid = new List<AddClient>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AddClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
-                GetCloseClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<AddClient>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
+                GetCloseClientDetailsbyRoleid = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -127,8 +127,8 @@ namespace JalteTec.BusinessLayer
             List<AddSubClient> GetCloseSubClientDetailsbyRoleid = new List<AddSubClient>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AddSubClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<AddSubClient>>>();
-                GetCloseSubClientDetailsbyRoleid = respository.GetSingleItemRequest("api/Accounts/GetCloseSubClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<AddSubClient>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddSubClient>>>();
+                GetCloseSubClientDetailsbyRoleid = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseSubClientDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -147,8 +147,8 @@ namespace JalteTec.BusinessLayer
             List<CCDetails> GetCCBudgetDetailsByCodeForReport = new List<CCDetails>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCDetails>>> respository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
-                GetCCBudgetDetailsByCodeForReport = respository.GetSingleItemRequest("api/Accounts/GetCCBudgetDetailsByCodeForReport?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CCDetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
+                GetCCBudgetDetailsByCodeForReport = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCBudgetDetailsByCodeForReport?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -167,8 +167,8 @@ namespace JalteTec.BusinessLayer
             List<DCABudgetDetails> GetDCABudgetDetailsForReport = new List<DCABudgetDetails>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>> respository = new ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>>();
-                GetDCABudgetDetailsForReport = respository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailsForReport?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>>();
+                GetDCABudgetDetailsForReport = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailsForReport?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -187,8 +187,8 @@ namespace JalteTec.BusinessLayer
             List<BudgetReportDCASummary> GetDCABudgetDetailedSummary = new List<BudgetReportDCASummary>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<BudgetReportDCASummary>>> respository = new ServiceRepositoryV1<ResponseResult<List<BudgetReportDCASummary>>>();
-                GetDCABudgetDetailedSummary = respository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailedSummary?Role=" + EncodeQueryValue(Role) + "&CCType=" + EncodeQueryValue(CCType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&DCACode=" + EncodeQueryValue(DCACode) + "&Year=" + EncodeQueryValue(Year) + "&Year1=" + EncodeQueryValue(Year1)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<BudgetReportDCASummary>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BudgetReportDCASummary>>>();
+                GetDCABudgetDetailedSummary = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetailedSummary?Role=" + EncodeQueryValue(Role) + "&CCType=" + EncodeQueryValue(CCType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&DCACode=" + EncodeQueryValue(DCACode) + "&Year=" + EncodeQueryValue(Year) + "&Year1=" + EncodeQueryValue(Year1)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -207,10 +207,10 @@ namespace JalteTec.BusinessLayer
             BudgetReportInvoiceData GetCCInvoiceSummary = new BudgetReportInvoiceData();
             try
             {
-                ServiceRepositoryV1<ResponseResult<BudgetReportInvoiceData>> respository = new ServiceRepositoryV1<ResponseResult<BudgetReportInvoiceData>>();
+                ServiceRepositoryV1<ResponseResult<BudgetReportInvoiceData>> serviceRepository = new ServiceRepositoryV1<ResponseResult<BudgetReportInvoiceData>>();
                 // The decimals are turned into text with the invariant culture. For example,
                 // 1234.5m becomes "1234.5" whatever the thread culture is.
-                GetCCInvoiceSummary = respository.GetSingleItemRequest("api/Accounts/GetCCInvoiceSummary?CCCode=" + EncodeQueryValue(CCCode) + "&TotalDCABudget=" + TotalDCABudget.ToString(CultureInfo.InvariantCulture) + "&TotalCosumedDCABudget=" + TotalCosumedDCABudget.ToString(CultureInfo.InvariantCulture)).Result.Data;
+                GetCCInvoiceSummary = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCInvoiceSummary?CCCode=" + EncodeQueryValue(CCCode) + "&TotalDCABudget=" + TotalDCABudget.ToString(CultureInfo.InvariantCulture) + "&TotalCosumedDCABudget=" + TotalCosumedDCABudget.ToString(CultureInfo.InvariantCulture)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -228,8 +228,8 @@ namespace JalteTec.BusinessLayer
             List<ClientInvoiceCreation> GetAllInvoicebyCCCode = new List<ClientInvoiceCreation>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> respository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                GetAllInvoicebyCCCode = respository.GetSingleItemRequest("api/Accounts/GetAllInvoicebyCCCode?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
+                GetAllInvoicebyCCCode = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllInvoicebyCCCode?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -248,8 +248,8 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> GetAllusers = new List<CostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> respository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                GetAllusers = respository.GetSingleItemRequest("api/Accounts/GetUserCC?Roleid=" + Roleid).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                GetAllusers = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserCC?Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -267,8 +267,8 @@ namespace JalteTec.BusinessLayer
             List<Users> GetVerificationPending = new List<Users>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Users>>> respository = new ServiceRepositoryV1<ResponseResult<List<Users>>>();
-                GetVerificationPending = respository.GetSingleItemRequest("api/Accounts/GetVerificationUsers?Roleid=" + Roleid).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Users>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Users>>>();
+                GetVerificationPending = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationUsers?Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -287,8 +287,8 @@ namespace JalteTec.BusinessLayer
             Users ViewApproveUserbyid = new Users();
             try
             {
-                ServiceRepositoryV1<ResponseResult<Users>> respository = new ServiceRepositoryV1<ResponseResult<Users>>();
-                ViewApproveUserbyid = respository.GetSingleItemRequest("api/Accounts/ViewApproveUserbyid?userid=" + userid + "&Roleid=" + Roleid).Result.Data;
+                ServiceRepositoryV1<ResponseResult<Users>> serviceRepository = new ServiceRepositoryV1<ResponseResult<Users>>();
+                ViewApproveUserbyid = serviceRepository.GetSingleItemRequest("api/Accounts/ViewApproveUserbyid?userid=" + userid + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -308,11 +308,11 @@ namespace JalteTec.BusinessLayer
             string ApproveUser = null;
             try
             {
-                ServiceRepositoryV2<Users, ResponseResult<string>> ApproveUsr = new ServiceRepositoryV2<Users, ResponseResult<string>>();
+                ServiceRepositoryV2<Users, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<Users, ResponseResult<string>>();
                 // Reading Result blocks the calling thread until the PUT finishes. A failure in
                 // the request comes out of Result wrapped in an AggregateException rather than as
                 // the inner exception.
-                ApproveUser = ApproveUsr.PutRequestMultipleType("api/Accounts/ApproveUser", apprUsers).Result.Data;
+                ApproveUser = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveUser", apprUsers).Result.Data;
             }
             catch (Exception ex)
             {
@@ -332,8 +332,8 @@ namespace JalteTec.BusinessLayer
             List<MasterWorkFlowStatus> GetMasterDetails = new List<MasterWorkFlowStatus>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<MasterWorkFlowStatus>>> respository = new ServiceRepositoryV1<ResponseResult<List<MasterWorkFlowStatus>>>();
-                GetMasterDetails = respository.GetSingleItemRequest("api/Accounts/GetMasterWorkFlowStatus?Masterids=" + EncodeQueryValue(Masterids) + "&Roleid=" + Roleid).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<MasterWorkFlowStatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<MasterWorkFlowStatus>>>();
+                GetMasterDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetMasterWorkFlowStatus?Masterids=" + EncodeQueryValue(Masterids) + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -352,8 +352,8 @@ namespace JalteTec.BusinessLayer
             List<CheckSubClient> lstCCFinancialYear = new List<CheckSubClient>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>> respository = new ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>>();
-                lstCCFinancialYear = respository.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCodebyRoleid?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roelid=" + Roelid).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>>();
+                lstCCFinancialYear = serviceRepository.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCodebyRoleid?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roelid=" + Roelid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -371,8 +371,8 @@ namespace JalteTec.BusinessLayer
             List<VerificationPending> GetDetailsByWorkFlowStatus = new List<VerificationPending>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<VerificationPending>>> respository = new ServiceRepositoryV1<ResponseResult<List<VerificationPending>>>();
-                GetDetailsByWorkFlowStatus = respository.GetSingleItemRequest("api/Accounts/GetVerificationPendingForMasterid?Masterid=" + Masterid).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<VerificationPending>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<VerificationPending>>>();
+                GetDetailsByWorkFlowStatus = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationPendingForMasterid?Masterid=" + Masterid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -390,8 +390,8 @@ namespace JalteTec.BusinessLayer
             List<FdpaymentType> GetFDPayments = new List<FdpaymentType>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<FdpaymentType>>> rmgr = new ServiceRepositoryV1<ResponseResult<List<FdpaymentType>>>();
-                GetFDPayments = rmgr.GetSingleItemRequest("api/Accounts/GetFDPaymentTypes").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<FdpaymentType>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FdpaymentType>>>();
+                GetFDPayments = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDPaymentTypes").Result.Data;
             }
             catch (Exception ex)
             {
@@ -410,8 +410,8 @@ namespace JalteTec.BusinessLayer
             List<Users> GetAllProjMgrs = new List<Users>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Users>>> rmgr = new ServiceRepositoryV1<ResponseResult<List<Users>>>();
-                GetAllProjMgrs = rmgr.GetSingleItemRequest("api/Accounts/GetAllProjectMgrs").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Users>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Users>>>();
+                GetAllProjMgrs = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllProjectMgrs").Result.Data;
             }
             catch (Exception ex)
             {
@@ -429,9 +429,9 @@ namespace JalteTec.BusinessLayer
             List<CCTypes> Get_CCtypesbyWF = new List<CCTypes>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCTypes>>> rrlr = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
+                ServiceRepositoryV1<ResponseResult<List<CCTypes>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
 
-                Get_CCtypesbyWF = rrlr.GetSingleItemRequest("api/Accounts/GetCCTypesbyWorkFlow").Result.Data;
+                Get_CCtypesbyWF = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCTypesbyWorkFlow").Result.Data;
             }
             catch (Exception ex)
             {
@@ -449,9 +449,9 @@ namespace JalteTec.BusinessLayer
             List<UnsecuredLoanTypes> GetUnsLoanTypes = new List<UnsecuredLoanTypes>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanTypes>>> rrlr = new ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanTypes>>>();
+                ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanTypes>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanTypes>>>();
 
-                GetUnsLoanTypes = rrlr.GetSingleItemRequest("api/Accounts/GetUnsLoanPaymentTypes").Result.Data;
+                GetUnsLoanTypes = serviceRepository.GetSingleItemRequest("api/Accounts/GetUnsLoanPaymentTypes").Result.Data;
             }
             catch (Exception ex)
             {

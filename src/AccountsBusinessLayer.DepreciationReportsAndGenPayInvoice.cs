@@ -18,10 +18,10 @@ namespace JalteTec.BusinessLayer
             AccruedInterest aiObj = new AccruedInterest();
             try
             {
-                ServiceRepositoryV1<ResponseResult<AccruedInterest>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<AccruedInterest>>();
+                ServiceRepositoryV1<ResponseResult<AccruedInterest>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<AccruedInterest>>();
                 // This blocks on the request task through .Result, so a failed call surfaces here
                 // as an AggregateException that wraps the underlying error.
-                aiObj = _serviceRespository.GetSingleItemRequest("api/Reports/GetAccruedInterestbyCC?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                aiObj = _serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestbyCC?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
 
             }
             catch (Exception e)
@@ -46,10 +46,10 @@ namespace JalteTec.BusinessLayer
             List<object> Result = new List<object>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<object>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<object>>>();
+                ServiceRepositoryV1<ResponseResult<List<object>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<object>>>();
                 // The query string is built by concatenation. Each argument is escaped before it
                 // goes into the URL.
-                Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetStockReconcilationData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetStockReconcilationData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
 
             }
             catch (Exception e)
@@ -69,8 +69,8 @@ namespace JalteTec.BusinessLayer
             List<object> Result = new List<object>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<object>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<object>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetStockReconcilationSummaryData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "&For=" + EncodeQueryValue(For) + "&ItemCode=" + EncodeQueryValue(ItemCode) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<object>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<object>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetStockReconcilationSummaryData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "&For=" + EncodeQueryValue(For) + "&ItemCode=" + EncodeQueryValue(ItemCode) + "").Result.Data;
 
             }
             catch (Exception e)
@@ -89,8 +89,8 @@ namespace JalteTec.BusinessLayer
             List<AssetsDepreciationData> Result = new List<AssetsDepreciationData>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AssetsDepreciationData>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<AssetsDepreciationData>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetAssetsDepreciation?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "&Fyear=" + EncodeQueryValue(Fyear) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<AssetsDepreciationData>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AssetsDepreciationData>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetAssetsDepreciation?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "&Fyear=" + EncodeQueryValue(Fyear) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -109,8 +109,8 @@ namespace JalteTec.BusinessLayer
             List<CompanyDepreciationConfigure> Result = new List<CompanyDepreciationConfigure>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CompanyDepreciationConfigure>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<CompanyDepreciationConfigure>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetCDConfigview?FYear=" + EncodeQueryValue(FYear) + "&PrevYear=" + EncodeQueryValue(PrevYear) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CompanyDepreciationConfigure>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CompanyDepreciationConfigure>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCDConfigview?FYear=" + EncodeQueryValue(FYear) + "&PrevYear=" + EncodeQueryValue(PrevYear) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -132,10 +132,10 @@ namespace JalteTec.BusinessLayer
             string Result = null;
             try
             {
-                ServiceRepository<CompanyDepreciationConfigure, ResponseResult<string>> serviceRespository = new ServiceRepository<CompanyDepreciationConfigure, ResponseResult<string>>();
+                ServiceRepository<CompanyDepreciationConfigure, ResponseResult<string>> serviceRepository = new ServiceRepository<CompanyDepreciationConfigure, ResponseResult<string>>();
                 // The object is posted as the request body, and the response's Data string becomes
                 // the result.
-                Result = serviceRespository.PostRequestMultipleType("api/Accounts/SaveCompanyDepreciationConfig", Dep).Result.Data;
+                Result = serviceRepository.PostRequestMultipleType("api/Accounts/SaveCompanyDepreciationConfig", Dep).Result.Data;
             }
             catch (Exception e)
             {
@@ -152,8 +152,8 @@ namespace JalteTec.BusinessLayer
             List<ITDepreciationReport> Result = new List<ITDepreciationReport>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ITDepreciationReport>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<ITDepreciationReport>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetITDepreciationReportGrid?FYear=" + EncodeQueryValue(FYear) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ITDepreciationReport>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ITDepreciationReport>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetITDepreciationReportGrid?FYear=" + EncodeQueryValue(FYear) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -172,8 +172,8 @@ namespace JalteTec.BusinessLayer
             List<AssetDepPercentageConfigure> Result = new List<AssetDepPercentageConfigure>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AssetDepPercentageConfigure>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<AssetDepPercentageConfigure>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetDepPercentage").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<AssetDepPercentageConfigure>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AssetDepPercentageConfigure>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetDepPercentage").Result.Data;
             }
             catch (Exception e)
             {
@@ -192,8 +192,8 @@ namespace JalteTec.BusinessLayer
             string Result = "";
             try
             {
-                ServiceRepository<AssetDepPercentageConfigure, ResponseResult<string>> serviceRespository = new ServiceRepository<AssetDepPercentageConfigure, ResponseResult<string>>();
-                Result = serviceRespository.PostRequestMultipleType("api/Accounts/SaveCCAssetDepDetails", newcdbdetails).Result.Data;
+                ServiceRepository<AssetDepPercentageConfigure, ResponseResult<string>> serviceRepository = new ServiceRepository<AssetDepPercentageConfigure, ResponseResult<string>>();
+                Result = serviceRepository.PostRequestMultipleType("api/Accounts/SaveCCAssetDepDetails", newcdbdetails).Result.Data;
             }
             catch (Exception e)
             {
@@ -210,8 +210,8 @@ namespace JalteTec.BusinessLayer
             List<ReportClients> Result = new List<ReportClients>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ReportClients>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<ReportClients>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetAllclients").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ReportClients>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ReportClients>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetAllclients").Result.Data;
             }
             catch (Exception e)
             {
@@ -229,8 +229,8 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> Result = new List<CostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetCCbyClient?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetCCbyClient?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -248,8 +248,8 @@ namespace JalteTec.BusinessLayer
             List<ClientPO> Result = new List<ClientPO>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientPO>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetPobyCCAndClient?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ClientPO>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetPobyCCAndClient?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -268,8 +268,8 @@ namespace JalteTec.BusinessLayer
             List<SubClient> Result = new List<SubClient>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<SubClient>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetSubClientsbyClientID?clientcode=" + EncodeQueryValue(clientcode) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<SubClient>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetSubClientsbyClientID?clientcode=" + EncodeQueryValue(clientcode) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -288,8 +288,8 @@ namespace JalteTec.BusinessLayer
             List<ClientInvoiceData> Result = new List<ClientInvoiceData>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientInvoiceData>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceData>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Reports/GetClientInvoiceData?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PO=" + EncodeQueryValue(PO) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ClientInvoiceData>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceData>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetClientInvoiceData?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PO=" + EncodeQueryValue(PO) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -308,8 +308,8 @@ namespace JalteTec.BusinessLayer
             FDIntDeductionData Result = new FDIntDeductionData();
             try
             {
-                ServiceRepositoryV1<ResponseResult<FDIntDeductionData>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<FDIntDeductionData>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetFDIntDeductionData").Result.Data;
+                ServiceRepositoryV1<ResponseResult<FDIntDeductionData>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<FDIntDeductionData>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetFDIntDeductionData").Result.Data;
             }
             catch (Exception e)
             {
@@ -327,8 +327,8 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> Result = new List<CostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetCostCenterbySubTypeForGPInvoice?SubType=" + EncodeQueryValue(SubType) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterbySubTypeForGPInvoice?SubType=" + EncodeQueryValue(SubType) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -349,8 +349,8 @@ namespace JalteTec.BusinessLayer
             string Result = null;
             try
             {
-                ServiceRepository<GeneralPaymentInvoice, ResponseResult<string>> _serviceRespository = new ServiceRepository<GeneralPaymentInvoice, ResponseResult<string>>();
-                Result = _serviceRespository.PostRequestMultipleType("api/Accounts/InsertUpdateGenPayInvoice", gpInv).Result.Data;
+                ServiceRepository<GeneralPaymentInvoice, ResponseResult<string>> _serviceRepository = new ServiceRepository<GeneralPaymentInvoice, ResponseResult<string>>();
+                Result = _serviceRepository.PostRequestMultipleType("api/Accounts/InsertUpdateGenPayInvoice", gpInv).Result.Data;
             }
             catch (Exception e)
             {
@@ -367,8 +367,8 @@ namespace JalteTec.BusinessLayer
             List<GeneralPaymentInvoice> Result = new List<GeneralPaymentInvoice>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<GeneralPaymentInvoice>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<GeneralPaymentInvoice>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetVerificationGenPayInvoice?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<GeneralPaymentInvoice>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralPaymentInvoice>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGenPayInvoice?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -387,8 +387,8 @@ namespace JalteTec.BusinessLayer
             GeneralPaymentInvoice Result = new GeneralPaymentInvoice();
             try
             {
-                ServiceRepositoryV1<ResponseResult<GeneralPaymentInvoice>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<GeneralPaymentInvoice>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetGenPayInvoicebyNo?Invoiceno=" + EncodeQueryValue(Invoiceno) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<GeneralPaymentInvoice>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralPaymentInvoice>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetGenPayInvoicebyNo?Invoiceno=" + EncodeQueryValue(Invoiceno) + "").Result.Data;
             }
             catch (Exception e)
             {
@@ -409,10 +409,10 @@ namespace JalteTec.BusinessLayer
             string Result = null;
             try
             {
-                ServiceRepositoryV2<GeneralPaymentInvoice, ResponseResult<string>> _serviceRespository = new ServiceRepositoryV2<GeneralPaymentInvoice, ResponseResult<string>>();
+                ServiceRepositoryV2<GeneralPaymentInvoice, ResponseResult<string>> _serviceRepository = new ServiceRepositoryV2<GeneralPaymentInvoice, ResponseResult<string>>();
                 // The whole invoice object is sent as the PUT body, and the service's reply string
                 // is returned.
-                Result = _serviceRespository.PutRequestMultipleType("api/Accounts/ApproveGenPayInvoice", gpInv).Result.Data;
+                Result = _serviceRepository.PutRequestMultipleType("api/Accounts/ApproveGenPayInvoice", gpInv).Result.Data;
             }
             catch (Exception e)
             {
@@ -430,8 +430,8 @@ namespace JalteTec.BusinessLayer
             List<CCOverheadDepreciation> Result = new List<CCOverheadDepreciation>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/Getwefdate").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/Getwefdate").Result.Data;
 
             }
             catch (Exception e)
@@ -450,8 +450,8 @@ namespace JalteTec.BusinessLayer
             List<CCOverheadDepreciation> Result = new List<CCOverheadDepreciation>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetCCValue?CCCvalue=" + EncodeQueryValue(CCCvalue) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCCValue?CCCvalue=" + EncodeQueryValue(CCCvalue) + "").Result.Data;
 
             }
             catch (Exception e)
@@ -471,8 +471,8 @@ namespace JalteTec.BusinessLayer
             List<CCOverheadDepreciation> Result = new List<CCOverheadDepreciation>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> _serviceRespository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
-                Result = _serviceRespository.GetSingleItemRequest("api/Accounts/GetCCOverheadpercent?CCCvalue=" + EncodeQueryValue(CCCvalue) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCCOverheadpercent?CCCvalue=" + EncodeQueryValue(CCCvalue) + "").Result.Data;
 
             }
             catch (Exception e)

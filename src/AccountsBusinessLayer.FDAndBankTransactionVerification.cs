@@ -20,10 +20,10 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
                 // .Result blocks until the request completes. Errors from the task surface as an
                 // AggregateException, which the catch rethrows.
-                response = getRespples.PutRequestMultipleType("api/Accounts/UpdateOpenFD", updateopenfd).Result.Data;
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateOpenFD", updateopenfd).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -41,11 +41,11 @@ namespace JalteTec.BusinessLayer
             var response = new List<FDPayments>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
                 // The + binds tighter than ??, so ?? tests the whole concatenated URL, which is
                 // never null. A null Roleid still gives "...?Roleid=" because EncodeQueryValue
                 // turns null into an empty string.
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationPartialFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationPartialFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -67,10 +67,10 @@ namespace JalteTec.BusinessLayer
             FDPayments fd = new FDPayments();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
                 // A null Transactionno gives an empty query value, not a null URL. The ?? here
                 // never takes effect.
-                fd = getRespples.GetSingleItemRequest("api/Accounts/GetPartialFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
+                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetPartialFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -89,8 +89,8 @@ namespace JalteTec.BusinessLayer
             FDPayments fd = new FDPayments();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                fd = getRespples.GetSingleItemRequest("api/Accounts/GetCloseFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
+                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -109,8 +109,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/ApprovePartialFD", apprPfd).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/ApprovePartialFD", apprPfd).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -128,8 +128,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/UpdateParitalFD", fdPay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateParitalFD", fdPay).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -146,8 +146,8 @@ namespace JalteTec.BusinessLayer
             var response = new List<FDPayments>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/FDDeductionDetails?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/FDDeductionDetails?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -165,8 +165,8 @@ namespace JalteTec.BusinessLayer
             var response = new List<FDPayments>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationCloseFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationCloseFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -183,8 +183,8 @@ namespace JalteTec.BusinessLayer
             var response = new List<FDPayments>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationFDInterest?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationFDInterest?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -201,8 +201,8 @@ namespace JalteTec.BusinessLayer
             FDPayments fd = new FDPayments();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                fd = getRespples.GetSingleItemRequest("api/Accounts/GetFDInterestbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
+                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDInterestbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -220,8 +220,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/ApproveFDInterest", apprfdInt).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveFDInterest", apprfdInt).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -235,8 +235,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/UpdateFDInterest", fdPay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateFDInterest", fdPay).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -255,8 +255,8 @@ namespace JalteTec.BusinessLayer
             Boolean response = false;
             try
             {
-                var getRespples = new ServiceRepositoryV2<ClientInvoiceCreation, ResponseResult<Boolean>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/UpdateClientInvoiceCreation", clinetInv).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<ClientInvoiceCreation, ResponseResult<Boolean>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateClientInvoiceCreation", clinetInv).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -274,8 +274,8 @@ namespace JalteTec.BusinessLayer
             var response = new List<BankWithDrawnDetails>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<BankWithDrawnDetails>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetWithdrawns?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankWithDrawnDetails>>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetWithdrawns?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -294,10 +294,10 @@ namespace JalteTec.BusinessLayer
             var response = new List<BankWithDrawnDetails>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<BankWithDrawnDetails>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankWithDrawnDetails>>>();
                 // The query key is BankTranid, spelled differently from the parameter. The server
                 // binds by this key.
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationwithdrawnbyId?BankTranid=" + Banktranid ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationwithdrawnbyId?BankTranid=" + Banktranid ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -315,8 +315,8 @@ namespace JalteTec.BusinessLayer
             var response = new Withdrawal();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<Withdrawal>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetReturnwithdrawbyId?BankTranid=" + Banktranid ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<Withdrawal>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnwithdrawbyId?BankTranid=" + Banktranid ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -335,8 +335,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<BankWithDrawnDetails, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/Verifywithdraw", withdraw).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<BankWithDrawnDetails, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/Verifywithdraw", withdraw).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -353,8 +353,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<Withdrawal, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/Updatewithdraw", deposit).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<Withdrawal, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/Updatewithdraw", deposit).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -371,8 +371,8 @@ namespace JalteTec.BusinessLayer
             var response = new List<DepositDetails>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<DepositDetails>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetDeposit?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DepositDetails>>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetDeposit?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -389,8 +389,8 @@ namespace JalteTec.BusinessLayer
             var response = new List<DepositDetails>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<DepositDetails>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetVerificationdepositbyId?BankTranid=" + Banktranid ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DepositDetails>>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationdepositbyId?BankTranid=" + Banktranid ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -408,8 +408,8 @@ namespace JalteTec.BusinessLayer
             var response = new Deposit();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<Deposit>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetReturndepositbyId?BankTranid=" + Banktranid ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<Deposit>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturndepositbyId?BankTranid=" + Banktranid ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -427,8 +427,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<DepositDetails, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/Verifydeposit", deposit).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<DepositDetails, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/Verifydeposit", deposit).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -442,8 +442,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<Deposit, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/Updatedeposit", deposit).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<Deposit, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/Updatedeposit", deposit).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -461,8 +461,8 @@ namespace JalteTec.BusinessLayer
             var response = new List<BankTransferDetails>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetBankDeposit?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankDeposit?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -480,10 +480,10 @@ namespace JalteTec.BusinessLayer
             var response = new List<BankTransferDetails>();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
                 // The reference number is escaped for the query string. A null value gives an empty
                 // RefNo, because the ?? applies to the whole URL.
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetBankVerificationdepositbyId?RefNo=" + EncodeQueryValue(BankTranRefno) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankVerificationdepositbyId?RefNo=" + EncodeQueryValue(BankTranRefno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -501,8 +501,8 @@ namespace JalteTec.BusinessLayer
             var response = new BankTransfer();
             try
             {
-                var getRespples = new ServiceRepositoryV1<ResponseResult<BankTransfer>>();
-                response = getRespples.GetSingleItemRequest("api/Accounts/GetReturnbanktransferbyId?BankTranrefno=" + EncodeQueryValue(TranRefno) ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<BankTransfer>>();
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnbanktransferbyId?BankTranrefno=" + EncodeQueryValue(TranRefno) ?? "").Result.Data;
             }
             catch (Exception Ex)
             {
@@ -521,8 +521,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                var getRespples = new ServiceRepositoryV2<BankTransferDetails, ResponseResult<string>>();
-                response = getRespples.PutRequestMultipleType("api/Accounts/Verifybankdeposit", Transfer).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<BankTransferDetails, ResponseResult<string>>();
+                response = serviceRepository.PutRequestMultipleType("api/Accounts/Verifybankdeposit", Transfer).Result.Data;
             }
             catch (Exception Ex)
             {

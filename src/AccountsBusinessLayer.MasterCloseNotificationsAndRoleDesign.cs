@@ -26,12 +26,12 @@ namespace JalteTec.BusinessLayer
                 // Each call builds a new repository instance, and ".Result" blocks the calling
                 // thread until the request finishes. Calling this from a thread that the awaited
                 // task needs to resume on can deadlock.
-                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> getGroupDetails
+                ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository
                            = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
                 // Query values are joined into the URL without encoding, so Mid and Rid reach the
                 // service as plain decimal text. The trailing empty string adds nothing to the
                 // URL.
-                ApprStatus = getGroupDetails.GetSingleItemRequest("api/Accounts/GetStatuslist?MOID=" + Mid + "&ROID=" + Rid + "").Result.Data;
+                ApprStatus = serviceRepository.GetSingleItemRequest("api/Accounts/GetStatuslist?MOID=" + Mid + "&ROID=" + Rid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -54,11 +54,11 @@ namespace JalteTec.BusinessLayer
             List<MenuItems> menus = new List<MenuItems>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<MenuItems>>> getGroupDetails
+                ServiceRepositoryV1<ResponseResult<List<MenuItems>>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<List<MenuItems>>>();
                 // roleId is appended as text. Whatever the service returns as Data is handed back,
                 // including null.
-                menus = getGroupDetails.GetSingleItemRequest("api/Accounts/GetMenu?roleId=" + roleId + "").Result.Data;
+                menus = serviceRepository.GetSingleItemRequest("api/Accounts/GetMenu?roleId=" + roleId + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -80,12 +80,12 @@ namespace JalteTec.BusinessLayer
             AddBankDetails getNotification = new AddBankDetails();
             try
             {
-                ServiceRepositoryV1<ResponseResult<AddBankDetails>> notifications
+                ServiceRepositoryV1<ResponseResult<AddBankDetails>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<AddBankDetails>>();
 
                 // BankId and Roleid are integers, so their text needs no escaping in the query
                 // string.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetBankCloseVerificationPendings?BankId=" + BankId + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankCloseVerificationPendings?BankId=" + BankId + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -106,11 +106,11 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV2<AddBankDetails, ResponseResult<string>> notifications = new ServiceRepositoryV2<AddBankDetails, ResponseResult<string>>();
+                ServiceRepositoryV2<AddBankDetails, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AddBankDetails, ResponseResult<string>>();
 
                 // The entity is sent in a PUT body, and the string in Data is returned as the
                 // outcome. A response without Data yields null.
-                getNotification = notifications.PutRequestMultipleType("api/Accounts/SaveBankCloseNotifications", saveNotification).Result.Data;
+                getNotification = serviceRepository.PutRequestMultipleType("api/Accounts/SaveBankCloseNotifications", saveNotification).Result.Data;
             }
             catch (Exception ex)
             {
@@ -131,12 +131,12 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV1<ResponseResult<AddCostCenter>> notifications
+                ServiceRepositoryV1<ResponseResult<AddCostCenter>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<AddCostCenter>>();
 
                 // CCCode and CCType are strings escaped for the query string, and a null value
                 // becomes an empty parameter.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetCCCloseVerificationPendings?CCCode=" + EncodeQueryValue(CCCode) + "&Roleid=" + Roleid + "&CCType=" + EncodeQueryValue(CCType) + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCCloseVerificationPendings?CCCode=" + EncodeQueryValue(CCCode) + "&Roleid=" + Roleid + "&CCType=" + EncodeQueryValue(CCType) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -156,11 +156,11 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV2<AddCostCenter, ResponseResult<string>> notifications = new ServiceRepositoryV2<AddCostCenter, ResponseResult<string>>();
+                ServiceRepositoryV2<AddCostCenter, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AddCostCenter, ResponseResult<string>>();
 
                 // The string returned in Data is passed straight through to the caller, and
                 // nothing checks it here.
-                getNotification = notifications.PutRequestMultipleType("api/Accounts/SaveCCCloseNotifications", saveNotification).Result.Data;
+                getNotification = serviceRepository.PutRequestMultipleType("api/Accounts/SaveCCCloseNotifications", saveNotification).Result.Data;
             }
             catch (Exception ex)
             {
@@ -180,12 +180,12 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV1<ResponseResult<DCAdetails>> notifications
+                ServiceRepositoryV1<ResponseResult<DCAdetails>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<DCAdetails>>();
 
                 // DCACode is a string escaped for the query string, while Dcaid and Roleid are
                 // integers. All three go to the service together.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetDCACloseVerificationPendings?Dcaid=" + Dcaid + "&DCACode=" + EncodeQueryValue(DCACode) + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCACloseVerificationPendings?Dcaid=" + Dcaid + "&DCACode=" + EncodeQueryValue(DCACode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -205,11 +205,11 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV2<BasicDCADetails, ResponseResult<string>> notifications = new ServiceRepositoryV2<BasicDCADetails, ResponseResult<string>>();
+                ServiceRepositoryV2<BasicDCADetails, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<BasicDCADetails, ResponseResult<string>>();
 
                 // The entity type here is BasicDCADetails, not the DCAdetails that the matching
                 // GET returns, so the caller has to map between the two.
-                getNotification = notifications.PutRequestMultipleType("api/Accounts/CloseDcaNotifications", saveNotification).Result.Data;
+                getNotification = serviceRepository.PutRequestMultipleType("api/Accounts/CloseDcaNotifications", saveNotification).Result.Data;
             }
             catch (Exception ex)
             {
@@ -228,10 +228,10 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV1<ResponseResult<SubDCA>> notifications
+                ServiceRepositoryV1<ResponseResult<SubDCA>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<SubDCA>>();
 
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetSubDCACloseVerificationPendings?SDCACode=" + EncodeQueryValue(SDCACode) + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubDCACloseVerificationPendings?SDCACode=" + EncodeQueryValue(SDCACode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -251,11 +251,11 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV2<SubDCA, ResponseResult<string>> notifications = new ServiceRepositoryV2<SubDCA, ResponseResult<string>>();
+                ServiceRepositoryV2<SubDCA, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<SubDCA, ResponseResult<string>>();
 
                 // The same SubDCA type is used for both reading and closing, so an object fetched
                 // by the GET method can be sent back as it is.
-                getNotification = notifications.PutRequestMultipleType("api/Accounts/CloseSubDcaNotifications", saveNotification).Result.Data;
+                getNotification = serviceRepository.PutRequestMultipleType("api/Accounts/CloseSubDcaNotifications", saveNotification).Result.Data;
             }
             catch (Exception ex)
             {
@@ -274,12 +274,12 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV1<ResponseResult<ITCode>> notifications
+                ServiceRepositoryV1<ResponseResult<ITCode>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<ITCode>>();
 
                 // The query key is "ITCode" while the parameter is itCode. The key spelling is
                 // what the service receives.
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetITCloseVerificationPendings?itId=" + itId + "&Roleid=" + Roleid + "&ITCode=" + EncodeQueryValue(itCode) + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetITCloseVerificationPendings?itId=" + itId + "&Roleid=" + Roleid + "&ITCode=" + EncodeQueryValue(itCode) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -299,9 +299,9 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV2<ITCode, ResponseResult<string>> notifications = new ServiceRepositoryV2<ITCode, ResponseResult<string>>();
+                ServiceRepositoryV2<ITCode, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<ITCode, ResponseResult<string>>();
 
-                getNotification = notifications.PutRequestMultipleType("api/Accounts/CloseITNotifications", saveNotification).Result.Data;
+                getNotification = serviceRepository.PutRequestMultipleType("api/Accounts/CloseITNotifications", saveNotification).Result.Data;
             }
             catch (Exception ex)
             {
@@ -320,10 +320,10 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV1<ResponseResult<AddClient>> notifications
+                ServiceRepositoryV1<ResponseResult<AddClient>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<AddClient>>();
 
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetClientCloseVerificationPendings?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientCloseVerificationPendings?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -343,9 +343,9 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV2<AddClient, ResponseResult<string>> notifications = new ServiceRepositoryV2<AddClient, ResponseResult<string>>();
+                ServiceRepositoryV2<AddClient, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AddClient, ResponseResult<string>>();
 
-                getNotification = notifications.PutRequestMultipleType("api/Accounts/CloseClientNotifications", saveNotification).Result.Data;
+                getNotification = serviceRepository.PutRequestMultipleType("api/Accounts/CloseClientNotifications", saveNotification).Result.Data;
             }
             catch (Exception ex)
             {
@@ -364,10 +364,10 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV1<ResponseResult<AddSubClient>> notifications
+                ServiceRepositoryV1<ResponseResult<AddSubClient>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<AddSubClient>>();
 
-                getNotification = notifications.GetSingleItemRequest("api/Accounts/GetSubClientCloseVerificationPendings?SubClientCode=" + EncodeQueryValue(SubClientCode) + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubClientCloseVerificationPendings?SubClientCode=" + EncodeQueryValue(SubClientCode) + "&Roleid=" + Roleid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -387,9 +387,9 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepositoryV2<AddSubClient, ResponseResult<string>> notifications = new ServiceRepositoryV2<AddSubClient, ResponseResult<string>>();
+                ServiceRepositoryV2<AddSubClient, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AddSubClient, ResponseResult<string>>();
 
-                getNotification = notifications.PutRequestMultipleType("api/Accounts/CloseSubClientNotifications", saveNotification).Result.Data;
+                getNotification = serviceRepository.PutRequestMultipleType("api/Accounts/CloseSubClientNotifications", saveNotification).Result.Data;
             }
             catch (Exception ex)
             {
@@ -456,12 +456,12 @@ namespace JalteTec.BusinessLayer
             string updateStatus = null;
             try
             {
-                ServiceRepositoryV2<BusinessRoles, ResponseResult<string>> userRoles
+                ServiceRepositoryV2<BusinessRoles, ResponseResult<string>> serviceRepository
                             = new ServiceRepositoryV2<BusinessRoles, ResponseResult<string>>();
 
                 // The returned status string comes directly from the service, and a missing Data
                 // gives null.
-                updateStatus = userRoles.PutRequestMultipleType("api/Accounts/UpdateUserRole", businessRole).Result.Data;
+                updateStatus = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateUserRole", businessRole).Result.Data;
             }
             catch (Exception ex)
             {
@@ -505,12 +505,12 @@ namespace JalteTec.BusinessLayer
             List<BasicDCADetails> dcaDetails = new List<BasicDCADetails>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<BasicDCADetails>>> basicDetails
+                ServiceRepositoryV1<ResponseResult<List<BasicDCADetails>>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<List<BasicDCADetails>>>();
 
                 // Because Roleid is a string here, it is escaped for the query string, and a null
                 // Roleid sends an empty value.
-                dcaDetails = basicDetails.GetSingleItemRequest("api/Accounts/GetVerificationDCA?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                dcaDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCA?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -530,12 +530,12 @@ namespace JalteTec.BusinessLayer
             DCAdetails dcaDetail = new DCAdetails();
             try
             {
-                ServiceRepositoryV1<ResponseResult<DCAdetails>> basicDetails
+                ServiceRepositoryV1<ResponseResult<DCAdetails>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<DCAdetails>>();
 
                 // Both ids are integers. The service is expected to use Dcatypeid together with
                 // DcaId.
-                dcaDetail = basicDetails.GetSingleItemRequest("api/Accounts/GetDcabyId?DcaId=" + DcaId + "&Dcatypeid=" + Dcatypeid + "").Result.Data;
+                dcaDetail = serviceRepository.GetSingleItemRequest("api/Accounts/GetDcabyId?DcaId=" + DcaId + "&Dcatypeid=" + Dcatypeid + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -555,11 +555,11 @@ namespace JalteTec.BusinessLayer
             string updateStatus = null;
             try
             {
-                ServiceRepositoryV2<AddEditDCA, ResponseResult<string>> basicDetails
+                ServiceRepositoryV2<AddEditDCA, ResponseResult<string>> serviceRepository
                             = new ServiceRepositoryV2<AddEditDCA, ResponseResult<string>>();
 
                 // The approval posts an AddEditDCA, a different type from what GetDcabyId returns.
-                updateStatus = basicDetails.PutRequestMultipleType("api/Accounts/ApproveDCA", apprDca).Result.Data;
+                updateStatus = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveDCA", apprDca).Result.Data;
             }
             catch (Exception ex)
             {

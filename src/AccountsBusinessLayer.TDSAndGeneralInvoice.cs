@@ -18,11 +18,11 @@ namespace JalteTec.BusinessLayer
             List<CCOverheadDepreciation> Res = new List<CCOverheadDepreciation>();
             try
             {
-                var CC = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
                 // .Result blocks the calling thread until the request completes. A failure inside
                 // the request therefore arrives here wrapped in an AggregateException, not as the
                 // original exception type.
-                Res = (CC.GetSingleItemRequest("api/Accounts/DepriciationConfigGrid").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/DepriciationConfigGrid").Result.Data);
 
             }
             catch (Exception e)
@@ -43,8 +43,8 @@ namespace JalteTec.BusinessLayer
             List<DCA> Res = new List<DCA>();
             try
             {
-                var CC = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                Res = (CC.GetSingleItemRequest("api/HR/GetDCAForHRRules").Result.Data);
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                Res = (serviceRepository.GetSingleItemRequest("api/HR/GetDCAForHRRules").Result.Data);
 
             }
             catch (Exception e)
@@ -59,10 +59,10 @@ namespace JalteTec.BusinessLayer
             PrintCashVoucher Res = new PrintCashVoucher();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<PrintCashVoucher>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<PrintCashVoucher>>();
                 // Vid is escaped for the query string. A null Vid yields "Vid="
                 // with no value, and the service decides what an empty id means.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/Getprintcashvoucher?Vid=" + EncodeQueryValue(Vid) + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/Getprintcashvoucher?Vid=" + EncodeQueryValue(Vid) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -76,10 +76,10 @@ namespace JalteTec.BusinessLayer
             List<ReporttoEmp> Res = new List<ReporttoEmp>();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<List<ReporttoEmp>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ReporttoEmp>>>();
                 // Categoryid is an int, so it always forms a well-defined query value. For
                 // example, 3 becomes "?Categoryid=3".
-                Res = (objBL.GetSingleItemRequest("api/HR/GetReportToEmpid?Categoryid=" + Categoryid).Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/HR/GetReportToEmpid?Categoryid=" + Categoryid).Result.Data);
             }
             catch (Exception e)
             {
@@ -92,10 +92,10 @@ namespace JalteTec.BusinessLayer
         {
             string res = "";
             try {
-                var cc = new ServiceRepositoryV1<ResponseResult<string>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<string>>();
                 // The service's string answer is passed back unchanged. Callers interpret its
                 // content, and it may be null if the response carries no Data.
-                res = (cc.GetSingleItemRequest("api/Accounts/CheckReportToForFirstUser").Result.Data);
+                res = (serviceRepository.GetSingleItemRequest("api/Accounts/CheckReportToForFirstUser").Result.Data);
 
             }
             catch (Exception e)
@@ -111,8 +111,8 @@ namespace JalteTec.BusinessLayer
             List<TDSNames> Res = new List<TDSNames>();
             try
             {
-                var CC = new ServiceRepositoryV1<ResponseResult<List<TDSNames>>>();
-                Res = (CC.GetSingleItemRequest("api/Accounts/GetTDSNames").Result.Data);
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSNames>>>();
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSNames").Result.Data);
 
             }
             catch (Exception e)
@@ -128,8 +128,8 @@ namespace JalteTec.BusinessLayer
             List<TDSDCAs> Res = new List<TDSDCAs>();
             try
             {
-                var CC = new ServiceRepositoryV1<ResponseResult<List<TDSDCAs>>>();
-                Res = (CC.GetSingleItemRequest("api/Accounts/GetTDSDCANames").Result.Data);
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSDCAs>>>();
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSDCANames").Result.Data);
 
             }
             catch (Exception e)
@@ -145,10 +145,10 @@ namespace JalteTec.BusinessLayer
             List<TDSSDCAs> Res = new List<TDSSDCAs>();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<List<TDSSDCAs>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSSDCAs>>>();
                 // The code is escaped for the query string. A null code sends an empty "code="
                 // parameter.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetTDSSDCANames?code=" + EncodeQueryValue(code) + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSSDCANames?code=" + EncodeQueryValue(code) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -170,10 +170,10 @@ namespace JalteTec.BusinessLayer
                 // This uses the V2 repository for the post, while SaveTDSConfigDetails below uses
                 // the plain ServiceRepository. Both send the TDSConfigure body and expect a string
                 // result.
-                var items = new ServiceRepositoryV2<TDSConfigure, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepositoryV2<TDSConfigure, ResponseResult<string>>();
                 // The returned string is whatever the service reports for the save. This method
                 // applies no check to it.
-                res = items.PostRequestMultipleType("api/Accounts/SaveTDSName", Cat).Result.Data;
+                res = serviceRepository.PostRequestMultipleType("api/Accounts/SaveTDSName", Cat).Result.Data;
             }
             catch (Exception e)
             {
@@ -186,10 +186,10 @@ namespace JalteTec.BusinessLayer
             List<TDSConfigure> Res = new List<TDSConfigure>();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<List<TDSConfigure>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSConfigure>>>();
                 // This gets the stored configuration for one code. The same code string is used by
                 // GetTDSSDCANames, so both calls must be given the same format.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetTDSConfigdetails?code=" + EncodeQueryValue(code) + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSConfigdetails?code=" + EncodeQueryValue(code) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -204,8 +204,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                ServiceRepository<TDSConfigure, ResponseResult<string>> items = new ServiceRepository<TDSConfigure, ResponseResult<string>>();
-                res = items.PostRequestMultipleType("api/Accounts/SaveTDSConfigDetails", newtcsDetails).Result.Data;
+                ServiceRepository<TDSConfigure, ResponseResult<string>> serviceRepository = new ServiceRepository<TDSConfigure, ResponseResult<string>>();
+                res = serviceRepository.PostRequestMultipleType("api/Accounts/SaveTDSConfigDetails", newtcsDetails).Result.Data;
 
             }
             catch (Exception e)
@@ -221,8 +221,8 @@ namespace JalteTec.BusinessLayer
             List<EmpCategorys> Res = new List<EmpCategorys>();
             try
             {
-                var CC = new ServiceRepositoryV1<ResponseResult<List<EmpCategorys>>>();
-                Res = (CC.GetSingleItemRequest("api/HR/GetAllEmpCategories").Result.Data);
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<EmpCategorys>>>();
+                Res = (serviceRepository.GetSingleItemRequest("api/HR/GetAllEmpCategories").Result.Data);
 
             }
             catch (Exception e)
@@ -237,10 +237,10 @@ namespace JalteTec.BusinessLayer
             EmployeeRegistration Res = new EmployeeRegistration();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<EmployeeRegistration>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<EmployeeRegistration>>();
                 // The employee record is fetched from the Reports API, not the HR API, using the
                 // username escaped for the query string.
-                Res = (objBL.GetSingleItemRequest("api/Reports/GetEmployeeData?username=" + EncodeQueryValue(username) + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Reports/GetEmployeeData?username=" + EncodeQueryValue(username) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -259,8 +259,8 @@ namespace JalteTec.BusinessLayer
             string res = null;
             try
             {
-                var items = new ServiceRepository<GeneralInvoiceCreation, ResponseResult<string>>();
-                res = items.PostRequestMultipleType("api/Accounts/InsertGeneralInvoice", InvData).Result.Data;
+                var serviceRepository = new ServiceRepository<GeneralInvoiceCreation, ResponseResult<string>>();
+                res = serviceRepository.PostRequestMultipleType("api/Accounts/InsertGeneralInvoice", InvData).Result.Data;
             }
             catch (Exception e)
             {
@@ -273,10 +273,10 @@ namespace JalteTec.BusinessLayer
             List<GeneralInvoiceCreation> Res = new List<GeneralInvoiceCreation>();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoiceCreation>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoiceCreation>>>();
                 // This lists the invoices awaiting verification for the given role. The role id is
                 // formatted as a plain integer.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetVerificationGeneralInvoice?Roleid=" + Roleid + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralInvoice?Roleid=" + Roleid + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -290,10 +290,10 @@ namespace JalteTec.BusinessLayer
             GeneralInvoiceCreation Res = new GeneralInvoiceCreation();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<GeneralInvoiceCreation>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralInvoiceCreation>>();
                 // InvNo is a long, so invoice numbers beyond the int range are passed through
                 // intact. For example, 5000000000 becomes "InvNo=5000000000".
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetGeneralInvoicebyNo?InvNo=" + InvNo + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvoicebyNo?InvNo=" + InvNo + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -311,8 +311,8 @@ namespace JalteTec.BusinessLayer
             string res = null;
             try
             {
-                var items = new ServiceRepositoryV2<GeneralInvoiceCreation, ResponseResult<string>>();
-                res = items.PutRequestMultipleType("api/Accounts/ApproveGeneralInvoice", InvData).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<GeneralInvoiceCreation, ResponseResult<string>>();
+                res = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveGeneralInvoice", InvData).Result.Data;
             }
             catch (Exception e)
             {
@@ -326,10 +326,10 @@ namespace JalteTec.BusinessLayer
             InvPaymentAccess Res = new InvPaymentAccess();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<InvPaymentAccess>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<InvPaymentAccess>>();
                 // Both ids go in the query string joined with "&". For example, role 2 and user 15
                 // give "?Roleid=2&Userid=15".
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetGeneralInvPayAccess?Roleid=" + Roleid + "&Userid=" + Userid + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvPayAccess?Roleid=" + Roleid + "&Userid=" + Userid + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -343,10 +343,10 @@ namespace JalteTec.BusinessLayer
             List<GeneralInvoiceCreation> Res = new List<GeneralInvoiceCreation>();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoiceCreation>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoiceCreation>>>();
                 // This gets the invoices for one cost centre. CCCode is escaped for the query
                 // string.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetGeneralInvoice?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvoice?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -365,8 +365,8 @@ namespace JalteTec.BusinessLayer
             string res = null;
             try
             {
-                var items = new ServiceRepository<GeneralInvoicePayment, ResponseResult<string>>();
-                res = items.PostRequestMultipleType("api/Accounts/SaveGenInvBankPayment", InvData).Result.Data;
+                var serviceRepository = new ServiceRepository<GeneralInvoicePayment, ResponseResult<string>>();
+                res = serviceRepository.PostRequestMultipleType("api/Accounts/SaveGenInvBankPayment", InvData).Result.Data;
             }
             catch (Exception e)
             {
@@ -380,8 +380,8 @@ namespace JalteTec.BusinessLayer
             string res = null;
             try
             {
-                var items = new ServiceRepository<GeneralInvoicePayment, ResponseResult<string>>();
-                res = items.PostRequestMultipleType("api/Accounts/SaveGenInvCashPayment", InvData).Result.Data;
+                var serviceRepository = new ServiceRepository<GeneralInvoicePayment, ResponseResult<string>>();
+                res = serviceRepository.PostRequestMultipleType("api/Accounts/SaveGenInvCashPayment", InvData).Result.Data;
             }
             catch (Exception e)
             {
@@ -398,8 +398,8 @@ namespace JalteTec.BusinessLayer
             string res = null;
             try
             {
-                var items = new ServiceRepositoryV2<GeneralInvoicePayment, ResponseResult<string>>();
-                res = items.PutRequestMultipleType("api/Accounts/ApproveGenInvCashPayment", InvData).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<GeneralInvoicePayment, ResponseResult<string>>();
+                res = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveGenInvCashPayment", InvData).Result.Data;
             }
             catch (Exception e)
             {
@@ -412,8 +412,8 @@ namespace JalteTec.BusinessLayer
             string res = null;
             try
             {
-                var items = new ServiceRepositoryV2<GeneralInvoicePayment, ResponseResult<string>>();
-                res = items.PutRequestMultipleType("api/Accounts/ApproveGenInvBankPayment", InvData).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<GeneralInvoicePayment, ResponseResult<string>>();
+                res = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveGenInvBankPayment", InvData).Result.Data;
             }
             catch (Exception e)
             {
@@ -426,10 +426,10 @@ namespace JalteTec.BusinessLayer
             List<GeneralInvoicePayment> Res = new List<GeneralInvoicePayment>();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoicePayment>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoicePayment>>>();
                 // This lists the payments awaiting verification for the role. RoleId is an int, so
                 // the query value is always numeric.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetVerificationGenInvPay?RoleId=" + RoleId + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGenInvPay?RoleId=" + RoleId + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -443,10 +443,10 @@ namespace JalteTec.BusinessLayer
             GeneralInvoicePayment Res = new GeneralInvoicePayment();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<GeneralInvoicePayment>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralInvoicePayment>>();
                 // Refno and Type together identify a payment. Type is passed as escaped text, and
                 // it is the service that separates the cash and bank records.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetGenInvPayByRefno?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetGenInvPayByRefno?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data);
             }
             catch (Exception e)
             {
@@ -460,10 +460,10 @@ namespace JalteTec.BusinessLayer
             List<VerifyCostCenter> Res = new List<VerifyCostCenter>();
             try
             {
-                var objBL = new ServiceRepositoryV1<ResponseResult<List<VerifyCostCenter>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<VerifyCostCenter>>>();
                 // Rid is a string here, unlike the int role ids used elsewhere in this class. It
                 // is appended as escaped text.
-                Res = (objBL.GetSingleItemRequest("api/Accounts/GetVerifyCostCenter?Rid=" + EncodeQueryValue(Rid) + "").Result.Data);
+                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyCostCenter?Rid=" + EncodeQueryValue(Rid) + "").Result.Data);
             }
             catch (Exception e)
             {
