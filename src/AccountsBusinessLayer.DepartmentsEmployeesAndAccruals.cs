@@ -118,10 +118,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<NewUsers>> serviceRepository = new ServiceRepositoryV1<ResponseResult<NewUsers>>();
-                // The ?? binds to the whole concatenated string, and string concatenation never
-                // yields null. A null UserName is therefore sent as an empty value, giving
+                // A null UserName is sent as an empty value, giving
                 // "...?UserName=".
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetEmployeeDetailsbyUser?UserName=" + EncodeQueryValue(UserName) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetEmployeeDetailsbyUser?UserName=" + EncodeQueryValue(UserName)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -174,9 +173,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<NewUsers>> serviceRepository = new ServiceRepositoryV1<ResponseResult<NewUsers>>();
-                // The ?? applies to the full URL, not to Logintype alone. A null part simply
+                // A null part simply
                 // concatenates as empty.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserbyUsername?Username=" + EncodeQueryValue(Username) + "&Logintype=" + EncodeQueryValue(Logintype) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserbyUsername?Username=" + EncodeQueryValue(Username) + "&Logintype=" + EncodeQueryValue(Logintype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -188,7 +187,6 @@ namespace JalteTec.BusinessLayer
 
         /// <summary>
         /// The int is turned into text by concatenation, e.g. 3 gives "...?CurrentRoleId=3".
-        /// Because the result is a non-null string, the ?? fallback never takes effect.
         /// </summary>
         public List<UserRole> GetUserRolesForRoleAssgin(int CurrentRoleId)
         {
@@ -196,7 +194,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<UserRole>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<UserRole>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserRolesForRoleAssgin?CurrentRoleId=" + CurrentRoleId ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserRolesForRoleAssgin?CurrentRoleId=" + CurrentRoleId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -213,7 +211,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Users>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Users>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllEmployeeDetailsByCurrentRole?CurrentRoleId=" + CurrentRoleId ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllEmployeeDetailsByCurrentRole?CurrentRoleId=" + CurrentRoleId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -232,7 +230,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<HomeChartData>> serviceRepository = new ServiceRepositoryV1<ResponseResult<HomeChartData>>();
-                result = serviceRepository.GetSingleItemRequest("api/Reports/GetDataForChart?Currentroleid=" + Currentroleid ?? "").Result.Data; 
+                result = serviceRepository.GetSingleItemRequest("api/Reports/GetDataForChart?Currentroleid=" + Currentroleid).Result.Data; 
             }
             catch (Exception ex)
             {
@@ -273,7 +271,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<MasterGroup>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetGroupsForLedger?Ledgertype=" + EncodeQueryValue(Ledgertype) + "&AccHead=" + EncodeQueryValue(AccHead) + "&AccHeadRef=" + EncodeQueryValue(AccHeadRef) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetGroupsForLedger?Ledgertype=" + EncodeQueryValue(Ledgertype) + "&AccHead=" + EncodeQueryValue(AccHead) + "&AccHeadRef=" + EncodeQueryValue(AccHeadRef)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -292,7 +290,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubGroup>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroupsForLedger?Ledgertype=" + EncodeQueryValue(Ledgertype) + "&AccHead=" + EncodeQueryValue(AccHead) + "&AccHeadRef=" + EncodeQueryValue(AccHeadRef)+"&Groupid=" + EncodeQueryValue(Groupid) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroupsForLedger?Ledgertype=" + EncodeQueryValue(Ledgertype) + "&AccHead=" + EncodeQueryValue(AccHead) + "&AccHeadRef=" + EncodeQueryValue(AccHeadRef)+"&Groupid=" + EncodeQueryValue(Groupid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -313,7 +311,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCTypes>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterBudgetReportTypes?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterBudgetReportTypes?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -332,7 +330,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCForOD?Type=" + EncodeQueryValue(Type) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCForOD?Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -351,7 +349,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCForODAccrued?Otype=" + EncodeQueryValue(Otype) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCForODAccrued?Otype=" + EncodeQueryValue(Otype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -427,7 +425,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCAccurateDetails?Type=" + EncodeQueryValue(Type) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCAccurateDetails?Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -450,7 +448,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedDepreciationCCForReport?Type=" + EncodeQueryValue(Type) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedDepreciationCCForReport?Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -470,7 +468,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AccruedData>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AccruedData>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestReport?CCCode=" + EncodeQueryValue(CCCode) + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestReport?CCCode=" + EncodeQueryValue(CCCode) + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -490,7 +488,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<AccruedDateData>> serviceRepository = new ServiceRepositoryV1<ResponseResult<AccruedDateData>>();
-                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestReportSummary?CCCode=" + EncodeQueryValue(CCCode) + "&Date=" + EncodeQueryValue(Date)+ "&Type=" + Type ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestReportSummary?CCCode=" + EncodeQueryValue(CCCode) + "&Date=" + EncodeQueryValue(Date)+ "&Type=" + Type).Result.Data;
             }
             catch (Exception ex)
             {

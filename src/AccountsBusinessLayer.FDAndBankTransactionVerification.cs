@@ -42,10 +42,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                // The + binds tighter than ??, so ?? tests the whole concatenated URL, which is
-                // never null. A null Roleid still gives "...?Roleid=" because EncodeQueryValue
+                // A null Roleid still gives "...?Roleid=" because EncodeQueryValue
                 // turns null into an empty string.
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationPartialFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationPartialFD?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -68,9 +67,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                // A null Transactionno gives an empty query value, not a null URL. The ?? here
-                // never takes effect.
-                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetPartialFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
+                // A null Transactionno gives an empty query value, not a null URL.
+                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetPartialFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -90,7 +88,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
+                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -147,7 +145,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/FDDeductionDetails?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/FDDeductionDetails?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -166,7 +164,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationCloseFD?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationCloseFD?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -184,7 +182,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationFDInterest?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationFDInterest?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -202,7 +200,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDInterestbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) ?? "").Result.Data;
+                fd = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDInterestbyTransno?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -275,7 +273,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankWithDrawnDetails>>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetWithdrawns?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetWithdrawns?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -286,8 +284,7 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// The id is an Int32 concatenated into the query string. Because the int is never null,
-        /// the ?? on the next line has no effect.
+        /// The id is an Int32 concatenated into the query string.
         /// </summary>
         public List<BankWithDrawnDetails> GetVerificationwithdrawnbyId(Int32 Banktranid)
         {
@@ -297,7 +294,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankWithDrawnDetails>>>();
                 // The query key is BankTranid, spelled differently from the parameter. The server
                 // binds by this key.
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationwithdrawnbyId?BankTranid=" + Banktranid ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationwithdrawnbyId?BankTranid=" + Banktranid).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -316,7 +313,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<Withdrawal>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnwithdrawbyId?BankTranid=" + Banktranid ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnwithdrawbyId?BankTranid=" + Banktranid).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -372,7 +369,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DepositDetails>>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetDeposit?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetDeposit?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -390,7 +387,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DepositDetails>>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationdepositbyId?BankTranid=" + Banktranid ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationdepositbyId?BankTranid=" + Banktranid).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -409,7 +406,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<Deposit>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturndepositbyId?BankTranid=" + Banktranid ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturndepositbyId?BankTranid=" + Banktranid).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -462,7 +459,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankDeposit?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankDeposit?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -482,8 +479,8 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankTransferDetails>>>();
                 // The reference number is escaped for the query string. A null value gives an empty
-                // RefNo, because the ?? applies to the whole URL.
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankVerificationdepositbyId?RefNo=" + EncodeQueryValue(BankTranRefno) ?? "").Result.Data;
+                // RefNo.
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankVerificationdepositbyId?RefNo=" + EncodeQueryValue(BankTranRefno)).Result.Data;
             }
             catch (Exception Ex)
             {
@@ -502,7 +499,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<BankTransfer>>();
-                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnbanktransferbyId?BankTranrefno=" + EncodeQueryValue(TranRefno) ?? "").Result.Data;
+                response = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnbanktransferbyId?BankTranrefno=" + EncodeQueryValue(TranRefno)).Result.Data;
             }
             catch (Exception Ex)
             {

@@ -51,10 +51,9 @@ namespace JalteTec.BusinessLayer
             {
                 
                 ServiceRepositoryV1<ResponseResult<LedgerReport>> repository = new ServiceRepositoryV1<ResponseResult<LedgerReport>>();
-                // FromDate and ToDate are escaped for the query string. The '??' binds after '+',
-                // so it applies to the whole built string, which is never null. A null date is sent
+                // FromDate and ToDate are escaped for the query string. A null date is sent
                 // as an empty value, e.g. "...&FromDate=&ToDate=...".
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerReportData?LedgerId=" + LedgerId + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate="+ EncodeQueryValue(ToDate) + "&CurrentYear="+ CurrentYear + "&Nextyear="+  Nextyear ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerReportData?LedgerId=" + LedgerId + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate="+ EncodeQueryValue(ToDate) + "&CurrentYear="+ CurrentYear + "&Nextyear="+  Nextyear).Result;
                 result = Response.Data;
                 
             }
@@ -219,9 +218,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddTermLoan>>> repository = new ServiceRepositoryV1<ResponseResult<List<AddTermLoan>>>();
-                // The '??' covers the whole concatenation, not Roleid. A null Roleid becomes an
+                // A null Roleid becomes an
                 // empty query value.
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetApprovalTLAgency?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetApprovalTLAgency?Roleid=" + EncodeQueryValue(Roleid)).Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -241,7 +240,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<AddTermLoan>> repository = new ServiceRepositoryV1<ResponseResult<AddTermLoan>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetApproveTLAgencyCodebyid?id=" + EncodeQueryValue(id) ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetApproveTLAgencyCodebyid?id=" + EncodeQueryValue(id)).Result;
                 result = Response.Data;
 
             }
@@ -334,7 +333,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> repository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetCostCenterbyInvType?InvType=" + EncodeQueryValue(InvType) ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetCostCenterbyInvType?InvType=" + EncodeQueryValue(InvType)).Result;
                 result = Response.Data;
 
             }
@@ -347,8 +346,8 @@ namespace JalteTec.BusinessLayer
         }
 
         /// <summary>
-        /// The int Type is formatted with the current culture during concatenation. The '??' has no
-        /// effect because the string is never null. Items are dynamic, so property access on them
+        /// The int Type is formatted with the current culture during concatenation. Items are
+        /// dynamic, so property access on them
         /// is only checked at run time.
         /// </summary>
         public List<dynamic> GetDynmaicData(int Type)
@@ -357,7 +356,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<dynamic>>> repository = new ServiceRepositoryV1<ResponseResult<List<dynamic>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetDynmaicData?Type=" + Type ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetDynmaicData?Type=" + Type).Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -379,7 +378,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<dynamic>>> repository = new ServiceRepositoryV1<ResponseResult<List<dynamic>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerDetailedSummary?ledgerid=" + ledgerid + "&id=" + EncodeQueryValue(id) + "&year=" + EncodeQueryValue(year) ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetLedgerDetailedSummary?ledgerid=" + ledgerid + "&id=" + EncodeQueryValue(id) + "&year=" + EncodeQueryValue(year)).Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -442,7 +441,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Termloancreation>>> repository = new ServiceRepositoryV1<ResponseResult<List<Termloancreation>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetVerificationtlDetails?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetVerificationtlDetails?Roleid=" + EncodeQueryValue(Roleid)).Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -464,7 +463,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Termloancreation>>> repository = new ServiceRepositoryV1<ResponseResult<List<Termloancreation>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GettlverificationbyId?rowid=" + EncodeQueryValue(Rowid) ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GettlverificationbyId?rowid=" + EncodeQueryValue(Rowid)).Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -505,7 +504,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<Termloancreation>> repository = new ServiceRepositoryV1<ResponseResult<Termloancreation>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetReturnVerificationtlId?Rowid=" + EncodeQueryValue(Rowid) ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetReturnVerificationtlId?Rowid=" + EncodeQueryValue(Rowid)).Result;
                 result = Response.Data;
             }
             catch (Exception ex)
@@ -544,7 +543,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Termloannos>>> repository = new ServiceRepositoryV1<ResponseResult<List<Termloannos>>>();
-                var Response = repository.GetSingleItemRequest("api/Accounts/GetAllloans?Type=" + EncodeQueryValue(Type) ?? "").Result;
+                var Response = repository.GetSingleItemRequest("api/Accounts/GetAllloans?Type=" + EncodeQueryValue(Type)).Result;
                 result = Response.Data;
             }
             catch (Exception ex)

@@ -116,7 +116,7 @@ namespace JalteTec.BusinessLayer
                 // AggregateException wrapping the real error, and that wrapper is what gets logged
                 // and rethrown. A null Logintype is concatenated as empty text, giving
                 // "...&Logintype=". Both values are escaped for the query string.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/CheckUserbyUsername?Username=" + EncodeQueryValue(Username) + "&Logintype="+ EncodeQueryValue(Logintype) ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/CheckUserbyUsername?Username=" + EncodeQueryValue(Username) + "&Logintype="+ EncodeQueryValue(Logintype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -175,7 +175,7 @@ namespace JalteTec.BusinessLayer
                 // A null Cashcc is concatenated as empty text, so the request becomes
                 // "api/Accounts/GetCash?cc=" with an empty value rather than failing on the
                 // client.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetCash?cc=" + EncodeQueryValue(Cashcc) ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetCash?cc=" + EncodeQueryValue(Cashcc)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -194,7 +194,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<PrintBankpayments>>();
                 // A null Refno turns into "Getprint?Refno=" with an empty value. The reference
                 // number is escaped for the query string.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/Getprint?Refno=" + EncodeQueryValue(Refno) ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/Getprint?Refno=" + EncodeQueryValue(Refno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -216,7 +216,7 @@ namespace JalteTec.BusinessLayer
                 // The method name and the endpoint differ: this reads "GetACCCCCode". Both UID and
                 // RID are escaped for the query string, and either one being null gives an empty
                 // value, e.g. "UID=&RID=5".
-                cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetACCCCCode?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result.Data;
+                cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetACCCCCode?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result.Data;
 
             }
             catch (Exception ex)
@@ -234,7 +234,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId) ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId)).Result.Data;
             }
 
             catch (Exception ex)
@@ -252,7 +252,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId) ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId)).Result.Data;
             }
 
             catch (Exception ex)
@@ -271,7 +271,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<UserApplicableforCC>>();
                 // Roleid is an int, so it always appears as plain digits. For example, 7 gives
                 // "GetApplicableforCCbyRoleid?Roleid=7".
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetApplicableforCCbyRoleid?Roleid=" + Roleid ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetApplicableforCCbyRoleid?Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -287,7 +287,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<UserRoles>>();
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetRoleCCTypes?CCTypeIds=" + EncodeQueryValue(CCTypeIds) ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetRoleCCTypes?CCTypeIds=" + EncodeQueryValue(CCTypeIds)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -304,7 +304,7 @@ namespace JalteTec.BusinessLayer
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<UserApplicableforCC>>();
                 // Roleid is an int, so 0 is sent as "Roleid=0" rather than being left out.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetUserCCByRoleid?Roleid=" + Roleid ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetUserCCByRoleid?Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -325,7 +325,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<MenuItems>>>();
                 // This takes the same UID/RID pair as GetACCCashCostCenter but reads
                 // "GetCostCenterMenu", which returns menu items instead of cost centres.
-                cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetCostCenterMenu?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result.Data;
+                cash_obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetCostCenterMenu?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result.Data;
 
             }
             catch (Exception ex)
@@ -378,7 +378,7 @@ namespace JalteTec.BusinessLayer
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<Ledgers>>>();
                 // Lid is an int, so the query always carries a number, e.g. 12 gives "?Lid=12".
-                ledgerlist = RequestRepo.GetSingleItemRequest("api/Accounts/GetLedgerWithLID?Lid=" + Lid ?? "").Result.Data;
+                ledgerlist = RequestRepo.GetSingleItemRequest("api/Accounts/GetLedgerWithLID?Lid=" + Lid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -415,7 +415,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<JournalVoucherCreation>>>();
                 // Roleid is passed as text here, unlike the int role ids above. A null value gives
                 // "?Roleid=" with an empty value.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJV?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJV?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -434,7 +434,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<JournalVoucherCreation>>();
                 // A null TranNo gives "?TranNo=" with an empty value. The transaction number is
                 // escaped for the query string.
-                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJVbyNo?TranNo=" + EncodeQueryValue(TranNo) ?? "").Result.Data;
+                obj = RequestRepo.GetSingleItemRequest("api/Accounts/GetVerificationJVbyNo?TranNo=" + EncodeQueryValue(TranNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -452,7 +452,7 @@ namespace JalteTec.BusinessLayer
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<List<JournalVoucherCreation>>>();
                 // This uses the same TranNo query as GetVerificationJVbyNo but returns the ledger
                 // lines of the voucher as a list.
-                ledgerlist = RequestRepo.GetSingleItemRequest("api/Accounts/GetJVledgerDetailsbyTranno?TranNo=" + EncodeQueryValue(TranNo) ?? "").Result.Data;
+                ledgerlist = RequestRepo.GetSingleItemRequest("api/Accounts/GetJVledgerDetailsbyTranno?TranNo=" + EncodeQueryValue(TranNo)).Result.Data;
             }
             catch (Exception ex)
             {

@@ -42,7 +42,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<MiscDetails>>>();
                 // The caller gets whatever Data the response holds, which may be null or empty.
                 // The empty list created above is only a starting value.
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetMisc?Roleid="+ EncodeQueryValue(Roleid) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetMisc?Roleid="+ EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -65,7 +65,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<MiscDetails>>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetmiscverificationbyId?RefNo=" + EncodeQueryValue(BankTranRefno) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetmiscverificationbyId?RefNo=" + EncodeQueryValue(BankTranRefno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -85,7 +85,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<Miscellaneous>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnmiscbyId?BankRefno=" + EncodeQueryValue(Refno) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnmiscbyId?BankRefno=" + EncodeQueryValue(Refno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -152,7 +152,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCashDetails>>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/Getgeneralpayablebycash?Roleid=" + EncodeQueryValue(Roleid)+ "&cc="+EncodeQueryValue(cc)+ "&dca="+EncodeQueryValue(dca)+ "&month="+EncodeQueryValue(month)+ "&year="+EncodeQueryValue(year) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/Getgeneralpayablebycash?Roleid=" + EncodeQueryValue(Roleid)+ "&cc="+EncodeQueryValue(cc)+ "&dca="+EncodeQueryValue(dca)+ "&month="+EncodeQueryValue(month)+ "&year="+EncodeQueryValue(year)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -171,7 +171,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCashDetails>>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetgeneralpayablebycashverificationbyId?Tranno=" + EncodeQueryValue(BankTranid) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetgeneralpayablebycashverificationbyId?Tranno=" + EncodeQueryValue(BankTranid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -192,7 +192,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralPayablebyCash>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetgeneralpayablebycashupdationbyId?VoucherID=" + EncodeQueryValue(VoucherId) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetgeneralpayablebycashupdationbyId?VoucherID=" + EncodeQueryValue(VoucherId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -234,7 +234,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCCashTransferDetails>>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/Getcccashtransfer?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/Getcccashtransfer?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -250,7 +250,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCCashTransferDetails>>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetcccashtransferverificationbyId?Tranno=" + EncodeQueryValue(Tranno) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetcccashtransferverificationbyId?Tranno=" + EncodeQueryValue(Tranno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -269,7 +269,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<CCCashTransfer>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetcccashtransferupdationbyId?VoucherID=" + EncodeQueryValue(VoucherId) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetcccashtransferupdationbyId?VoucherID=" + EncodeQueryValue(VoucherId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -331,7 +331,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<RefundDetails>>>();
                 // Returns the refunds awaiting verification for the role.
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/Getrefund?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/Getrefund?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -349,7 +349,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<RefundDetails>>>();
                 // The refund number is sent under the parameter name Tranno.
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetrefverificationbyId?Tranno=" + EncodeQueryValue(Refno) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetrefverificationbyId?Tranno=" + EncodeQueryValue(Refno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -369,7 +369,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<Refund>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnrefundbyId?BankRefno=" + EncodeQueryValue(Refno) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnrefundbyId?BankRefno=" + EncodeQueryValue(Refno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -450,7 +450,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ChequeBook>>>();
                 // Lists the cheque books awaiting verification for the role.
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetCheque?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetCheque?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -468,7 +468,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ChequeBook>>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetchqverificationbyId?chqid=" + chqid ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetchqverificationbyId?chqid=" + chqid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -509,7 +509,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<ChequeBook>>();
-                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnchequebyId?chequeid=" + chqid ?? "").Result.Data;
+                data = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnchequebyId?chequeid=" + chqid).Result.Data;
             }
             catch (Exception ex)
             {
