@@ -123,7 +123,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
                 // The endpoint is GetStatuslistother, while the method is named
                 // Getapprstatusother.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetStatuslistother?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetStatuslistother?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "&CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -143,7 +143,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -159,7 +159,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusSDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusSDCA?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -175,7 +175,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusIT?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusIT?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -191,7 +191,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusBANK?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetapprstatusBANK?Checktype=" + EncodeQueryValue(Checktype) + "&ROID=" + Rid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -249,7 +249,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
                 // A string Roleid is escaped for the query string, whereas the closing-detail reads
                 // take an int Roleid.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/Getcentraldaybook?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/Getcentraldaybook?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -267,7 +267,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CentralDayBook>>>();
                 // The query key here is lowercase "rowid". GetReturnVerificationcdbId sends
                 // "Rowid" instead.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetcdbverificationbyId?rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetcdbverificationbyId?rowid=" + EncodeQueryValue(Rowid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -306,7 +306,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<CentralDayBook>> serviceRepository = new ServiceRepositoryV1<ResponseResult<CentralDayBook>>();
                 // Returns a single entry, unlike GetVerificationcdbbyId, which returns a list for
                 // a row id.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnCentraldaybookbyId?Rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetReturnCentraldaybookbyId?Rowid=" + EncodeQueryValue(Rowid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -342,7 +342,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<NamebyCode>> serviceRepository = new ServiceRepositoryV1<ResponseResult<NamebyCode>>();
                 // Code and Type are escaped for the query string. Type chooses what kind of code
                 // the server looks up.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetNamebyCode?Code=" + EncodeQueryValue(Code) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetNamebyCode?Code=" + EncodeQueryValue(Code) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -377,7 +377,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<ITCode>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ITCode>>>();
                 // The int Roleid is formatted with its default ToString, so only plain digits and
                 // a possible minus sign reach the URL.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseITDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseITDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -413,7 +413,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>>();
                 // Of the closing-detail reads, only this one takes a third filter, Uid.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseCCDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseCCDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "&UID=" + EncodeQueryValue(Uid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -429,7 +429,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>>();
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseBankDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseBankDetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -447,7 +447,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DCAdetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCAdetails>>>();
                 // Same Roleid/Type query pattern as the IT and bank closing reads, against the DCA
                 // endpoint.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {

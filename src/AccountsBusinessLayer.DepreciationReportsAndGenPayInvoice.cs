@@ -21,7 +21,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AccruedInterest>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<AccruedInterest>>();
                 // This blocks on the request task through .Result, so a failed call surfaces here
                 // as an AggregateException that wraps the underlying error.
-                aiObj = _serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestbyCC?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                aiObj = _serviceRepository.GetSingleItemRequest("api/Reports/GetAccruedInterestbyCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
 
             }
             catch (Exception e)
@@ -49,7 +49,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<object>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<object>>>();
                 // The query string is built by concatenation. Each argument is escaped before it
                 // goes into the URL.
-                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetStockReconcilationData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetStockReconcilationData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
 
             }
             catch (Exception e)
@@ -70,7 +70,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<object>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<object>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetStockReconcilationSummaryData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "&For=" + EncodeQueryValue(For) + "&ItemCode=" + EncodeQueryValue(ItemCode) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetStockReconcilationSummaryData?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "&For=" + EncodeQueryValue(For) + "&ItemCode=" + EncodeQueryValue(ItemCode)).Result.Data;
 
             }
             catch (Exception e)
@@ -90,7 +90,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AssetsDepreciationData>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AssetsDepreciationData>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetAssetsDepreciation?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "&Fyear=" + EncodeQueryValue(Fyear) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetAssetsDepreciation?CCCode=" + EncodeQueryValue(CCCode) + "&Type=" + EncodeQueryValue(Type) + "&Fyear=" + EncodeQueryValue(Fyear)).Result.Data;
             }
             catch (Exception e)
             {
@@ -110,7 +110,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CompanyDepreciationConfigure>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CompanyDepreciationConfigure>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCDConfigview?FYear=" + EncodeQueryValue(FYear) + "&PrevYear=" + EncodeQueryValue(PrevYear) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCDConfigview?FYear=" + EncodeQueryValue(FYear) + "&PrevYear=" + EncodeQueryValue(PrevYear) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception e)
             {
@@ -153,7 +153,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ITDepreciationReport>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ITDepreciationReport>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetITDepreciationReportGrid?FYear=" + EncodeQueryValue(FYear) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetITDepreciationReportGrid?FYear=" + EncodeQueryValue(FYear)).Result.Data;
             }
             catch (Exception e)
             {
@@ -230,7 +230,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetCCbyClient?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetCCbyClient?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient)).Result.Data;
             }
             catch (Exception e)
             {
@@ -249,7 +249,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientPO>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetPobyCCAndClient?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetPobyCCAndClient?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "&CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception e)
             {
@@ -269,7 +269,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubClient>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetSubClientsbyClientID?clientcode=" + EncodeQueryValue(clientcode) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetSubClientsbyClientID?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
             }
             catch (Exception e)
             {
@@ -289,7 +289,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientInvoiceData>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceData>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetClientInvoiceData?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PO=" + EncodeQueryValue(PO) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Reports/GetClientInvoiceData?Client=" + EncodeQueryValue(Client) + "&SubClient=" + EncodeQueryValue(SubClient) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PO=" + EncodeQueryValue(PO) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception e)
             {
@@ -328,7 +328,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterbySubTypeForGPInvoice?SubType=" + EncodeQueryValue(SubType) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterbySubTypeForGPInvoice?SubType=" + EncodeQueryValue(SubType)).Result.Data;
             }
             catch (Exception e)
             {
@@ -368,7 +368,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<GeneralPaymentInvoice>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralPaymentInvoice>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGenPayInvoice?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGenPayInvoice?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception e)
             {
@@ -388,7 +388,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<GeneralPaymentInvoice>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralPaymentInvoice>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetGenPayInvoicebyNo?Invoiceno=" + EncodeQueryValue(Invoiceno) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetGenPayInvoicebyNo?Invoiceno=" + EncodeQueryValue(Invoiceno)).Result.Data;
             }
             catch (Exception e)
             {
@@ -451,7 +451,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCCValue?CCCvalue=" + EncodeQueryValue(CCCvalue) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCCValue?CCCvalue=" + EncodeQueryValue(CCCvalue)).Result.Data;
 
             }
             catch (Exception e)
@@ -472,7 +472,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCOverheadDepreciation>>>();
-                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCCOverheadpercent?CCCvalue=" + EncodeQueryValue(CCCvalue) + "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Accounts/GetCCOverheadpercent?CCCvalue=" + EncodeQueryValue(CCCvalue)).Result.Data;
 
             }
             catch (Exception e)

@@ -29,9 +29,8 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>> serviceRepository
                            = new ServiceRepositoryV1<ResponseResult<List<Approvalstatus>>>();
                 // Query values are joined into the URL without encoding, so Mid and Rid reach the
-                // service as plain decimal text. The trailing empty string adds nothing to the
-                // URL.
-                ApprStatus = serviceRepository.GetSingleItemRequest("api/Accounts/GetStatuslist?MOID=" + Mid + "&ROID=" + Rid + "").Result.Data;
+                // service as plain decimal text.
+                ApprStatus = serviceRepository.GetSingleItemRequest("api/Accounts/GetStatuslist?MOID=" + Mid + "&ROID=" + Rid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -58,7 +57,7 @@ namespace JalteTec.BusinessLayer
                             = new ServiceRepositoryV1<ResponseResult<List<MenuItems>>>();
                 // roleId is appended as text. Whatever the service returns as Data is handed back,
                 // including null.
-                menus = serviceRepository.GetSingleItemRequest("api/Accounts/GetMenu?roleId=" + roleId + "").Result.Data;
+                menus = serviceRepository.GetSingleItemRequest("api/Accounts/GetMenu?roleId=" + roleId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -85,7 +84,7 @@ namespace JalteTec.BusinessLayer
 
                 // BankId and Roleid are integers, so their text needs no escaping in the query
                 // string.
-                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankCloseVerificationPendings?BankId=" + BankId + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankCloseVerificationPendings?BankId=" + BankId + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -136,7 +135,7 @@ namespace JalteTec.BusinessLayer
 
                 // CCCode and CCType are strings escaped for the query string, and a null value
                 // becomes an empty parameter.
-                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCCloseVerificationPendings?CCCode=" + EncodeQueryValue(CCCode) + "&Roleid=" + Roleid + "&CCType=" + EncodeQueryValue(CCType) + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCCloseVerificationPendings?CCCode=" + EncodeQueryValue(CCCode) + "&Roleid=" + Roleid + "&CCType=" + EncodeQueryValue(CCType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -185,7 +184,7 @@ namespace JalteTec.BusinessLayer
 
                 // DCACode is a string escaped for the query string, while Dcaid and Roleid are
                 // integers. All three go to the service together.
-                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCACloseVerificationPendings?Dcaid=" + Dcaid + "&DCACode=" + EncodeQueryValue(DCACode) + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCACloseVerificationPendings?Dcaid=" + Dcaid + "&DCACode=" + EncodeQueryValue(DCACode) + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -231,7 +230,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<SubDCA>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<SubDCA>>();
 
-                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubDCACloseVerificationPendings?SDCACode=" + EncodeQueryValue(SDCACode) + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubDCACloseVerificationPendings?SDCACode=" + EncodeQueryValue(SDCACode) + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -279,7 +278,7 @@ namespace JalteTec.BusinessLayer
 
                 // The query key is "ITCode" while the parameter is itCode. The key spelling is
                 // what the service receives.
-                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetITCloseVerificationPendings?itId=" + itId + "&Roleid=" + Roleid + "&ITCode=" + EncodeQueryValue(itCode) + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetITCloseVerificationPendings?itId=" + itId + "&Roleid=" + Roleid + "&ITCode=" + EncodeQueryValue(itCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -323,7 +322,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddClient>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<AddClient>>();
 
-                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientCloseVerificationPendings?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientCloseVerificationPendings?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -367,7 +366,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddSubClient>> serviceRepository
                             = new ServiceRepositoryV1<ResponseResult<AddSubClient>>();
 
-                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubClientCloseVerificationPendings?SubClientCode=" + EncodeQueryValue(SubClientCode) + "&Roleid=" + Roleid + "").Result.Data;
+                getNotification = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubClientCloseVerificationPendings?SubClientCode=" + EncodeQueryValue(SubClientCode) + "&Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -484,7 +483,7 @@ namespace JalteTec.BusinessLayer
                        = new ServiceRepositoryV1<ResponseResult<List<VerificationPending>>>();
                 // Roleid is an int in this method but a string in the DCA and budget lookups, and
                 // it is sent as the same "Roleid" query key in all of them.
-                message = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationPendingRoleDesign?Roleid=" + Roleid + "").Result.Data;
+                message = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationPendingRoleDesign?Roleid=" + Roleid).Result.Data;
 
             }
             catch (Exception ex)
@@ -510,7 +509,7 @@ namespace JalteTec.BusinessLayer
 
                 // Because Roleid is a string here, it is escaped for the query string, and a null
                 // Roleid sends an empty value.
-                dcaDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCA?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                dcaDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCA?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -535,7 +534,7 @@ namespace JalteTec.BusinessLayer
 
                 // Both ids are integers. The service is expected to use Dcatypeid together with
                 // DcaId.
-                dcaDetail = serviceRepository.GetSingleItemRequest("api/Accounts/GetDcabyId?DcaId=" + DcaId + "&Dcatypeid=" + Dcatypeid + "").Result.Data;
+                dcaDetail = serviceRepository.GetSingleItemRequest("api/Accounts/GetDcabyId?DcaId=" + DcaId + "&Dcatypeid=" + Dcatypeid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -583,7 +582,7 @@ namespace JalteTec.BusinessLayer
                             = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
 
                 // Roleid is a string and is escaped for the query string.
-                subDcaDetails = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationSubDCA?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                subDcaDetails = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationSubDCA?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -634,7 +633,7 @@ namespace JalteTec.BusinessLayer
                 // The key is sent as "UID" while the parameter is Uid. Both Roleid and Uid are
                 // strings escaped for the query string, and a null Uid produces "UID=" with no
                 // value.
-                ccBudget = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationCCBudget?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
+                ccBudget = serviceRepo1.GetSingleItemRequest("api/Accounts/GetVerificationCCBudget?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid)).Result.Data;
             }
             catch (Exception ex)
             {

@@ -29,7 +29,7 @@ namespace JalteTec.BusinessLayer
                 // A null Type concatenates as an empty string, so the request is sent as
                 // "...GetAgencycode?Type=". For example, "TL" gives
                 // "api/Accounts/GetAgencycode?Type=TL".
-                string requestpath = "api/Accounts/GetAgencycode?Type=" + EncodeQueryValue(Type) + "";
+                string requestpath = "api/Accounts/GetAgencycode?Type=" + EncodeQueryValue(Type);
                 // Result blocks until the request finishes. If the task faults, the failure
                 // surfaces here as an AggregateException, which the catch below logs and rethrows.
                 Agencycode = svc2.GetSingleItemRequest(requestpath).Result.Data;
@@ -89,7 +89,7 @@ namespace JalteTec.BusinessLayer
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<TermloanPayment>>>();
                 // Roleid is passed as a string and escaped for the query string. For example, "3"
                 // gives "...GetVerificationtlPDetails?Roleid=3".
-                string requestpath = "api/Accounts/GetVerificationtlPDetails?Roleid=" + EncodeQueryValue(Roleid) + "";
+                string requestpath = "api/Accounts/GetVerificationtlPDetails?Roleid=" + EncodeQueryValue(Roleid);
                 VerificationTL = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -113,7 +113,7 @@ namespace JalteTec.BusinessLayer
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<TermloanPayment>>>();
                 // The server path is GettlverificationtlpbyId, with a lower-case "rowid" key, not
                 // the method's own name. Changing either side breaks the match.
-                string requestpath = "api/Accounts/GettlverificationtlpbyId?rowid=" + EncodeQueryValue(Rowid) + "";
+                string requestpath = "api/Accounts/GettlverificationtlpbyId?rowid=" + EncodeQueryValue(Rowid);
                 ByIDVerificationTL = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -164,7 +164,7 @@ namespace JalteTec.BusinessLayer
                 svc2 = new ServiceRepositoryV1<ResponseResult<TermloanPayment>>();
                 // The query key is Rowid with a capital R here, while the by-id lookup above uses
                 // "rowid".
-                string requestpath = "api/Accounts/GetReturnupdateVerificationtlId?Rowid=" + EncodeQueryValue(Rowid) + "";
+                string requestpath = "api/Accounts/GetReturnupdateVerificationtlId?Rowid=" + EncodeQueryValue(Rowid);
                 VerificationTL = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -215,7 +215,7 @@ namespace JalteTec.BusinessLayer
                 svc = new ServiceRepositoryV1<ResponseResult<List<MenuItems>>>();
                 // roleId is an int, so it is appended as its decimal text. For example, 7 gives
                 // "...GetMenuReportItems?roleId=7".
-                string requestpath = "api/Accounts/GetMenuReportItems?roleId=" + roleId + "";
+                string requestpath = "api/Accounts/GetMenuReportItems?roleId=" + roleId;
                 lstAllMenuItems = svc.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -268,7 +268,7 @@ namespace JalteTec.BusinessLayer
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<Codes>>>();
                 // code is escaped for the query string. For example, "AB" gives
                 // "...GetCodes?code=AB".
-                string requestpath = "api/Accounts/GetCodes?code=" + EncodeQueryValue(code) + "";
+                string requestpath = "api/Accounts/GetCodes?code=" + EncodeQueryValue(code);
                 lstCodes = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -297,7 +297,7 @@ namespace JalteTec.BusinessLayer
                 // All three values go into one query string, in the order code, codetext, codefor.
                 // For example, ("A","B","C") gives "?code=A&codetext=B&codefor=C". A null value
                 // gives an empty value for that key.
-                string requestpath = "api/Accounts/GetAllcodes?code=" + EncodeQueryValue(code) + "&codetext=" + EncodeQueryValue(codetext) + "&codefor=" + EncodeQueryValue(codefor) + "";
+                string requestpath = "api/Accounts/GetAllcodes?code=" + EncodeQueryValue(code) + "&codetext=" + EncodeQueryValue(codetext) + "&codefor=" + EncodeQueryValue(codefor);
                 lstAllCodes = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -321,7 +321,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<PageConfiguration1>>> svc2;
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<PageConfiguration1>>>();
                 // Returns the page configuration rows matching code as PageConfiguration1 items.
-                string requestpath = "api/Accounts/GetConfigdetails?code=" + EncodeQueryValue(code) + "";
+                string requestpath = "api/Accounts/GetConfigdetails?code=" + EncodeQueryValue(code);
                 lstCodes = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -395,7 +395,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CostCenterDayLimitConfig>>> svc2;
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<CostCenterDayLimitConfig>>>();
                 // Returns CostCenterDayLimitConfig rows for one cost-centre code.
-                string requestpath = "api/Accounts/GetCClimitAmount?code=" + EncodeQueryValue(code) + "";
+                string requestpath = "api/Accounts/GetCClimitAmount?code=" + EncodeQueryValue(code);
                 lstCCAmounts = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -499,7 +499,7 @@ namespace JalteTec.BusinessLayer
                 svc = new ServiceRepositoryV1<ResponseResult<List<MenuItems>>>();
                 // Same shape as GetMenuReportItems, but a different endpoint returns the
                 // configuration menu.
-                string requestpath = "api/Accounts/GetMenuConfigurationItems?roleId=" + roleId + "";
+                string requestpath = "api/Accounts/GetMenuConfigurationItems?roleId=" + roleId;
                 lstAllMenuItems = svc.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -531,7 +531,7 @@ namespace JalteTec.BusinessLayer
                 // This is the only call here that uses the api/Reports route. The three values are
                 // appended in the order FromYear, ToYear, ReportType. For example,
                 // ("2020","2021","A") gives "?FromYear=2020&ToYear=2021&ReportType=A".
-                string requestpath = "api/Reports/GetProfitAndLossData?FromYear=" + EncodeQueryValue(FromYear) + "&ToYear=" + EncodeQueryValue(ToYear) + "&ReportType=" + EncodeQueryValue(ReportType) + "";
+                string requestpath = "api/Reports/GetProfitAndLossData?FromYear=" + EncodeQueryValue(FromYear) + "&ToYear=" + EncodeQueryValue(ToYear) + "&ReportType=" + EncodeQueryValue(ReportType);
                 // A single ProfitAndLoss object comes back, not a list. It can be null if the
                 // response Data is null.
                 ProfitLoss = svc.GetSingleItemRequest(requestpath).Result.Data;
@@ -563,7 +563,7 @@ namespace JalteTec.BusinessLayer
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<PageConfiguration1>>>();
                 // This uses the same query shape as GetAllcodes, but the result is typed as
                 // PageConfiguration1 rows.
-                string requestpath = "api/Accounts/GetCheckconfigtype?code=" + EncodeQueryValue(code) + "&codetext=" + EncodeQueryValue(codetext) + "&codefor=" + EncodeQueryValue(codefor) + "";
+                string requestpath = "api/Accounts/GetCheckconfigtype?code=" + EncodeQueryValue(code) + "&codetext=" + EncodeQueryValue(codetext) + "&codefor=" + EncodeQueryValue(codefor);
                 lstAllCodes = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
@@ -591,7 +591,7 @@ namespace JalteTec.BusinessLayer
                 svc2 = new ServiceRepositoryV1<ResponseResult<AddTermLoan>>();
                 // The two ints are appended as decimal text and AgencyCode as escaped text. For
                 // example, (4,2,"X") gives "?AgencyId=4&Roleid=2&AgencyCode=X".
-                string requestpath = "api/Accounts/GetAgencyCloseVerificationPendings?AgencyId="+AgencyId+"&Roleid="+Roleid+"&AgencyCode="+ EncodeQueryValue(AgencyCode) + "";
+                string requestpath = "api/Accounts/GetAgencyCloseVerificationPendings?AgencyId="+AgencyId+"&Roleid="+Roleid+"&AgencyCode="+ EncodeQueryValue(AgencyCode);
                 // A single AddTermLoan is returned, despite the list-style local name.
                 lstusers = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
@@ -645,7 +645,7 @@ namespace JalteTec.BusinessLayer
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<AddTermLoan>>>();
                 // The path spells "Agemcy" and must match the server route exactly. For example,
                 // (2,"C") gives "?Roleid=2&Type=C".
-                string requestpath = "api/Accounts/GetCloseTLAgemcyDetailsbyRoleid?Roleid="+Roleid+"&Type="+EncodeQueryValue(Type)+"";
+                string requestpath = "api/Accounts/GetCloseTLAgemcyDetailsbyRoleid?Roleid="+Roleid+"&Type="+EncodeQueryValue(Type);
                 lstusers = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
