@@ -22,7 +22,7 @@ namespace JalteTec.BusinessLayer
                 // .Result blocks the calling thread until the request completes. A failure inside
                 // the request therefore arrives here wrapped in an AggregateException, not as the
                 // original exception type.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/DepriciationConfigGrid").Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/DepriciationConfigGrid").Result.Data;
 
             }
             catch (Exception e)
@@ -44,7 +44,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                Res = (serviceRepository.GetSingleItemRequest("api/HR/GetDCAForHRRules").Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/HR/GetDCAForHRRules").Result.Data;
 
             }
             catch (Exception e)
@@ -62,7 +62,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<PrintCashVoucher>>();
                 // Vid is escaped for the query string. A null Vid yields "Vid="
                 // with no value, and the service decides what an empty id means.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/Getprintcashvoucher?Vid=" + EncodeQueryValue(Vid)).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/Getprintcashvoucher?Vid=" + EncodeQueryValue(Vid)).Result.Data;
             }
             catch (Exception e)
             {
@@ -79,7 +79,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ReporttoEmp>>>();
                 // Categoryid is an int, so it always forms a well-defined query value. For
                 // example, 3 becomes "?Categoryid=3".
-                Res = (serviceRepository.GetSingleItemRequest("api/HR/GetReportToEmpid?Categoryid=" + Categoryid).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/HR/GetReportToEmpid?Categoryid=" + Categoryid).Result.Data;
             }
             catch (Exception e)
             {
@@ -95,7 +95,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<string>>();
                 // The service's string answer is passed back unchanged. Callers interpret its
                 // content, and it may be null if the response carries no Data.
-                res = (serviceRepository.GetSingleItemRequest("api/Accounts/CheckReportToForFirstUser").Result.Data);
+                res = serviceRepository.GetSingleItemRequest("api/Accounts/CheckReportToForFirstUser").Result.Data;
 
             }
             catch (Exception e)
@@ -112,7 +112,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSNames>>>();
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSNames").Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSNames").Result.Data;
 
             }
             catch (Exception e)
@@ -129,7 +129,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSDCAs>>>();
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSDCANames").Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSDCANames").Result.Data;
 
             }
             catch (Exception e)
@@ -148,7 +148,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSSDCAs>>>();
                 // The code is escaped for the query string. A null code sends an empty "code="
                 // parameter.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSSDCANames?code=" + EncodeQueryValue(code)).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSSDCANames?code=" + EncodeQueryValue(code)).Result.Data;
             }
             catch (Exception e)
             {
@@ -189,7 +189,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSConfigure>>>();
                 // This gets the stored configuration for one code. The same code string is used by
                 // GetTDSSDCANames, so both calls must be given the same format.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSConfigdetails?code=" + EncodeQueryValue(code)).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetTDSConfigdetails?code=" + EncodeQueryValue(code)).Result.Data;
             }
             catch (Exception e)
             {
@@ -222,7 +222,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<EmpCategorys>>>();
-                Res = (serviceRepository.GetSingleItemRequest("api/HR/GetAllEmpCategories").Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/HR/GetAllEmpCategories").Result.Data;
 
             }
             catch (Exception e)
@@ -240,7 +240,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<EmployeeRegistration>>();
                 // The employee record is fetched from the Reports API, not the HR API, using the
                 // username escaped for the query string.
-                Res = (serviceRepository.GetSingleItemRequest("api/Reports/GetEmployeeData?username=" + EncodeQueryValue(username)).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Reports/GetEmployeeData?username=" + EncodeQueryValue(username)).Result.Data;
             }
             catch (Exception e)
             {
@@ -276,7 +276,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoiceCreation>>>();
                 // This lists the invoices awaiting verification for the given role. The role id is
                 // formatted as a plain integer.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralInvoice?Roleid=" + Roleid).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralInvoice?Roleid=" + Roleid).Result.Data;
             }
             catch (Exception e)
             {
@@ -293,7 +293,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralInvoiceCreation>>();
                 // InvNo is a long, so invoice numbers beyond the int range are passed through
                 // intact. For example, 5000000000 becomes "InvNo=5000000000".
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvoicebyNo?InvNo=" + InvNo).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvoicebyNo?InvNo=" + InvNo).Result.Data;
             }
             catch (Exception e)
             {
@@ -329,7 +329,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<InvPaymentAccess>>();
                 // Both ids go in the query string joined with "&". For example, role 2 and user 15
                 // give "?Roleid=2&Userid=15".
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvPayAccess?Roleid=" + Roleid + "&Userid=" + Userid).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvPayAccess?Roleid=" + Roleid + "&Userid=" + Userid).Result.Data;
             }
             catch (Exception e)
             {
@@ -346,7 +346,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoiceCreation>>>();
                 // This gets the invoices for one cost centre. CCCode is escaped for the query
                 // string.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvoice?CCCode=" + EncodeQueryValue(CCCode)).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetGeneralInvoice?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception e)
             {
@@ -429,7 +429,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralInvoicePayment>>>();
                 // This lists the payments awaiting verification for the role. RoleId is an int, so
                 // the query value is always numeric.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGenInvPay?RoleId=" + RoleId).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGenInvPay?RoleId=" + RoleId).Result.Data;
             }
             catch (Exception e)
             {
@@ -446,7 +446,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralInvoicePayment>>();
                 // Refno and Type together identify a payment. Type is passed as escaped text, and
                 // it is the service that separates the cash and bank records.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetGenInvPayByRefno?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type)).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetGenInvPayByRefno?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception e)
             {
@@ -463,7 +463,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<VerifyCostCenter>>>();
                 // Rid is a string here, unlike the int role ids used elsewhere in this class. It
                 // is appended as escaped text.
-                Res = (serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyCostCenter?Rid=" + EncodeQueryValue(Rid)).Result.Data);
+                Res = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyCostCenter?Rid=" + EncodeQueryValue(Rid)).Result.Data;
             }
             catch (Exception e)
             {
