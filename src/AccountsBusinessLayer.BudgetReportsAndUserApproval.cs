@@ -21,14 +21,14 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<SubDCA> GetCloseSubDCADetailsbyRoleid(int Roleid, string Type)
         {
-            List<SubDCA> GetCloseClientDetailsbyRoleid = new List<SubDCA>();
+            List<SubDCA> subDcaDetails = new List<SubDCA>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
                 // Reading Result waits synchronously for the request. If this runs on a thread
                 // with a single-threaded synchronization context, that thread stays blocked until
                 // the response arrives.
-                GetCloseClientDetailsbyRoleid = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseSubDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
+                subDcaDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetCloseSubDCADetailsbyRoleid?Roleid=" + Roleid + "&Type=" + EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -38,7 +38,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCloseSubDCADetailsbyRoleid");
                 throw ex;
             }
-            return GetCloseClientDetailsbyRoleid;
+            return subDcaDetails;
         }
 
         /// <summary>
@@ -245,18 +245,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<CostCenter> GetUserCC(int Roleid)
         {
-            List<CostCenter> GetAllusers = new List<CostCenter>();
+            List<CostCenter> userCostCenters = new List<CostCenter>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                GetAllusers = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserCC?Roleid=" + Roleid).Result.Data;
+                userCostCenters = serviceRepository.GetSingleItemRequest("api/Accounts/GetUserCC?Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetUserCC");
                 throw ex;
             }
-            return GetAllusers;
+            return userCostCenters;
         }
 
         /// <summary>
@@ -349,18 +349,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<CheckSubClient> CheckSubClientbyClientCodebyRoleid(string ClientCode, int Roelid)
         {
-            List<CheckSubClient> lstCCFinancialYear = new List<CheckSubClient>();
+            List<CheckSubClient> subClients = new List<CheckSubClient>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CheckSubClient>>>();
-                lstCCFinancialYear = serviceRepository.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCodebyRoleid?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roelid=" + Roelid).Result.Data;
+                subClients = serviceRepository.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCodebyRoleid?ClientCode=" + EncodeQueryValue(ClientCode) + "&Roelid=" + Roelid).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "CheckSubClientbyClientCodebyRoleid");
                 throw ex;
             }
-            return lstCCFinancialYear;
+            return subClients;
         }
 
         /// <summary>

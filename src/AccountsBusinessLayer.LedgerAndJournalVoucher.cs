@@ -338,19 +338,19 @@ namespace JalteTec.BusinessLayer
 
         public FirmRegionDetails GetGroupRegions()
         {
-            FirmRegionDetails usr = new FirmRegionDetails();
+            FirmRegionDetails regions = new FirmRegionDetails();
             try
             {
                 var RequestRepo = new ServiceRepositoryV1<ResponseResult<FirmRegionDetails>>();
                 // There is no parameter, so the same regions come back for every caller.
-                usr = RequestRepo.GetSingleItemRequest("api/Accounts/GetGroupRegions").Result.Data;
+                regions = RequestRepo.GetSingleItemRequest("api/Accounts/GetGroupRegions").Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetGroupRegions");
                 throw ex;
             }
-            return usr;
+            return regions;
 
         }
 

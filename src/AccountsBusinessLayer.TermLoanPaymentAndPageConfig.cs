@@ -52,7 +52,7 @@ namespace JalteTec.BusinessLayer
 
             // If the post faults, the exception propagates and this default is never returned. On
             // success it holds the server's Data, which may be null.
-            string EmpCode = "";
+            string result = "";
             try
             {
                 // Saves go through ServiceRepository as a POST. The verify and return-update calls
@@ -62,7 +62,7 @@ namespace JalteTec.BusinessLayer
                 string requestpath = "api/Accounts/Savetermloanpaymentdetails";
                 // The whole TermloanPayment object is sent as the request body. Only the string
                 // Data of the response comes back to the caller.
-                EmpCode = svc2.PostRequestMultipleType(requestpath, TLP).Result.Data;
+                result = svc2.PostRequestMultipleType(requestpath, TLP).Result.Data;
 
             }
             catch (Exception ex)
@@ -71,7 +71,7 @@ namespace JalteTec.BusinessLayer
                 // caller without a log entry.
                 throw ex;
             }
-            return EmpCode;
+            return result;
         }
         /// <summary>
         /// This method is to get Verification TL Payment Details
@@ -130,7 +130,7 @@ namespace JalteTec.BusinessLayer
         public string Verifytermloanpayment(TermloanPayment cdb)
         {
             // Stays null unless the PUT completes and returns Data.
-            string Templtkp = null;
+            string result = null;
             try
             {
                 ServiceRepositoryV2<TermloanPayment, ResponseResult<string>> svc2;
@@ -138,7 +138,7 @@ namespace JalteTec.BusinessLayer
                 string requestpath = "api/Accounts/Verifytermloanpayment";
                 // The PUT sends the whole object as the body, and this blocks until the server
                 // replies.
-                Templtkp = svc2.PutRequestMultipleType(requestpath, cdb).Result.Data;
+                result = svc2.PutRequestMultipleType(requestpath, cdb).Result.Data;
             }
             catch (Exception ex)
             {
@@ -146,7 +146,7 @@ namespace JalteTec.BusinessLayer
                 // rethrown exception.
                 throw ex;
             }
-            return Templtkp;
+            return result;
         }
         /// <summary>
         /// This method is to Get Return Update Term-Loan  Pending Data 
@@ -181,7 +181,7 @@ namespace JalteTec.BusinessLayer
         public string ReturnUpdateTermLoanpaymentData(TermloanPayment tl)
         {
             // Stays null unless the update call returns Data.
-            string Templtkp = null;
+            string result = null;
 
             try
             {
@@ -190,14 +190,14 @@ namespace JalteTec.BusinessLayer
                 string requestpath = "api/Accounts/ReturnUpdateTermLoanpaymentData";
                 // Uses the same PUT pattern as Verifytermloanpayment, but against the
                 // return-update endpoint.
-                Templtkp = svc2.PutRequestMultipleType(requestpath, tl).Result.Data;
+                result = svc2.PutRequestMultipleType(requestpath, tl).Result.Data;
             }
             catch (Exception ex)
             {
                 // This path rethrows without logging.
                 throw ex;
             }
-            return Templtkp;
+            return result;
         }
         #endregion Term Loan
         /// <summary>
@@ -413,16 +413,16 @@ namespace JalteTec.BusinessLayer
       /// <returns></returns>
         public string Saveplcdetails(PageConfiguration1 newplcdetails)
         {
-            // The name EmpCode is reused here, but the value holds the server's string reply to
+            // Holds the server's string reply to
             // the page configuration save.
-            string EmpCode = "";
+            string result = "";
             try
             {
                 ServiceRepository<PageConfiguration1, ResponseResult<string>> svc2;
                 svc2 = new ServiceRepository<PageConfiguration1, ResponseResult<string>>();
                 string requestpath = "api/Accounts/Saveplcdetails";
                 // The whole PageConfiguration1 object is posted as the request body.
-                EmpCode = svc2.PostRequestMultipleType(requestpath, newplcdetails).Result.Data;
+                result = svc2.PostRequestMultipleType(requestpath, newplcdetails).Result.Data;
               
             }
             catch (Exception ex)
@@ -430,7 +430,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
         
-            return EmpCode;
+            return result;
         }
 
         /// <summary>
@@ -439,14 +439,14 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public string SaveCCDayLimitDetails(CostCenterDayLimitConfig newplcdetails)
         {
-            string EmpCode = "";
+            string result = "";
             try
             {
                 ServiceRepository<CostCenterDayLimitConfig, ResponseResult<string>> svc2;
                 svc2 = new ServiceRepository<CostCenterDayLimitConfig, ResponseResult<string>>();
                 string requestpath = "api/Accounts/SaveCCDayLimitDetails";
                 // The server's string Data is returned as-is.
-                EmpCode = svc2.PostRequestMultipleType(requestpath, newplcdetails).Result.Data;
+                result = svc2.PostRequestMultipleType(requestpath, newplcdetails).Result.Data;
 
             }
             catch (Exception ex)
@@ -454,7 +454,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return EmpCode;
+            return result;
         }
 
       /// <summary>
@@ -466,7 +466,7 @@ namespace JalteTec.BusinessLayer
         {
             // Stays false if the call never completes. On success it takes the server's boolean
             // Data.
-            bool Employee = false;
+            bool pendingExists = false;
             try
             {
                 ServiceRepository<PageConfiguration1, ResponseResult<bool>> svc2;
@@ -474,14 +474,14 @@ namespace JalteTec.BusinessLayer
                 string requestpath = "api/Accounts/Checkexistpending";
                 // The page configuration is posted as the body so the server can check for an
                 // existing pending entry. The reply is a bool.
-                Employee = svc2.PostRequestMultipleType(requestpath, code).Result.Data;
+                pendingExists = svc2.PostRequestMultipleType(requestpath, code).Result.Data;
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return Employee;
+            return pendingExists;
         }
 
         /// <summary>
@@ -583,24 +583,24 @@ namespace JalteTec.BusinessLayer
         /// <returns></returns>
         public AddTermLoan GetAgencyCloseVerificationPendings(int AgencyId,int Roleid,string AgencyCode)
         {
-            AddTermLoan lstusers;
+            AddTermLoan agency;
             try
             {
-                lstusers = new AddTermLoan();
+                agency = new AddTermLoan();
                 ServiceRepositoryV1<ResponseResult<AddTermLoan>> svc2;
                 svc2 = new ServiceRepositoryV1<ResponseResult<AddTermLoan>>();
                 // The two ints are appended as decimal text and AgencyCode as escaped text. For
                 // example, (4,2,"X") gives "?AgencyId=4&Roleid=2&AgencyCode=X".
                 string requestpath = "api/Accounts/GetAgencyCloseVerificationPendings?AgencyId="+AgencyId+"&Roleid="+Roleid+"&AgencyCode="+ EncodeQueryValue(AgencyCode);
-                // A single AddTermLoan is returned, despite the list-style local name.
-                lstusers = svc2.GetSingleItemRequest(requestpath).Result.Data;
+                // A single AddTermLoan is returned.
+                agency = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
             {
                 this._logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAgencyCloseVerificationPendings");
                 throw ex;
             }
-            return lstusers;
+            return agency;
         }
 
         /// <summary>
@@ -612,7 +612,7 @@ namespace JalteTec.BusinessLayer
         {
 
             // Stays null unless the PUT returns Data.
-            string Templtkp = null;
+            string result = null;
             try
             {
                 ServiceRepositoryV2<AddTermLoan, ResponseResult<string>> svc2;
@@ -620,13 +620,13 @@ namespace JalteTec.BusinessLayer
                 string requestpath = "api/Accounts/CloseAgencyNotifications";
                 // The AddTermLoan is sent as a PUT body to the close-notification endpoint.
                 // Failures are rethrown without logging.
-                Templtkp = svc2.PutRequestMultipleType(requestpath, saveNotification).Result.Data;
+                result = svc2.PutRequestMultipleType(requestpath, saveNotification).Result.Data;
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            return Templtkp;
+            return result;
         }
 
         /// <summary>
@@ -637,23 +637,23 @@ namespace JalteTec.BusinessLayer
         /// <returns></returns>
         public List<AddTermLoan> GetCloseTLAgemcyDetailsbyRoleid(int Roleid,string Type)
         {
-            List<AddTermLoan> lstusers;
+            List<AddTermLoan> agencies;
             try
             {
-                lstusers = new List<AddTermLoan>();
+                agencies = new List<AddTermLoan>();
                 ServiceRepositoryV1<ResponseResult<List<AddTermLoan>>> svc2;
                 svc2 = new ServiceRepositoryV1<ResponseResult<List<AddTermLoan>>>();
                 // The path spells "Agemcy" and must match the server route exactly. For example,
                 // (2,"C") gives "?Roleid=2&Type=C".
                 string requestpath = "api/Accounts/GetCloseTLAgemcyDetailsbyRoleid?Roleid="+Roleid+"&Type="+EncodeQueryValue(Type);
-                lstusers = svc2.GetSingleItemRequest(requestpath).Result.Data;
+                agencies = svc2.GetSingleItemRequest(requestpath).Result.Data;
             }
             catch (Exception ex)
             {
                 this._logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCloseTLAgemcyDetailsbyRoleid");
                 throw ex;
             }
-            return lstusers;
+            return agencies;
         }
 
         /// <summary>
@@ -664,7 +664,7 @@ namespace JalteTec.BusinessLayer
         public string UpdateLeftEmployee(NewUsers usr)
         {
             // Stays null unless the update returns Data.
-            string Templtkp = null;
+            string result = null;
             try
             {
                 ServiceRepositoryV2<NewUsers, ResponseResult<string>> svc2;
@@ -672,14 +672,14 @@ namespace JalteTec.BusinessLayer
                 string requestpath = "api/Accounts/UpdateLeftEmployee";
                 // The NewUsers object is sent as a PUT body, and the server's string reply is
                 // returned.
-                Templtkp = svc2.PutRequestMultipleType(requestpath, usr).Result.Data;
+                result = svc2.PutRequestMultipleType(requestpath, usr).Result.Data;
             }
             catch (Exception ex)
             {
                 // This path rethrows without logging.
                 throw ex;
             }
-            return Templtkp;
+            return result;
         }
         #endregion
     }
