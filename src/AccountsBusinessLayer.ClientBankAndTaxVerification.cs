@@ -70,11 +70,10 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddClient>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
-                // + binds tighter than ??, so the URL is built first and is never null; the ?? ""
-                // never applies. A null Roleid yields "...?Roleid=" with an empty value. The value
+                // A null Roleid yields "...?Roleid=" with an empty value. The value
                 // is escaped before it is appended, so &, # or other characters that carry meaning
                 // in a query string reach the API as part of the value.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetails?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetails?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -96,9 +95,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<AddClient>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<AddClient>>();
-                // As with Roleid, ?? "" has no effect after the concatenation; a null ClientCode
+                // As with Roleid, a null ClientCode
                 // sends an empty parameter, and the code is URL-encoded.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetailsbyCode?ClientCode=" + EncodeQueryValue(ClientCode) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientDetailsbyCode?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -142,7 +141,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>>();
                 // A null ClientCode sends "ClientCode=" with no value rather than omitting the
                 // parameter.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientTaxes?ClientCode=" + EncodeQueryValue(ClientCode) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerifyClientTaxes?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -163,9 +162,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddSubClient>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<AddSubClient>>>();
-                // The ?? "" applies to the whole URL, not to Roleid, so it never changes the
-                // request.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClient?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClient?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -185,7 +182,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddSubClient>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<AddSubClient>>();
                 // SubClientcode is escaped before it is appended; a code containing & or spaces
                 // reaches the API intact.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClientbycode?SubClientcode=" + EncodeQueryValue(SubClientcode) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationSubClientbycode?SubClientcode=" + EncodeQueryValue(SubClientcode)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -225,8 +222,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientNewAndAmendPO>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientNewAndAmendPO>>>();
-                // Same pattern: the URL is never null, and a null Roleid sends an empty value.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPO?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                // Same pattern: a null Roleid sends an empty value.
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPO?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -246,7 +243,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>>();
                 // PoNumber goes into the query encoded, so a PO number containing a slash, & or #
                 // reaches the API intact.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPObyNo?PoNumber=" + EncodeQueryValue(PoNumber) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPObyNo?PoNumber=" + EncodeQueryValue(PoNumber)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -311,8 +308,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientNewAndAmendPO>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientNewAndAmendPO>>>();
-                // The ?? "" never takes effect, because concatenation runs first.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmend?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmend?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -331,7 +327,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<ClientNewAndAmendPO>>();
                 // Amendpono is sent encoded; a null value sends an empty parameter.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmendbyno?Amendpono=" + EncodeQueryValue(Amendpono) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientPOAmendbyno?Amendpono=" + EncodeQueryValue(Amendpono)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -393,7 +389,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>>();
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationBankAccounts?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationBankAccounts?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -412,8 +408,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<AddBankDetails>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<AddBankDetails>>();
                 // The int is turned into text with the current culture, so a negative id is sent
-                // as "-5"; the ?? used elsewhere is absent because int concatenation cannot be
-                // null anyway.
+                // as "-5".
                 verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationBankbyid?Bankid=" + Bankid).Result.Data;
             }
             catch (System.Exception ex)
@@ -479,7 +474,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>>();
                 // GST and general tax lists both come back as CreateTaxes, so the endpoint alone
                 // decides which kind is returned.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGstTaxes?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGstTaxes?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -539,7 +534,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<List<CreateTaxes>>>();
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralTaxes?Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralTaxes?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (System.Exception ex)
             {
@@ -557,9 +552,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<CreateTaxes>> objServiceRepository = new ServiceRepositoryV1<ResponseResult<CreateTaxes>>();
-                // ?? "" applies to the concatenated string, which is never null, so it has no
-                // effect; an int Taxid always produces a value.
-                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralTaxesbyid?Taxid=" + Taxid ?? "").Result.Data;
+                // An int Taxid always produces a value.
+                verification = objServiceRepository.GetSingleItemRequest("api/Accounts/GetVerificationGeneralTaxesbyid?Taxid=" + Taxid).Result.Data;
             }
             catch (System.Exception ex)
             {

@@ -54,7 +54,7 @@ namespace JalteTec.BusinessLayer
                 // CCCode "CC01" and Year "2020-21" build
                 // "api/Accounts/GetBudgetAssignedCCByID?CCCode=CC01&Year=2020-21". A null value
                 // becomes an empty parameter, such as "CCCode=".
-                costs = response.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByID?CCCode=" + EncodeQueryValue(CCCode)+"&Year="+EncodeQueryValue(Year) ?? "").Result.Data;
+                costs = response.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByID?CCCode=" + EncodeQueryValue(CCCode)+"&Year="+EncodeQueryValue(Year)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -125,7 +125,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>> response = new ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>>();
                 // CCCode is escaped for the query string. A null code sends "CCCode=" with an
                 // empty value.
-                DCAs = response.GetSingleItemRequest("api/Accounts/GetAmendedDCA?CCCode=" + EncodeQueryValue(CCCode) ?? "").Result.Data;
+                DCAs = response.GetSingleItemRequest("api/Accounts/GetAmendedDCA?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -189,7 +189,7 @@ namespace JalteTec.BusinessLayer
                 // The four parameters are escaped and go into the query in a fixed order. For
                 // example, "CC01", "Project", "A", "2020-21" build
                 // "?CCCode=CC01&CCtype=Project&SubType=A&FnYear=2020-21".
-                DCAs = response.GetSingleItemRequest("api/Accounts/GetUnAmendedDCAByCCID?CCCode="+EncodeQueryValue(CCCode)+"&CCtype="+EncodeQueryValue(CCtype)+"&SubType="+EncodeQueryValue(SubType)+"&FnYear="+EncodeQueryValue(FnYear) ?? "").Result.Data;
+                DCAs = response.GetSingleItemRequest("api/Accounts/GetUnAmendedDCAByCCID?CCCode="+EncodeQueryValue(CCCode)+"&CCtype="+EncodeQueryValue(CCtype)+"&SubType="+EncodeQueryValue(SubType)+"&FnYear="+EncodeQueryValue(FnYear)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -307,7 +307,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> response = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
                 // For example, CCtypeId 3, SubType "A" and FnYear "2020-21" build
                 // "?CCtypeId=3&SubType=A&FnYear=2020-21".
-                costs = response.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByCCType?CCtypeId=" + CCtypeId + "&SubType=" + EncodeQueryValue(SubType) + "&FnYear=" + EncodeQueryValue(FnYear) ?? "").Result.Data;
+                costs = response.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByCCType?CCtypeId=" + CCtypeId + "&SubType=" + EncodeQueryValue(SubType) + "&FnYear=" + EncodeQueryValue(FnYear)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -414,7 +414,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubClient>>> response = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                subclients = response.GetSingleItemRequest("api/Accounts/GetSubClientsbyClientID?clientcode=" + EncodeQueryValue(clientcode) ?? "").Result.Data;
+                subclients = response.GetSingleItemRequest("api/Accounts/GetSubClientsbyClientID?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -458,7 +458,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientPO>>> response = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
                 // CCcode is escaped. A null code sends an empty "CCcode=" parameter.
-                po = response.GetSingleItemRequest("api/Accounts/GetPobyCC?CCcode=" + EncodeQueryValue(CCcode) ?? "").Result.Data;
+                po = response.GetSingleItemRequest("api/Accounts/GetPobyCC?CCcode=" + EncodeQueryValue(CCcode)).Result.Data;
 
             }
             catch (Exception ex)
@@ -502,7 +502,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<viewcostcenter>>> response = new ServiceRepositoryV1<ResponseResult<List<viewcostcenter>>>();
-                ccc = response.GetSingleItemRequest("api/Accounts/GetCCDetailsbyCcCode?CcCode=" + EncodeQueryValue(CcCode) ?? "").Result.Data;
+                ccc = response.GetSingleItemRequest("api/Accounts/GetCCDetailsbyCcCode?CcCode=" + EncodeQueryValue(CcCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -525,7 +525,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Check>>> response = new ServiceRepositoryV1<ResponseResult<List<Check>>>();
-                check = response.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCode?ClientCode=" + EncodeQueryValue(ClientCode) ?? "").Result.Data;
+                check = response.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCode?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -569,7 +569,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<AddClient>>> response = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
                 // clientcode is escaped before it is concatenated into the query.
-                clients = response.GetSingleItemRequest("api/Accounts/GetClientDetailsbyCode?clientcode=" + EncodeQueryValue(clientcode) ?? "").Result.Data;
+                clients = response.GetSingleItemRequest("api/Accounts/GetClientDetailsbyCode?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
             }
             catch (Exception ex)
             {

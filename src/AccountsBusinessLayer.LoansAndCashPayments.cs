@@ -24,10 +24,9 @@ namespace JalteTec.BusinessLayer
                 // A new repository is built for every call, and no instance is kept on this class
                 // between requests.
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> advpay = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                // The null-coalescing operator applies to the whole concatenated URL, not to
-                // SubClientCode. A null code is still sent as an empty query value, because
+                // A null code is sent as an empty query value, because
                 // escaping turns null into empty text.
-                AdvPOCC = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPOCC?SubClientCode=" + EncodeQueryValue(SubClientCode) ?? "").Result.Data;
+                AdvPOCC = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPOCC?SubClientCode=" + EncodeQueryValue(SubClientCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -47,9 +46,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientPO>>> advpay = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                // The three values are escaped and joined into the query. The trailing ?? "" covers
-                // the whole URL, so a null argument simply becomes an empty parameter.
-                AdvPOPON = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SubClientCode=" + EncodeQueryValue(SubClientCode) + "&CCcode=" + EncodeQueryValue(CCcode) ?? "").Result.Data;
+                // The three values are escaped and joined into the query, so a null argument
+                // simply becomes an empty parameter.
+                AdvPOPON = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SubClientCode=" + EncodeQueryValue(SubClientCode) + "&CCcode=" + EncodeQueryValue(CCcode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -90,7 +89,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> advpay = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                dca = advpay.GetSingleItemRequest("api/Accounts/GetDCAByCC?CCCode=" + EncodeQueryValue(CCCode) ?? "").Result.Data;
+                dca = advpay.GetSingleItemRequest("api/Accounts/GetDCAByCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -163,7 +162,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
-                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsecuredLoanDetails?Loanid=" + Loanid ?? "").Result.Data;
+                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsecuredLoanDetails?Loanid=" + Loanid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -179,7 +178,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
-                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetLoanReturnDate?LoanNumber=" + EncodeQueryValue(LoanNumber) ?? "").Result.Data;
+                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetLoanReturnDate?LoanNumber=" + EncodeQueryValue(LoanNumber)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -199,7 +198,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<decimal>> getLoan = new ServiceRepositoryV1<ResponseResult<decimal>>();
-                loanAmount = getLoan.GetSingleItemRequest("api/Accounts/GetLoanReturnAmount?Loanno=" + EncodeQueryValue(Loanno) ?? "").Result.Data;
+                loanAmount = getLoan.GetSingleItemRequest("api/Accounts/GetLoanReturnAmount?Loanno=" + EncodeQueryValue(Loanno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -218,7 +217,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> Un = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                UnDedLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsLoanDedDCA?loandate=" + EncodeQueryValue(loandate) ?? "").Result.Data;
+                UnDedLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsLoanDedDCA?loandate=" + EncodeQueryValue(loandate)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -256,7 +255,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>>();
                 // The endpoint name GetCashCCCode differs from this method's name. The route
                 // string, not the method name, is what must match the service.
-                cashcc = cashcost.GetSingleItemRequest("api/Accounts/GetCashCCCode?id=" + EncodeQueryValue(CCId) + "&Type="+EncodeQueryValue(Type) ?? "").Result.Data;
+                cashcc = cashcost.GetSingleItemRequest("api/Accounts/GetCashCCCode?id=" + EncodeQueryValue(CCId) + "&Type="+EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -272,7 +271,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>>();
-                cashdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashDCACode?id=" + EncodeQueryValue(DCAId) ?? "").Result.Data;
+                cashdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashDCACode?id=" + EncodeQueryValue(DCAId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -288,7 +287,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>>();
-                ccCash = cashcost.GetSingleItemRequest("api/Accounts/GetCCCash?id=" + EncodeQueryValue(CCId) ?? "").Result.Data;
+                ccCash = cashcost.GetSingleItemRequest("api/Accounts/GetCCCash?id=" + EncodeQueryValue(CCId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -304,7 +303,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>>();
-                cashsdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashSDCACode?id=" + EncodeQueryValue(SDCAId) ?? "").Result.Data;
+                cashsdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashSDCACode?id=" + EncodeQueryValue(SDCAId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -362,7 +361,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>> Cashtransfercost = new ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>>();
-                cashtransferCostCenter = Cashtransfercost.GetSingleItemRequest("api/Accounts/GetTransferCostCenter?CCode=" + EncodeQueryValue(cccode) ?? "").Result.Data;
+                cashtransferCostCenter = Cashtransfercost.GetSingleItemRequest("api/Accounts/GetTransferCostCenter?CCode=" + EncodeQueryValue(cccode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -472,7 +471,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>> advpay = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>>();
-                bankCCAmount = advpay.GetSingleItemRequest("api/Accounts/GetCCAmounts?CC=" + EncodeQueryValue(CC) ?? "").Result.Data;
+                bankCCAmount = advpay.GetSingleItemRequest("api/Accounts/GetCCAmounts?CC=" + EncodeQueryValue(CC)).Result.Data;
             }
             catch (Exception ex)
             {

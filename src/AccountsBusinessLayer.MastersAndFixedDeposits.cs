@@ -66,10 +66,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ITCode>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ITCode>>>();
-                // Concatenation binds tighter than ??, so the fallback applies to the whole URL,
-                // which is never null. A null Itcode still works because escaping turns null into
+                // A null Itcode works because escaping turns null into
                 // empty text, giving "...CheckITCodeExist?Itcode=".
-                itcodelist = serviceRepository.GetSingleItemRequest("api/Accounts/CheckITCodeExist?Itcode=" + EncodeQueryValue(Itcode) ?? "").Result.Data;
+                itcodelist = serviceRepository.GetSingleItemRequest("api/Accounts/CheckITCodeExist?Itcode=" + EncodeQueryValue(Itcode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -255,9 +254,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubGroup>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                // The ?? here covers the whole concatenated URL, as in CheckITCodeExist. A null
-                // GropupId sends an empty value.
-                SubGrouplist = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroup?GropupId=" + EncodeQueryValue(GropupId) ?? "").Result.Data;
+                // A null GropupId sends an empty value.
+                SubGrouplist = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubGroup?GropupId=" + EncodeQueryValue(GropupId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -276,9 +274,9 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>>();
-                // Only the last operand can be null-related here: a null Groupid or Ledgertype
-                // becomes an empty value in the query string, and ?? never takes effect.
-                LedgerSubGrouplist = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeads?Groupid=" + EncodeQueryValue(Groupid)+ "&Subgroupid=" + Subgroupid+ "&Ledgertype=" + EncodeQueryValue(Ledgertype) ?? "").Result.Data;
+                // A null Groupid or Ledgertype
+                // becomes an empty value in the query string.
+                LedgerSubGrouplist = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeads?Groupid=" + EncodeQueryValue(Groupid)+ "&Subgroupid=" + Subgroupid+ "&Ledgertype=" + EncodeQueryValue(Ledgertype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -298,7 +296,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>>();
-                ledgerType = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeadsbyLedgerType?Ledgertype=" + EncodeQueryValue(Ledgertype) ?? "").Result.Data;
+                ledgerType = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeadsbyLedgerType?Ledgertype=" + EncodeQueryValue(Ledgertype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -507,9 +505,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<FDPayments>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                // A null Fdno sends an empty value, because ?? applies to the concatenated URL
-                // rather than to Fdno.
-                fdNumbersList = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDDetailsbyFdno?Fdno=" + EncodeQueryValue(Fdno)?? "").Result.Data;
+                // A null Fdno sends an empty value.
+                fdNumbersList = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDDetailsbyFdno?Fdno=" + EncodeQueryValue(Fdno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -529,7 +526,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<FDPayments>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                fdLastTransactionList = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDLastTransaction?Fdno=" + EncodeQueryValue(Fdno) ?? "").Result.Data;
+                fdLastTransactionList = serviceRepository.GetSingleItemRequest("api/Accounts/GetFDLastTransaction?Fdno=" + EncodeQueryValue(Fdno)).Result.Data;
             }
             catch (Exception ex)
             {
