@@ -28,7 +28,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>> _service = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>>();
                 // Result blocks this thread until the service answers, and a failure inside the
                 // request task reaches the catch wrapped in an AggregateException.
-                result = _service.GetSingleItemRequest("api/Accounts/GetCCAmountsNew?CC=" + EncodeQueryValue(CC) + "&BankTranId=" + EncodeQueryValue(BankTranID) + "").Result.Data;
+                result = _service.GetSingleItemRequest("api/Accounts/GetCCAmountsNew?CC=" + EncodeQueryValue(CC) + "&BankTranId=" + EncodeQueryValue(BankTranID)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -147,7 +147,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> _service = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
                 // CCCode is escaped and inserted into the query string.
-                result = _service.GetSingleItemRequest("api/Accounts/GetCashBookPaidToCC?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                result = _service.GetSingleItemRequest("api/Accounts/GetCashBookPaidToCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -172,7 +172,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> _service = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
                 // Both the cost-centre code and PaidAgainstCC are escaped and inserted, in the
                 // order that the service's parameter names expect.
-                result = _service.GetSingleItemRequest("api/Accounts/GetCashBookDCA?CCCode=" + EncodeQueryValue(CCCode) + "&PaidAgainstCC=" + EncodeQueryValue(PaidAgainstCC) + "").Result.Data;
+                result = _service.GetSingleItemRequest("api/Accounts/GetCashBookDCA?CCCode=" + EncodeQueryValue(CCCode) + "&PaidAgainstCC=" + EncodeQueryValue(PaidAgainstCC)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -198,7 +198,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> _service = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
                 // All three values are sent escaped, and an empty value still produces its
                 // parameter name with no value after it.
-                result = _service.GetSingleItemRequest("api/Accounts/GetCashBookSDCA?CCCode=" + EncodeQueryValue(CCCode) + "&DCACode=" + EncodeQueryValue(DCACode) + "&PaidAgainstCC="+EncodeQueryValue(PaidAgainstCC)+"").Result.Data;
+                result = _service.GetSingleItemRequest("api/Accounts/GetCashBookSDCA?CCCode=" + EncodeQueryValue(CCCode) + "&DCACode=" + EncodeQueryValue(DCACode) + "&PaidAgainstCC="+EncodeQueryValue(PaidAgainstCC)).Result.Data;
 
             }
             catch (Exception ex)
@@ -224,7 +224,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<ITCodes>>> _service = new ServiceRepositoryV1<ResponseResult<List<ITCodes>>>();
                 // The same two parameters as GetCashBookDCA are sent, but to the IT codes
                 // endpoint.
-                result = _service.GetSingleItemRequest("api/Accounts/GetCashBookITCodes?CCCode=" + EncodeQueryValue(CCCode) + "&PaidAgainstCC=" + EncodeQueryValue(PaidAgainstCC) + "").Result.Data;
+                result = _service.GetSingleItemRequest("api/Accounts/GetCashBookITCodes?CCCode=" + EncodeQueryValue(CCCode) + "&PaidAgainstCC=" + EncodeQueryValue(PaidAgainstCC)).Result.Data;
             }
             catch (Exception ex)
             {

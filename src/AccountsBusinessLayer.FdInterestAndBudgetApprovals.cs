@@ -26,7 +26,7 @@ namespace JalteTec.BusinessLayer
                 // The DateTime is formatted with the invariant culture and escaped, so the query
                 // text does not depend on this machine's culture; the service must parse the
                 // invariant format, e.g. a date with slashes and a time part.
-                dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/GetPartialFdDca?closingdate=" + EncodeQueryValue(closingdate.ToString(CultureInfo.InvariantCulture)) + "").Result.Data;
+                dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/GetPartialFdDca?closingdate=" + EncodeQueryValue(closingdate.ToString(CultureInfo.InvariantCulture))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -69,7 +69,7 @@ namespace JalteTec.BusinessLayer
                 // All three values are URL-encoded, so a cost center or code containing '&', '=',
                 // '#' or a space reaches the service intact. Intdate is formatted with the
                 // invariant culture, as in GetPartialFdDca.
-                dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/CheckBalanceofIntFdDca?Intdate=" + EncodeQueryValue(Intdate.ToString(CultureInfo.InvariantCulture)) + "&IntDCACode=" + EncodeQueryValue(IntDCACode) + "&IntCC=" + EncodeQueryValue(IntCC) + "").Result.Data;
+                dcaList = serviceRepository.GetSingleItemRequest("api/Accounts/CheckBalanceofIntFdDca?Intdate=" + EncodeQueryValue(Intdate.ToString(CultureInfo.InvariantCulture)) + "&IntDCACode=" + EncodeQueryValue(IntDCACode) + "&IntCC=" + EncodeQueryValue(IntCC)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -112,7 +112,7 @@ namespace JalteTec.BusinessLayer
                 // The service expects the key spelled "UID" here, while other endpoints use "Uid"
                 // or "Userid"; keep each spelling as the service defines it, since query keys may
                 // be matched case-sensitively.
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCostCenterDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCostCenterDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AddCostCenter>>();
                 // CCCode goes into the URL encoded, so codes with reserved URL characters reach
                 // the service intact.
-                ccDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCbyCC?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                ccDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCbyCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -172,7 +172,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ITCode>>>();
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalItCodes?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalItCodes?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -190,7 +190,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<ITCode>>();
                 // An int needs no encoding and is formatted invariantly enough for the query.
-                itcodes = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalItCodeDetailsbyId?id=" + id + "").Result.Data;
+                itcodes = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalItCodeDetailsbyId?id=" + id).Result.Data;
             }
             catch (Exception ex)
             {
@@ -227,7 +227,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AssignCCBudget>>();
-                ccDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCBudgetbyId?BudgetId=" + BudgetId + "").Result.Data;
+                ccDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCBudgetbyId?BudgetId=" + BudgetId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -244,7 +244,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCBudgetbyid?BudgetId=" + BudgetId + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCBudgetbyid?BudgetId=" + BudgetId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -281,7 +281,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AmendCCBudget>>>();
                 // Roleid and Uid are sent URL-encoded; null values become empty query values,
                 // not missing keys.
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetCDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid) + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetCDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(Uid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -300,7 +300,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AmendCCBudget>>();
                 // AmendType picks which kind of amendment the service looks up; it is passed
                 // URL-encoded.
-                ccAmendDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetById?AmendId=" + AmendId + "&AmendType=" + EncodeQueryValue(AmendType) + "").Result.Data;
+                ccAmendDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetApprovalCCAmendBudgetById?AmendId=" + AmendId + "&AmendType=" + EncodeQueryValue(AmendType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -337,7 +337,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
                 // Here the key is "Uid", not "UID" as in the cost center queries.
-                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCABudgets?Roleid=" + EncodeQueryValue(Roleid) + "&Uid=" + EncodeQueryValue(Uid) + "").Result.Data;
+                grid = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCABudgets?Roleid=" + EncodeQueryValue(Roleid) + "&Uid=" + EncodeQueryValue(Uid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -356,7 +356,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>>();
                 // RoleId is an int here although the other methods take role ids as strings; it
                 // reaches the service as plain digits either way.
-                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyDCABudgetbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year) + "&CCType=" + EncodeQueryValue(CCType) + "&RoleId=" + RoleId + "").Result.Data;
+                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyDCABudgetbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year) + "&CCType=" + EncodeQueryValue(CCType) + "&RoleId=" + RoleId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -375,7 +375,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AssignDCABudget>>();
                 // Same CCCode, Year and CCType key as GetVerifyDCABudgetbyId but without a role,
                 // returning a single assignment rather than a list of details.
-                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetUpdationbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year) + "&CCType=" + EncodeQueryValue(CCType) + "").Result.Data;
+                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetUpdationbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Year=" + EncodeQueryValue(Year) + "&CCType=" + EncodeQueryValue(CCType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -453,7 +453,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>>();
                 // The user key is "Userid" for this endpoint.
-                amendDcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCAAmends?Roleid=" + EncodeQueryValue(Roleid) + "&Userid=" + EncodeQueryValue(Userid) + "").Result.Data;
+                amendDcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationDCAAmends?Roleid=" + EncodeQueryValue(Roleid) + "&Userid=" + EncodeQueryValue(Userid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -472,7 +472,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AmendDCABudget>>();
                 // Status forms part of the lookup key together with CCCode, Fyear and Ctype, so
                 // the same cost center and year can return different amendments by status.
-                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyDCABudgetAmendbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Fyear=" + EncodeQueryValue(Fyear) + "&Ctype=" + EncodeQueryValue(Ctype) + "&Status=" + EncodeQueryValue(Status) + "").Result.Data;
+                dcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerifyDCABudgetAmendbyId?CCCode=" + EncodeQueryValue(CCCode) + "&Fyear=" + EncodeQueryValue(Fyear) + "&Ctype=" + EncodeQueryValue(Ctype) + "&Status=" + EncodeQueryValue(Status)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -489,7 +489,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AmendDCABudgetGrid>>>();
                 // Unlike the single-amendment lookup, the grid has no Ctype filter.
-                amendDcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetAmendgrid?CCCode=" + EncodeQueryValue(CCCode) + "&Fyear=" + EncodeQueryValue(Fyear) + "&Status=" + EncodeQueryValue(Status) + "").Result.Data;
+                amendDcaBudget = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetAmendgrid?CCCode=" + EncodeQueryValue(CCCode) + "&Fyear=" + EncodeQueryValue(Fyear) + "&Status=" + EncodeQueryValue(Status)).Result.Data;
             }
             catch (Exception ex)
             {

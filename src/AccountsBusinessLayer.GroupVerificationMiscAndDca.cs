@@ -142,9 +142,8 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<SubGroup>>();
                 // An int always formats as plain digits, with a leading '-' when negative, so this
-                // id needs no encoding. For example, 42 produces "Id=42". The trailing empty
-                // string adds nothing.
-                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationSubGroupbyId?" + "Id=" + Id + "");
+                // id needs no encoding. For example, 42 produces "Id=42".
+                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationSubGroupbyId?" + "Id=" + Id);
                 lstSubGroups = res.Result.Data;
             }
             catch (Exception ex)
@@ -224,7 +223,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<SubGroup>>();
                 // The int id formats as digits only; for example, 7 produces "Id=7".
-                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationChildGroupbyId?" + "Id=" + Id + "");
+                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationChildGroupbyId?" + "Id=" + Id);
                 lstChildGroups = res.Result.Data;
             }
             catch (Exception ex)
@@ -276,7 +275,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<LedgerDetails>>();
                 // The ledger id goes in as plain digits; for example, 105 produces "LedgerId=105".
-                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationLedgerbyId?" + "LedgerId=" + LedgerId + "");
+                var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationLedgerbyId?" + "LedgerId=" + LedgerId);
                 lstLedgerDetails = res.Result.Data;
             }
             catch (Exception ex)
@@ -331,7 +330,7 @@ namespace JalteTec.BusinessLayer
                 // empty parameter, and the date text is not reformatted, so its format must match
                 // what the server parses. The "invdate" parameter name differs from the method's
                 // "date" argument.
-                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetmsicTaxDCA?" + "CcCode=" + EncodeQueryValue(CcCode) + "&invdate=" + EncodeQueryValue(date) + "");
+                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetmsicTaxDCA?" + "CcCode=" + EncodeQueryValue(CcCode) + "&invdate=" + EncodeQueryValue(date));
                 res = response.Result.Data;
             }
             catch (Exception ex)
@@ -357,7 +356,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
                 // The code is sent escaped under the name "DCACode". A null code becomes an
                 // empty parameter.
-                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscTaxSDCA?" + "DCACode=" + EncodeQueryValue(DCA) + "");
+                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscTaxSDCA?" + "DCACode=" + EncodeQueryValue(DCA));
                 res = response.Result.Data;
             }
             catch (Exception ex)
@@ -621,7 +620,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<DCAdetails>>();
                 // Both ids format as plain digits; for example, DcaId 12 and Dcatypeid 3 produce
                 // "DcaId=12&Dcatypeid=3". Both are needed to pick the record.
-                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetApprovedDcabyId?" + "DcaId=" + DcaId + "&Dcatypeid=" + Dcatypeid + "");
+                var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetApprovedDcabyId?" + "DcaId=" + DcaId + "&Dcatypeid=" + Dcatypeid);
                 dcaDetails = response.Result.Data;
             }
             catch (Exception ex)

@@ -28,7 +28,7 @@ namespace JalteTec.BusinessLayer
                 // .Result blocks the calling thread until the request finishes. Only the Data
                 // field of the response envelope is returned, so any other envelope fields are
                 // dropped here.
-                workflow = Response.GetSingleItemRequest(@"api/Accounts/GetRoleOperationRoles?MasterOperationid=" + MasterOperationid + "").Result.Data;
+                workflow = Response.GetSingleItemRequest(@"api/Accounts/GetRoleOperationRoles?MasterOperationid=" + MasterOperationid).Result.Data;
 
             }
             catch (Exception exp)
@@ -76,7 +76,7 @@ namespace JalteTec.BusinessLayer
                 var Response = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
                 // The endpoint name is spelled "Peyments" on the server too. The route string must
                 // match it exactly.
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePeyments?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -98,7 +98,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePaybyId?TransactionId=" + TransactionId + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
 
             }
             catch (Exception exp)
@@ -138,7 +138,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<AdvancePayment>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetAdvancePaybyId?TransactionId=" + TransactionId + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
 
             }
             catch (Exception exp)
@@ -178,7 +178,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<List<RetentionPayment>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionPeyments?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -200,7 +200,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetTransactionInvoicebyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetTransactionInvoicebyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -222,7 +222,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<RetentionPayment>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -279,7 +279,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<List<HoldPayment>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationholdPeyments?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationholdPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -301,7 +301,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<HoldPayment>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationHoldDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationHoldDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -356,7 +356,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<List<GeneralPayment>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationGeneralPayments?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationGeneralPayments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -377,7 +377,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<GeneralPayment>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetGeneralPaymentsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetGeneralPaymentsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -435,7 +435,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationUnsecuredLoans?Roleid=" + EncodeQueryValue(Roleid) + "&type=" + EncodeQueryValue(type) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationUnsecuredLoans?Roleid=" + EncodeQueryValue(Roleid) + "&type=" + EncodeQueryValue(type)).Result.Data;
 
             }
             catch (Exception exp)
@@ -457,7 +457,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<UnSecuredLoan>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetLoanbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "&Type=" + EncodeQueryValue(Type) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetLoanbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
 
             }
             catch (Exception exp)
@@ -512,7 +512,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationOpenFD?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationOpenFD?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -533,7 +533,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 var Response = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetOpenFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno) + "").Result.Data;
+                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetOpenFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
 
             }
             catch (Exception exp)
