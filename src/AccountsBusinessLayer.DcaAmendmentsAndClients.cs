@@ -21,10 +21,10 @@ namespace JalteTec.BusinessLayer
             List<CCDetails> costs = new List<CCDetails>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCDetails>>> response = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
+                ServiceRepositoryV1<ResponseResult<List<CCDetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
                 // The empty list set above is replaced by whatever Data holds. If the service
                 // sends a null Data, the caller gets null, not an empty list.
-                costs = response.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCC").Result.Data;
+                costs = serviceRepository.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCC").Result.Data;
             }
             catch (Exception ex)
             {
@@ -49,12 +49,12 @@ namespace JalteTec.BusinessLayer
             List<CCDetails> costs = new List<CCDetails>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCDetails>>> response = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
+                ServiceRepositoryV1<ResponseResult<List<CCDetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCDetails>>>();
                 // CCCode and Year are escaped and joined into the query string. For example,
                 // CCCode "CC01" and Year "2020-21" build
                 // "api/Accounts/GetBudgetAssignedCCByID?CCCode=CC01&Year=2020-21". A null value
                 // becomes an empty parameter, such as "CCCode=".
-                costs = response.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByID?CCCode=" + EncodeQueryValue(CCCode)+"&Year="+EncodeQueryValue(Year)).Result.Data;
+                costs = serviceRepository.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByID?CCCode=" + EncodeQueryValue(CCCode)+"&Year="+EncodeQueryValue(Year)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -78,11 +78,11 @@ namespace JalteTec.BusinessLayer
             Boolean amendedDCABudgetResult = false;
             try
             {
-                ServiceRepository<AmendDCABudget, ResponseResult<Boolean>> response =
+                ServiceRepository<AmendDCABudget, ResponseResult<Boolean>> serviceRepository =
                     new ServiceRepository<AmendDCABudget, ResponseResult<Boolean>>();
                 // It returns false only when the service answers false. A transport or parsing
                 // failure throws instead of returning false.
-                amendedDCABudgetResult = response.PostRequestMultipleType("api/Accounts/AmendDCABudgetTemp", amendDcaBudget).Result.Data;
+                amendedDCABudgetResult = serviceRepository.PostRequestMultipleType("api/Accounts/AmendDCABudgetTemp", amendDcaBudget).Result.Data;
             }
             catch (Exception ex)
             {
@@ -100,9 +100,9 @@ namespace JalteTec.BusinessLayer
             string amendedDCABudgetResult = null;
             try
             {
-                ServiceRepository<AmendDCABudget, ResponseResult<string>> response =
+                ServiceRepository<AmendDCABudget, ResponseResult<string>> serviceRepository =
                     new ServiceRepository<AmendDCABudget, ResponseResult<string>>();
-                amendedDCABudgetResult = response.PostRequestMultipleType("api/Accounts/SaveSingleDCAAmendBudget", amendDcaBudget).Result.Data;
+                amendedDCABudgetResult = serviceRepository.PostRequestMultipleType("api/Accounts/SaveSingleDCAAmendBudget", amendDcaBudget).Result.Data;
             }
             catch (Exception ex)
             {
@@ -122,10 +122,10 @@ namespace JalteTec.BusinessLayer
             List<AmendDCABudget> DCAs = new List<AmendDCABudget>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>> response = new ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>>();
+                ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AmendDCABudget>>>();
                 // CCCode is escaped for the query string. A null code sends "CCCode=" with an
                 // empty value.
-                DCAs = response.GetSingleItemRequest("api/Accounts/GetAmendedDCA?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
+                DCAs = serviceRepository.GetSingleItemRequest("api/Accounts/GetAmendedDCA?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -145,9 +145,9 @@ namespace JalteTec.BusinessLayer
             Boolean amendedDCABudgetResult = false;
             try
             {
-                ServiceRepository<AmendDCABudget, ResponseResult<Boolean>> response =
+                ServiceRepository<AmendDCABudget, ResponseResult<Boolean>> serviceRepository =
                     new ServiceRepository<AmendDCABudget, ResponseResult<Boolean>>();
-                amendedDCABudgetResult = response.PostRequestMultipleType("api/Accounts/DeleteDCAAmendBudget", amendDcaBudget).Result.Data;
+                amendedDCABudgetResult = serviceRepository.PostRequestMultipleType("api/Accounts/DeleteDCAAmendBudget", amendDcaBudget).Result.Data;
             }
             catch (Exception ex)
             {
@@ -165,9 +165,9 @@ namespace JalteTec.BusinessLayer
             string amendedDCAResult = null;
             try
             {
-                ServiceRepository<AmendDCABudget, ResponseResult<string>> response =
+                ServiceRepository<AmendDCABudget, ResponseResult<string>> serviceRepository =
                     new ServiceRepository<AmendDCABudget, ResponseResult<string>>();
-                amendedDCAResult = response.PostRequestMultipleType("api/Accounts/MultipleDCAAmend", amendDcaBudget).Result.Data;
+                amendedDCAResult = serviceRepository.PostRequestMultipleType("api/Accounts/MultipleDCAAmend", amendDcaBudget).Result.Data;
             }
             catch (Exception ex)
             {
@@ -185,11 +185,11 @@ namespace JalteTec.BusinessLayer
             List<DCA> DCAs = new List<DCA>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<DCA>>> response = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                ServiceRepositoryV1<ResponseResult<List<DCA>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
                 // The four parameters are escaped and go into the query in a fixed order. For
                 // example, "CC01", "Project", "A", "2020-21" build
                 // "?CCCode=CC01&CCtype=Project&SubType=A&FnYear=2020-21".
-                DCAs = response.GetSingleItemRequest("api/Accounts/GetUnAmendedDCAByCCID?CCCode="+EncodeQueryValue(CCCode)+"&CCtype="+EncodeQueryValue(CCtype)+"&SubType="+EncodeQueryValue(SubType)+"&FnYear="+EncodeQueryValue(FnYear)).Result.Data;
+                DCAs = serviceRepository.GetSingleItemRequest("api/Accounts/GetUnAmendedDCAByCCID?CCCode="+EncodeQueryValue(CCCode)+"&CCtype="+EncodeQueryValue(CCtype)+"&SubType="+EncodeQueryValue(SubType)+"&FnYear="+EncodeQueryValue(FnYear)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -214,9 +214,9 @@ namespace JalteTec.BusinessLayer
             string AssignDCABudget = null;
             try
             {
-                ServiceRepository<AssignDCABudget, ResponseResult<string>> response =
+                ServiceRepository<AssignDCABudget, ResponseResult<string>> serviceRepository =
                     new ServiceRepository<AssignDCABudget, ResponseResult<string>>();
-                AssignDCABudget = response.PostRequestMultipleType("api/Accounts/AssignDCABudgetFromAmendment", assignDCABudget).Result.Data;
+                AssignDCABudget = serviceRepository.PostRequestMultipleType("api/Accounts/AssignDCABudgetFromAmendment", assignDCABudget).Result.Data;
             }
             catch (Exception ex)
             {
@@ -236,8 +236,8 @@ namespace JalteTec.BusinessLayer
             List<CCTypes> cctypes = new List<CCTypes>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCTypes>>> response = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
-                cctypes = response.GetSingleItemRequest("api/Accounts/GetCostCenterTypes").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CCTypes>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
+                cctypes = serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterTypes").Result.Data;
             }
             catch (Exception ex)
             {
@@ -259,8 +259,8 @@ namespace JalteTec.BusinessLayer
             List<CCTypes> cctypes = new List<CCTypes>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CCTypes>>> response = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
-                cctypes = response.GetSingleItemRequest("api/Accounts/GetCostCenterTypesnew").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CCTypes>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
+                cctypes = serviceRepository.GetSingleItemRequest("api/Accounts/GetCostCenterTypesnew").Result.Data;
             }
             catch (Exception ex)
             {
@@ -281,8 +281,8 @@ namespace JalteTec.BusinessLayer
             List<NPCCOfficetype> cctypes = new List<NPCCOfficetype>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<NPCCOfficetype>>> response = new ServiceRepositoryV1<ResponseResult<List<NPCCOfficetype>>>();
-                cctypes = response.GetSingleItemRequest("api/Accounts/GetNPCCCostCenterBranchTypes").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<NPCCOfficetype>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<NPCCOfficetype>>>();
+                cctypes = serviceRepository.GetSingleItemRequest("api/Accounts/GetNPCCCostCenterBranchTypes").Result.Data;
             }
             catch (Exception ex)
             {
@@ -304,10 +304,10 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> costs = new List<CostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> response = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
                 // For example, CCtypeId 3, SubType "A" and FnYear "2020-21" build
                 // "?CCtypeId=3&SubType=A&FnYear=2020-21".
-                costs = response.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByCCType?CCtypeId=" + CCtypeId + "&SubType=" + EncodeQueryValue(SubType) + "&FnYear=" + EncodeQueryValue(FnYear)).Result.Data;
+                costs = serviceRepository.GetSingleItemRequest("api/Accounts/GetBudgetAssignedCCByCCType?CCtypeId=" + CCtypeId + "&SubType=" + EncodeQueryValue(SubType) + "&FnYear=" + EncodeQueryValue(FnYear)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -328,8 +328,8 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> costs = new List<CostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> response = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                costs = response.GetSingleItemRequest("api/Accounts/GetAllCostCenters").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                costs = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllCostCenters").Result.Data;
             }
             catch (Exception ex)
             {
@@ -348,8 +348,8 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> costs = new List<CostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> response = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                costs = response.GetSingleItemRequest("api/Accounts/GetAllCostCentersclient").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                costs = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllCostCentersclient").Result.Data;
             }
             catch (Exception ex)
             {
@@ -368,8 +368,8 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> costs = new List<CostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> response = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                costs = response.GetSingleItemRequest("api/Accounts/GetAmendCostCenters").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                costs = serviceRepository.GetSingleItemRequest("api/Accounts/GetAmendCostCenters").Result.Data;
             }
             catch (Exception ex)
             {
@@ -390,8 +390,8 @@ namespace JalteTec.BusinessLayer
             List<Client> clients = new List<Client>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Client>>> response = new ServiceRepositoryV1<ResponseResult<List<Client>>>();
-                clients = response.GetSingleItemRequest("api/Accounts/GetAllClients").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Client>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Client>>>();
+                clients = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllClients").Result.Data;
             }
             catch (Exception ex)
             {
@@ -413,8 +413,8 @@ namespace JalteTec.BusinessLayer
             List<SubClient> subclients = new List<SubClient>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<SubClient>>> response = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                subclients = response.GetSingleItemRequest("api/Accounts/GetSubClientsbyClientID?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<SubClient>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
+                subclients = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubClientsbyClientID?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -435,8 +435,8 @@ namespace JalteTec.BusinessLayer
             Boolean clientList = false;
             try
             {
-                ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>> response = new ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>>();
-                clientList = response.PostRequestMultipleType("api/Accounts/AddNewPO", clientPo).Result.Data;
+                ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>> serviceRepository = new ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>>();
+                clientList = serviceRepository.PostRequestMultipleType("api/Accounts/AddNewPO", clientPo).Result.Data;
                 
             }
             catch (Exception ex)
@@ -456,9 +456,9 @@ namespace JalteTec.BusinessLayer
             List<ClientPO> po = new List<ClientPO>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientPO>>> response = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
+                ServiceRepositoryV1<ResponseResult<List<ClientPO>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
                 // CCcode is escaped. A null code sends an empty "CCcode=" parameter.
-                po = response.GetSingleItemRequest("api/Accounts/GetPobyCC?CCcode=" + EncodeQueryValue(CCcode)).Result.Data;
+                po = serviceRepository.GetSingleItemRequest("api/Accounts/GetPobyCC?CCcode=" + EncodeQueryValue(CCcode)).Result.Data;
 
             }
             catch (Exception ex)
@@ -480,8 +480,8 @@ namespace JalteTec.BusinessLayer
             Boolean clientList = false;
             try
             {
-                ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>> response = new ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>>();
-                clientList = response.PostRequestMultipleType("api/Accounts/SaveAmendPO", clientPo).Result.Data;
+                ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>> serviceRepository = new ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>>();
+                clientList = serviceRepository.PostRequestMultipleType("api/Accounts/SaveAmendPO", clientPo).Result.Data;
                 
             }
             catch (Exception ex)
@@ -501,8 +501,8 @@ namespace JalteTec.BusinessLayer
             List<viewcostcenter> ccc = new List<viewcostcenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<viewcostcenter>>> response = new ServiceRepositoryV1<ResponseResult<List<viewcostcenter>>>();
-                ccc = response.GetSingleItemRequest("api/Accounts/GetCCDetailsbyCcCode?CcCode=" + EncodeQueryValue(CcCode)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<viewcostcenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<viewcostcenter>>>();
+                ccc = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCDetailsbyCcCode?CcCode=" + EncodeQueryValue(CcCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -524,8 +524,8 @@ namespace JalteTec.BusinessLayer
             List<Check> check = new List<Check>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Check>>> response = new ServiceRepositoryV1<ResponseResult<List<Check>>>();
-                check = response.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCode?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Check>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Check>>>();
+                check = serviceRepository.GetSingleItemRequest("api/Accounts/CheckSubClientbyClientCode?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -545,8 +545,8 @@ namespace JalteTec.BusinessLayer
             List<AddClient> clientdetails = new List<AddClient>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AddClient>>> response = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
-                clientdetails = response.GetSingleItemRequest("api/Accounts/GetAllClientDetails").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<AddClient>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
+                clientdetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllClientDetails").Result.Data;
             }
             catch (Exception ex)
             {
@@ -567,9 +567,9 @@ namespace JalteTec.BusinessLayer
             List<AddClient> clients = new List<AddClient>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<AddClient>>> response = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
+                ServiceRepositoryV1<ResponseResult<List<AddClient>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddClient>>>();
                 // clientcode is escaped before it is concatenated into the query.
-                clients = response.GetSingleItemRequest("api/Accounts/GetClientDetailsbyCode?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
+                clients = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientDetailsbyCode?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
             }
             catch (Exception ex)
             {

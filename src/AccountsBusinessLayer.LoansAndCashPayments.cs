@@ -23,10 +23,10 @@ namespace JalteTec.BusinessLayer
             {
                 // A new repository is built for every call, and no instance is kept on this class
                 // between requests.
-                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> advpay = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
                 // A null code is sent as an empty query value, because
                 // escaping turns null into empty text.
-                AdvPOCC = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPOCC?SubClientCode=" + EncodeQueryValue(SubClientCode)).Result.Data;
+                AdvPOCC = serviceRepository.GetSingleItemRequest("api/Accounts/GetAdvPayPOCC?SubClientCode=" + EncodeQueryValue(SubClientCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -45,10 +45,10 @@ namespace JalteTec.BusinessLayer
             List<ClientPO> AdvPOPON = new List<ClientPO>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientPO>>> advpay = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
+                ServiceRepositoryV1<ResponseResult<List<ClientPO>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
                 // The three values are escaped and joined into the query, so a null argument
                 // simply becomes an empty parameter.
-                AdvPOPON = advpay.GetSingleItemRequest("api/Accounts/GetAdvPayPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SubClientCode=" + EncodeQueryValue(SubClientCode) + "&CCcode=" + EncodeQueryValue(CCcode)).Result.Data;
+                AdvPOPON = serviceRepository.GetSingleItemRequest("api/Accounts/GetAdvPayPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SubClientCode=" + EncodeQueryValue(SubClientCode) + "&CCcode=" + EncodeQueryValue(CCcode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -70,8 +70,8 @@ namespace JalteTec.BusinessLayer
             string success = null;
             try
             {
-                ServiceRepositoryV2<AdvancePayment, ResponseResult<string>> uploadAgent = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
-                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveClientAdvancePayment", advPay).Result.Data;
+                ServiceRepositoryV2<AdvancePayment, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
+                success = serviceRepository.PostRequestMultipleType("api/Accounts/SaveClientAdvancePayment", advPay).Result.Data;
             }
             catch (Exception ex)
             {
@@ -88,8 +88,8 @@ namespace JalteTec.BusinessLayer
             List<DCA> dca = new List<DCA>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<DCA>>> advpay = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                dca = advpay.GetSingleItemRequest("api/Accounts/GetDCAByCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<DCA>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                dca = serviceRepository.GetSingleItemRequest("api/Accounts/GetDCAByCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -107,8 +107,8 @@ namespace JalteTec.BusinessLayer
             string success = null;
             try
             {
-                ServiceRepositoryV2<GeneralPayment, ResponseResult<string>> uploadAgent = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
-                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveGeneralPayment", generalPay).Result.Data;
+                ServiceRepositoryV2<GeneralPayment, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
+                success = serviceRepository.PostRequestMultipleType("api/Accounts/SaveGeneralPayment", generalPay).Result.Data;
             }
             catch (Exception ex)
             {
@@ -126,8 +126,8 @@ namespace JalteTec.BusinessLayer
             string success = null;
             try
             {
-                ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>> uploadAgent = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
-                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveNewUnsecuredLoan", newUnsLoan).Result.Data;
+                ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
+                success = serviceRepository.PostRequestMultipleType("api/Accounts/SaveNewUnsecuredLoan", newUnsLoan).Result.Data;
             }
             catch (Exception ex)
             {
@@ -141,8 +141,8 @@ namespace JalteTec.BusinessLayer
             List<UnsecuredLoanNumbers> UnLoan = new List<UnsecuredLoanNumbers>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanNumbers>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanNumbers>>>();
-                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsecuredLoanNumbers").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanNumbers>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<UnsecuredLoanNumbers>>>();
+                UnLoan = serviceRepository.GetSingleItemRequest("api/Accounts/GetUnsecuredLoanNumbers").Result.Data;
             }
             catch (Exception ex)
             {
@@ -161,8 +161,8 @@ namespace JalteTec.BusinessLayer
             List<UnSecuredLoan> UnLoan = new List<UnSecuredLoan>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
-                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsecuredLoanDetails?Loanid=" + Loanid).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
+                UnLoan = serviceRepository.GetSingleItemRequest("api/Accounts/GetUnsecuredLoanDetails?Loanid=" + Loanid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -177,8 +177,8 @@ namespace JalteTec.BusinessLayer
             List<UnSecuredLoan> UnLoan = new List<UnSecuredLoan>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> Un = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
-                UnLoan = Un.GetSingleItemRequest("api/Accounts/GetLoanReturnDate?LoanNumber=" + EncodeQueryValue(LoanNumber)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
+                UnLoan = serviceRepository.GetSingleItemRequest("api/Accounts/GetLoanReturnDate?LoanNumber=" + EncodeQueryValue(LoanNumber)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -197,8 +197,8 @@ namespace JalteTec.BusinessLayer
             decimal loanAmount = default(decimal);
             try
             {
-                ServiceRepositoryV1<ResponseResult<decimal>> getLoan = new ServiceRepositoryV1<ResponseResult<decimal>>();
-                loanAmount = getLoan.GetSingleItemRequest("api/Accounts/GetLoanReturnAmount?Loanno=" + EncodeQueryValue(Loanno)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<decimal>> serviceRepository = new ServiceRepositoryV1<ResponseResult<decimal>>();
+                loanAmount = serviceRepository.GetSingleItemRequest("api/Accounts/GetLoanReturnAmount?Loanno=" + EncodeQueryValue(Loanno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -216,8 +216,8 @@ namespace JalteTec.BusinessLayer
             List<DCA> UnDedLoan = new List<DCA>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<DCA>>> Un = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                UnDedLoan = Un.GetSingleItemRequest("api/Accounts/GetUnsLoanDedDCA?loandate=" + EncodeQueryValue(loandate)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<DCA>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                UnDedLoan = serviceRepository.GetSingleItemRequest("api/Accounts/GetUnsLoanDedDCA?loandate=" + EncodeQueryValue(loandate)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -232,8 +232,8 @@ namespace JalteTec.BusinessLayer
             List<CashpaymentCostCenter> cashCostCenter = new List<CashpaymentCostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>> CashCC = new ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>>();
-                cashCostCenter = CashCC.GetSingleItemRequest("api/Accounts/GetCashCostCenter").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>>();
+                cashCostCenter = serviceRepository.GetSingleItemRequest("api/Accounts/GetCashCostCenter").Result.Data;
             }
             catch (Exception ex)
             {
@@ -252,10 +252,10 @@ namespace JalteTec.BusinessLayer
             List<CashpaymentCostCenter> cashcc = new List<CashpaymentCostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>>();
+                ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CashpaymentCostCenter>>>();
                 // The endpoint name GetCashCCCode differs from this method's name. The route
                 // string, not the method name, is what must match the service.
-                cashcc = cashcost.GetSingleItemRequest("api/Accounts/GetCashCCCode?id=" + EncodeQueryValue(CCId) + "&Type="+EncodeQueryValue(Type)).Result.Data;
+                cashcc = serviceRepository.GetSingleItemRequest("api/Accounts/GetCashCCCode?id=" + EncodeQueryValue(CCId) + "&Type="+EncodeQueryValue(Type)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -270,8 +270,8 @@ namespace JalteTec.BusinessLayer
             List<CashpaymentAccountHead> cashdca = new List<CashpaymentAccountHead>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>>();
-                cashdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashDCACode?id=" + EncodeQueryValue(DCAId)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CashpaymentAccountHead>>>();
+                cashdca = serviceRepository.GetSingleItemRequest("api/Accounts/GetCashDCACode?id=" + EncodeQueryValue(DCAId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -286,8 +286,8 @@ namespace JalteTec.BusinessLayer
             List<GeneralPayablebyCash> ccCash = new List<GeneralPayablebyCash>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>>();
-                ccCash = cashcost.GetSingleItemRequest("api/Accounts/GetCCCash?id=" + EncodeQueryValue(CCId)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralPayablebyCash>>>();
+                ccCash = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCCash?id=" + EncodeQueryValue(CCId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -302,8 +302,8 @@ namespace JalteTec.BusinessLayer
             List<CashpaymentSubAccountHead> cashsdca = new List<CashpaymentSubAccountHead>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>> cashcost = new ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>>();
-                cashsdca = cashcost.GetSingleItemRequest("api/Accounts/GetCashSDCACode?id=" + EncodeQueryValue(SDCAId)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CashpaymentSubAccountHead>>>();
+                cashsdca = serviceRepository.GetSingleItemRequest("api/Accounts/GetCashSDCACode?id=" + EncodeQueryValue(SDCAId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -322,8 +322,8 @@ namespace JalteTec.BusinessLayer
             string success = "";
             try
             {
-                ServiceRepository<GeneralPayablebyCash, ResponseResult<string>> uploadAgent = new ServiceRepository<GeneralPayablebyCash, ResponseResult<string>>();
-                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveGeneralCashPayment", newGeneralCashpaymentDetails).Result.Data;
+                ServiceRepository<GeneralPayablebyCash, ResponseResult<string>> serviceRepository = new ServiceRepository<GeneralPayablebyCash, ResponseResult<string>>();
+                success = serviceRepository.PostRequestMultipleType("api/Accounts/SaveGeneralCashPayment", newGeneralCashpaymentDetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -341,8 +341,8 @@ namespace JalteTec.BusinessLayer
             string success = "";
             try
             {
-                ServiceRepository<GeneralPayablebyCash, ResponseResult<string>> uploadAgent = new ServiceRepository<GeneralPayablebyCash, ResponseResult<string>>();
-                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveUpdateGeneralCashPayment", newGeneralCashpaymentDetails).Result.Data;
+                ServiceRepository<GeneralPayablebyCash, ResponseResult<string>> serviceRepository = new ServiceRepository<GeneralPayablebyCash, ResponseResult<string>>();
+                success = serviceRepository.PostRequestMultipleType("api/Accounts/SaveUpdateGeneralCashPayment", newGeneralCashpaymentDetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -360,8 +360,8 @@ namespace JalteTec.BusinessLayer
             List<CashtransferCostCenter> cashtransferCostCenter = new List<CashtransferCostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>> Cashtransfercost = new ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>>();
-                cashtransferCostCenter = Cashtransfercost.GetSingleItemRequest("api/Accounts/GetTransferCostCenter?CCode=" + EncodeQueryValue(cccode)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CashtransferCostCenter>>>();
+                cashtransferCostCenter = serviceRepository.GetSingleItemRequest("api/Accounts/GetTransferCostCenter?CCode=" + EncodeQueryValue(cccode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -379,8 +379,8 @@ namespace JalteTec.BusinessLayer
             string success = "";
             try
             {
-                ServiceRepository<CCCashTransfer, ResponseResult<string>> uploadAgent = new ServiceRepository<CCCashTransfer, ResponseResult<string>>();
-                success = uploadAgent.PostRequestMultipleType("api/Accounts/Savecccashtransfer", newcccashtransferdetails).Result.Data;
+                ServiceRepository<CCCashTransfer, ResponseResult<string>> serviceRepository = new ServiceRepository<CCCashTransfer, ResponseResult<string>>();
+                success = serviceRepository.PostRequestMultipleType("api/Accounts/Savecccashtransfer", newcccashtransferdetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -398,8 +398,8 @@ namespace JalteTec.BusinessLayer
             string success = "";
             try
             {
-                ServiceRepository<CCCashTransfer, ResponseResult<string>> uploadAgent = new ServiceRepository<CCCashTransfer, ResponseResult<string>>();
-                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveUpdatecccashtransfer", newcccashtransferDetails).Result.Data;
+                ServiceRepository<CCCashTransfer, ResponseResult<string>> serviceRepository = new ServiceRepository<CCCashTransfer, ResponseResult<string>>();
+                success = serviceRepository.PostRequestMultipleType("api/Accounts/SaveUpdatecccashtransfer", newcccashtransferDetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -416,8 +416,8 @@ namespace JalteTec.BusinessLayer
             List<BankDetails> BankDeatils = new List<BankDetails>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<BankDetails>>> Banks = new ServiceRepositoryV1<ResponseResult<List<BankDetails>>>();
-                BankDeatils = Banks.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<BankDetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankDetails>>>();
+                BankDeatils = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
             }
             catch (Exception ex)
             {
@@ -435,8 +435,8 @@ namespace JalteTec.BusinessLayer
             string success = "";
             try
             {
-                ServiceRepository<Withdrawal, ResponseResult<string>> uploadAgent = new ServiceRepository<Withdrawal, ResponseResult<string>>();
-                success = uploadAgent.PostRequestMultipleType("api/Accounts/SaveWithdrawl", newbankwithdrawldetails).Result.Data;
+                ServiceRepository<Withdrawal, ResponseResult<string>> serviceRepository = new ServiceRepository<Withdrawal, ResponseResult<string>>();
+                success = serviceRepository.PostRequestMultipleType("api/Accounts/SaveWithdrawl", newbankwithdrawldetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -450,8 +450,8 @@ namespace JalteTec.BusinessLayer
             List<BankDepositCostCenter> cashBankCostCenter = new List<BankDepositCostCenter>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenter>>> BankCC = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenter>>>();
-                cashBankCostCenter = BankCC.GetSingleItemRequest("api/Accounts/GetBankDepositCostCenter").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenter>>>();
+                cashBankCostCenter = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankDepositCostCenter").Result.Data;
             }
             catch (Exception ex)
             {
@@ -470,8 +470,8 @@ namespace JalteTec.BusinessLayer
             List<BankDepositCostCenterAmount> bankCCAmount = new List<BankDepositCostCenterAmount>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>> advpay = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>>();
-                bankCCAmount = advpay.GetSingleItemRequest("api/Accounts/GetCCAmounts?CC=" + EncodeQueryValue(CC)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankDepositCostCenterAmount>>>();
+                bankCCAmount = serviceRepository.GetSingleItemRequest("api/Accounts/GetCCAmounts?CC=" + EncodeQueryValue(CC)).Result.Data;
             }
             catch (Exception ex)
             {

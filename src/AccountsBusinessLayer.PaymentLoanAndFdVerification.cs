@@ -24,11 +24,11 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<WorkflowDetails>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<WorkflowDetails>>();
                 // .Result blocks the calling thread until the request finishes. Only the Data
                 // field of the response envelope is returned, so any other envelope fields are
                 // dropped here.
-                workflow = Response.GetSingleItemRequest(@"api/Accounts/GetRoleOperationRoles?MasterOperationid=" + MasterOperationid).Result.Data;
+                workflow = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetRoleOperationRoles?MasterOperationid=" + MasterOperationid).Result.Data;
 
             }
             catch (Exception exp)
@@ -50,10 +50,10 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<RoleOperationDetails, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepositoryV2<RoleOperationDetails, ResponseResult<string>>();
                 // Uses POST, while the approve and update methods below use PUT. The server routes
                 // by verb, so the verb must match the endpoint.
-                _result = response.PostRequestMultipleType(@"api/Accounts/SaveRoleOperaions", roleOperation).Result.Data;
+                _result = serviceRepository.PostRequestMultipleType(@"api/Accounts/SaveRoleOperaions", roleOperation).Result.Data;
             }
             catch (Exception exp)
             {
@@ -73,10 +73,10 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
                 // The endpoint name is spelled "Peyments" on the server too. The route string must
                 // match it exactly.
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -97,8 +97,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
 
             }
             catch (Exception exp)
@@ -118,8 +118,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/ApproveAdvancePayment", apprAdvancepay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveAdvancePayment", apprAdvancepay).Result.Data;
             }
             catch (Exception exp)
             {
@@ -137,8 +137,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<AdvancePayment>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<AdvancePayment>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
 
             }
             catch (Exception exp)
@@ -158,8 +158,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/UpdateClientAdvancePayment", advPay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<AdvancePayment, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateClientAdvancePayment", advPay).Result.Data;
             }
             catch (Exception exp)
             {
@@ -177,8 +177,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<List<RetentionPayment>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<RetentionPayment>>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -199,8 +199,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetTransactionInvoicebyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetTransactionInvoicebyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -221,8 +221,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<RetentionPayment>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<RetentionPayment>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -242,8 +242,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<RetentionPayment, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/ApproveRetentionPayment", apprRetpay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<RetentionPayment, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveRetentionPayment", apprRetpay).Result.Data;
             }
             catch (Exception exp)
             {
@@ -259,8 +259,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<RetentionPayment, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/UpdateClientRetentionPayment", retPay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<RetentionPayment, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateClientRetentionPayment", retPay).Result.Data;
             }
             catch (Exception exp)
             {
@@ -278,8 +278,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<List<HoldPayment>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationholdPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HoldPayment>>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationholdPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -300,8 +300,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<HoldPayment>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationHoldDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<HoldPayment>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationHoldDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -320,8 +320,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<HoldPayment, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/ApproveHoldPayment", apprHoldpay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<HoldPayment, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveHoldPayment", apprHoldpay).Result.Data;
             }
             catch (Exception exp)
             {
@@ -337,8 +337,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<HoldPayment, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/UpdateClientHoldPayment", holdPay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<HoldPayment, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateClientHoldPayment", holdPay).Result.Data;
             }
             catch (Exception exp)
             {
@@ -355,8 +355,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<List<GeneralPayment>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationGeneralPayments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralPayment>>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationGeneralPayments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -376,8 +376,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<GeneralPayment>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetGeneralPaymentsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralPayment>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetGeneralPaymentsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -396,8 +396,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/ApproveGeneralPayment", apprGeneralpay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveGeneralPayment", apprGeneralpay).Result.Data;
             }
             catch (Exception exp)
             {
@@ -414,8 +414,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/UpdateGeneralPayment", generalPay).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<GeneralPayment, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateGeneralPayment", generalPay).Result.Data;
             }
             catch (Exception exp)
             {
@@ -434,8 +434,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationUnsecuredLoans?Roleid=" + EncodeQueryValue(Roleid) + "&type=" + EncodeQueryValue(type)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationUnsecuredLoans?Roleid=" + EncodeQueryValue(Roleid) + "&type=" + EncodeQueryValue(type)).Result.Data;
 
             }
             catch (Exception exp)
@@ -456,8 +456,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<UnSecuredLoan>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetLoanbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<UnSecuredLoan>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetLoanbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
 
             }
             catch (Exception exp)
@@ -476,8 +476,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/ApproveLoan", apprLoan).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveLoan", apprLoan).Result.Data;
             }
             catch (Exception exp)
             {
@@ -493,8 +493,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/UpdateUnsecuredLoan", updateUnsLoan).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<UnSecuredLoan, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateUnsecuredLoan", updateUnsLoan).Result.Data;
             }
             catch (Exception exp)
             {
@@ -511,8 +511,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetVerificationOpenFD?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationOpenFD?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -532,8 +532,8 @@ namespace JalteTec.BusinessLayer
             try
             {
 
-                var Response = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                instrumentSearch = Response.GetSingleItemRequest(@"api/Accounts/GetOpenFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
+                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetOpenFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -553,8 +553,8 @@ namespace JalteTec.BusinessLayer
             string _result = null;
             try
             {
-                var response = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
-                _result = response.PutRequestMultipleType("api/Accounts/ApproveOpenFD", apprOpenfd).Result.Data;
+                var serviceRepository = new ServiceRepositoryV2<FDPayments, ResponseResult<string>>();
+                _result = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveOpenFD", apprOpenfd).Result.Data;
             }
             catch (Exception exp)
             {

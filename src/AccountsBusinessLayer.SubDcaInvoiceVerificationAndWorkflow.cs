@@ -20,12 +20,12 @@ namespace JalteTec.BusinessLayer
             List<DCA> dc = new List<DCA>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<DCA>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
+                ServiceRepositoryV1<ResponseResult<List<DCA>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
                 // Result blocks this thread until the request completes. A failed request surfaces
                 // as an AggregateException wrapping the underlying error, and that wrapper is what
                 // the catch logs and rethrows. If the response or its Data is null, the caller
                 // gets null rather than the empty list set above.
-                dc = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetAllDcaForSubDca").Result.Data;
+                dc = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllDcaForSubDca").Result.Data;
             }
             catch (Exception ex)
             {
@@ -44,8 +44,8 @@ namespace JalteTec.BusinessLayer
             string returnstatus = null;
             try
             {
-                ServiceRepositoryV2<AddEditDCA, ResponseResult<string>> serviceRepositoryPossible = new ServiceRepositoryV2<AddEditDCA, ResponseResult<string>>();
-                returnstatus = serviceRepositoryPossible.PutRequestMultipleType("api/Accounts/UpdateDCA", dcaDetailsRequest).Result.Data;
+                ServiceRepositoryV2<AddEditDCA, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<AddEditDCA, ResponseResult<string>>();
+                returnstatus = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateDCA", dcaDetailsRequest).Result.Data;
             }
             catch (Exception ex)
             {
@@ -67,8 +67,8 @@ namespace JalteTec.BusinessLayer
             List<SubDCA> dc = new List<SubDCA>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
-                dc = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetAllSubDCA").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
+                dc = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllSubDCA").Result.Data;
             }
             catch (Exception ex)
             {
@@ -87,8 +87,8 @@ namespace JalteTec.BusinessLayer
             string returnstatus = null;
             try
             {
-                ServiceRepositoryV2<SubDCA, ResponseResult<string>> serviceRepositoryPossible = new ServiceRepositoryV2<SubDCA, ResponseResult<string>>();
-                returnstatus = serviceRepositoryPossible.PostRequestMultipleType("api/Accounts/SaveNewSubDCA", SubDcaDetailsRequest).Result.Data;
+                ServiceRepositoryV2<SubDCA, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<SubDCA, ResponseResult<string>>();
+                returnstatus = serviceRepository.PostRequestMultipleType("api/Accounts/SaveNewSubDCA", SubDcaDetailsRequest).Result.Data;
             }
             catch (Exception ex)
             {
@@ -107,8 +107,8 @@ namespace JalteTec.BusinessLayer
             string returnstatus = null;
             try
             {
-                ServiceRepositoryV2<SubDCA, ResponseResult<string>> serviceRepositoryPossible = new ServiceRepositoryV2<SubDCA, ResponseResult<string>>();
-                returnstatus = serviceRepositoryPossible.PutRequestMultipleType("api/Accounts/UpdateSubDCA", SubDcaDetailsRequest).Result.Data;
+                ServiceRepositoryV2<SubDCA, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<SubDCA, ResponseResult<string>>();
+                returnstatus = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateSubDCA", SubDcaDetailsRequest).Result.Data;
             }
             catch (Exception ex)
             {
@@ -127,8 +127,8 @@ namespace JalteTec.BusinessLayer
             string returnstatus = null;
             try
             {
-                ServiceRepositoryV2<BasicFirmInfo, ResponseResult<string>> serviceRepositoryPossible = new ServiceRepositoryV2<BasicFirmInfo, ResponseResult<string>>();
-                returnstatus = serviceRepositoryPossible.PostRequestMultipleType("api/Accounts/SaveBasicFirmInfo", firmInfoRequest).Result.Data;
+                ServiceRepositoryV2<BasicFirmInfo, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<BasicFirmInfo, ResponseResult<string>>();
+                returnstatus = serviceRepository.PostRequestMultipleType("api/Accounts/SaveBasicFirmInfo", firmInfoRequest).Result.Data;
             }
             catch (Exception ex)
             {
@@ -148,8 +148,8 @@ namespace JalteTec.BusinessLayer
             List<firmFunctionalAreas> firmFunctionalAreas = new List<firmFunctionalAreas>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<firmFunctionalAreas>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<firmFunctionalAreas>>>();
-                firmFunctionalAreas = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetFirmFunctionalAreas").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<firmFunctionalAreas>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<firmFunctionalAreas>>>();
+                firmFunctionalAreas = serviceRepository.GetSingleItemRequest("api/Accounts/GetFirmFunctionalAreas").Result.Data;
             }
             catch (Exception ex)
             {
@@ -171,8 +171,8 @@ namespace JalteTec.BusinessLayer
             List<firmRegions> firmRegions = new List<firmRegions>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<firmRegions>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<firmRegions>>>();
-                firmRegions = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetFirmRegions").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<firmRegions>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<firmRegions>>>();
+                firmRegions = serviceRepository.GetSingleItemRequest("api/Accounts/GetFirmRegions").Result.Data;
             }
             catch (Exception ex)
             {
@@ -194,10 +194,10 @@ namespace JalteTec.BusinessLayer
             List<ClientInvoiceCreation> verifyInvoiceData = new List<ClientInvoiceCreation>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
+                ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
                 // Roleid is escaped before it is appended to the query string, so a value
                 // containing characters such as &, # or spaces reaches the service intact.
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoice?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoice?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -217,11 +217,11 @@ namespace JalteTec.BusinessLayer
             ClientInvoiceCreation verifyInvoiceData = new ClientInvoiceCreation();
             try
             {
-                ServiceRepositoryV1<ResponseResult<ClientInvoiceCreation>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<ClientInvoiceCreation>>();
+                ServiceRepositoryV1<ResponseResult<ClientInvoiceCreation>> serviceRepository = new ServiceRepositoryV1<ResponseResult<ClientInvoiceCreation>>();
                 // InvoiceNo goes into the query encoded, so an invoice number containing '/', '&'
                 // or '#' reaches the service intact. A null InvoiceNo is escaped to an empty
                 // string, so the parameter is sent blank rather than omitted.
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoicebyNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
+                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientInvoicebyNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -241,8 +241,8 @@ namespace JalteTec.BusinessLayer
             List<ClientTaxes> taxlist = new List<ClientTaxes>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientTaxes>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientTaxes>>>();
-                taxlist = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetClientInvTaxDetailsbyInvno?InvNo=" + EncodeQueryValue(InvNo)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ClientTaxes>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientTaxes>>>();
+                taxlist = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientInvTaxDetailsbyInvno?InvNo=" + EncodeQueryValue(InvNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -262,8 +262,8 @@ namespace JalteTec.BusinessLayer
             string returnstatus = null;
             try
             {
-                ServiceRepositoryV2<ClientInvoiceCreation, ResponseResult<string>> serviceRepositoryPossible = new ServiceRepositoryV2<ClientInvoiceCreation, ResponseResult<string>>();
-                returnstatus = serviceRepositoryPossible.PutRequestMultipleType("api/Accounts/ApproveClientInvoice", apprInvoice).Result.Data;
+                ServiceRepositoryV2<ClientInvoiceCreation, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<ClientInvoiceCreation, ResponseResult<string>>();
+                returnstatus = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveClientInvoice", apprInvoice).Result.Data;
             }
             catch (Exception ex)
             {
@@ -287,8 +287,8 @@ namespace JalteTec.BusinessLayer
             List<ClientRecievables> verifyInvoiceData = new List<ClientRecievables>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>>();
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievable?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>>();
+                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievable?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -308,8 +308,8 @@ namespace JalteTec.BusinessLayer
             List<ClientRecievables> verifyInvoiceData = new List<ClientRecievables>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>>();
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievablebyTransId?TransactionId=" + TransactionId).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>>();
+                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievablebyTransId?TransactionId=" + TransactionId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -328,8 +328,8 @@ namespace JalteTec.BusinessLayer
             List<ClientDeductions> verifyInvoiceData = new List<ClientDeductions>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ClientDeductions>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<ClientDeductions>>>();
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetClientDeductions?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ClientDeductions>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientDeductions>>>();
+                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientDeductions?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -349,8 +349,8 @@ namespace JalteTec.BusinessLayer
             ClientRecievables verifyInvoiceData = new ClientRecievables();
             try
             {
-                ServiceRepositoryV1<ResponseResult<ClientRecievables>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<ClientRecievables>>();
-                verifyInvoiceData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetClientRecievablebyId?TransactionId=" + TransactionId).Result.Data;
+                ServiceRepositoryV1<ResponseResult<ClientRecievables>> serviceRepository = new ServiceRepositoryV1<ResponseResult<ClientRecievables>>();
+                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientRecievablebyId?TransactionId=" + TransactionId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -369,8 +369,8 @@ namespace JalteTec.BusinessLayer
             string returnstatus = null;
             try
             {
-                ServiceRepositoryV2<ClientRecievables, ResponseResult<string>> serviceRepositoryPossible = new ServiceRepositoryV2<ClientRecievables, ResponseResult<string>>();
-                returnstatus = serviceRepositoryPossible.PutRequestMultipleType("api/Accounts/ApproveClientRecievable", apprclientRec).Result.Data;
+                ServiceRepositoryV2<ClientRecievables, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<ClientRecievables, ResponseResult<string>>();
+                returnstatus = serviceRepository.PutRequestMultipleType("api/Accounts/ApproveClientRecievable", apprclientRec).Result.Data;
             }
             catch (Exception ex)
             {
@@ -390,8 +390,8 @@ namespace JalteTec.BusinessLayer
             string returnstatus = null;
             try
             {
-                ServiceRepositoryV2<ClientRecievables, ResponseResult<string>> serviceRepositoryPossible = new ServiceRepositoryV2<ClientRecievables, ResponseResult<string>>();
-                returnstatus = serviceRepositoryPossible.PutRequestMultipleType("api/Accounts/UpdateClientInvoiceRecievable", clinetRec).Result.Data;
+                ServiceRepositoryV2<ClientRecievables, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<ClientRecievables, ResponseResult<string>>();
+                returnstatus = serviceRepository.PutRequestMultipleType("api/Accounts/UpdateClientInvoiceRecievable", clinetRec).Result.Data;
             }
             catch (Exception ex)
             {
@@ -416,8 +416,8 @@ namespace JalteTec.BusinessLayer
             List<UserRoles> userroles = new List<UserRoles>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<UserRoles>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<UserRoles>>>();
-                userroles = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetAllUserRoles").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<UserRoles>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<UserRoles>>>();
+                userroles = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllUserRoles").Result.Data;
             }
             catch (Exception ex)
             {
@@ -436,8 +436,8 @@ namespace JalteTec.BusinessLayer
             List<MasterOperations> MasterOperation = new List<MasterOperations>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<MasterOperations>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<MasterOperations>>>();
-                MasterOperation = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetAllMasterOperations").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<MasterOperations>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<MasterOperations>>>();
+                MasterOperation = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllMasterOperations").Result.Data;
             }
             catch (Exception ex)
             {
@@ -455,8 +455,8 @@ namespace JalteTec.BusinessLayer
             string returnstatus = null;
             try
             {
-                ServiceRepositoryV2<BusinessApprovalHierarchy, ResponseResult<string>> serviceRepositoryPossible = new ServiceRepositoryV2<BusinessApprovalHierarchy, ResponseResult<string>>();
-                returnstatus = serviceRepositoryPossible.PostRequestMultipleType("api/Accounts/SaveApprovalHierarchy", businessApprHier).Result.Data;
+                ServiceRepositoryV2<BusinessApprovalHierarchy, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<BusinessApprovalHierarchy, ResponseResult<string>>();
+                returnstatus = serviceRepository.PostRequestMultipleType("api/Accounts/SaveApprovalHierarchy", businessApprHier).Result.Data;
             }
             catch (Exception ex)
             {
@@ -476,8 +476,8 @@ namespace JalteTec.BusinessLayer
             List<WorkFlowLevels> WorkFlowLevel = new List<WorkFlowLevels>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<WorkFlowLevels>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<WorkFlowLevels>>>();
-                WorkFlowLevel = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetAllWorkFlowLevels").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<WorkFlowLevels>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<WorkFlowLevels>>>();
+                WorkFlowLevel = serviceRepository.GetSingleItemRequest("api/Accounts/GetAllWorkFlowLevels").Result.Data;
             }
             catch (Exception ex)
             {
@@ -495,11 +495,11 @@ namespace JalteTec.BusinessLayer
             List<VerificationPending> verifyData = new List<VerificationPending>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<VerificationPending>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<VerificationPending>>>();
+                ServiceRepositoryV1<ResponseResult<List<VerificationPending>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<VerificationPending>>>();
                 // The three ids are joined as Roleid, Masterid and Levelno. For example, 3, 7 and
                 // 1 produce "?Roleid=3&Masterid=7&Levelno=1". The service receives whatever values
                 // are passed, including zero or negative ones, because nothing here checks them.
-                verifyData = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetVerificationPendingForRole?Roleid=" + Roleid + "&Masterid=" + Masterid + "&Levelno=" + Levelno).Result.Data;
+                verifyData = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationPendingForRole?Roleid=" + Roleid + "&Masterid=" + Masterid + "&Levelno=" + Levelno).Result.Data;
             }
             catch (Exception ex)
             {
@@ -518,8 +518,8 @@ namespace JalteTec.BusinessLayer
             List<MasterOperations> MasterOperation = new List<MasterOperations>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<MasterOperations>>> serviceRepositoryPossible = new ServiceRepositoryV1<ResponseResult<List<MasterOperations>>>();
-                MasterOperation = serviceRepositoryPossible.GetSingleItemRequest("api/Accounts/GetWorkFlowMasterOperations").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<MasterOperations>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<MasterOperations>>>();
+                MasterOperation = serviceRepository.GetSingleItemRequest("api/Accounts/GetWorkFlowMasterOperations").Result.Data;
             }
             catch (Exception ex)
             {
