@@ -39,18 +39,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public bool DeleteClientGST(AddClient addClient)
         {
-            bool tax = false;
+            bool deleted = false;
             try
             {
                 var serviceRepo = new ServiceRepositoryV2<AddClient, ResponseResult<bool>>();
-                tax = serviceRepo.PostRequestMultipleType("api/Accounts/DeleteClientGST", addClient).Result.Data;
+                deleted = serviceRepo.PostRequestMultipleType("api/Accounts/DeleteClientGST", addClient).Result.Data;
             }
             catch (Exception)
             {
                 // Bare throw keeps the original stack trace. The method itself adds no handling.
                 throw;
             }
-            return tax;
+            return deleted;
         }
         public List<SubClient> GetSubClientbyClientCode(string ClientCode)
         {
@@ -92,17 +92,17 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public string UpdateSubClientDetails(AddSubClient addSubClient)
         {
-            string count = null;
+            string status = null;
             try
             {
                 var serviceRepo = new ServiceRepositoryV2<AddSubClient, ResponseResult<string>>();
-                count = serviceRepo.PutRequestMultipleType("api/Accounts/UpdateSubClientDetails", addSubClient).Result.Data;
+                status = serviceRepo.PutRequestMultipleType("api/Accounts/UpdateSubClientDetails", addSubClient).Result.Data;
             }
             catch (Exception)
             {
                 throw;
             }
-            return count;
+            return status;
         }
         public List<CCSubType> GetCCSubTypes()
         {

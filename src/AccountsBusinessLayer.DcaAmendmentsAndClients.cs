@@ -205,24 +205,22 @@ namespace JalteTec.BusinessLayer
         #region  AssignDCABudget
 
         /// <summary>
-        /// Assigns the DCA budget from an amendment and returns the service's string reply. The
-        /// local variable is named after the AssignDCABudget type, so inside this method that name
-        /// refers to the string, not the type.
+        /// Assigns the DCA budget from an amendment and returns the service's string reply.
         /// </summary>
         public string AssignDCABudgetFromAmendment(AssignDCABudget assignDCABudget)
         {
-            string AssignDCABudget = null;
+            string assignResult = null;
             try
             {
                 ServiceRepository<AssignDCABudget, ResponseResult<string>> serviceRepository =
                     new ServiceRepository<AssignDCABudget, ResponseResult<string>>();
-                AssignDCABudget = serviceRepository.PostRequestMultipleType("api/Accounts/AssignDCABudgetFromAmendment", assignDCABudget).Result.Data;
+                assignResult = serviceRepository.PostRequestMultipleType("api/Accounts/AssignDCABudgetFromAmendment", assignDCABudget).Result.Data;
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            return AssignDCABudget;
+            return assignResult;
         }
       
         #endregion
@@ -432,18 +430,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public Boolean AddNewPO(ClientNewAndAmendPO clientPo)
         {
-            Boolean clientList = false;
+            Boolean poSaved = false;
             try
             {
                 ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>> serviceRepository = new ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>>();
-                clientList = serviceRepository.PostRequestMultipleType("api/Accounts/AddNewPO", clientPo).Result.Data;
+                poSaved = serviceRepository.PostRequestMultipleType("api/Accounts/AddNewPO", clientPo).Result.Data;
                 
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            return clientList;
+            return poSaved;
         }
         #endregion
 
@@ -477,18 +475,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public Boolean SaveAmendPO(ClientNewAndAmendPO clientPo)
         {
-            Boolean clientList = false;
+            Boolean poSaved = false;
             try
             {
                 ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>> serviceRepository = new ServiceRepository<ClientNewAndAmendPO, ResponseResult<bool>>();
-                clientList = serviceRepository.PostRequestMultipleType("api/Accounts/SaveAmendPO", clientPo).Result.Data;
+                poSaved = serviceRepository.PostRequestMultipleType("api/Accounts/SaveAmendPO", clientPo).Result.Data;
                 
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            return clientList;
+            return poSaved;
         }
         #endregion
         #region  GetCCDetailsbyCcCode

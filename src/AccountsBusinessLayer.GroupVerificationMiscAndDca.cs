@@ -135,23 +135,23 @@ namespace JalteTec.BusinessLayer
         /// <returns></returns>
         public SubGroup GetVerificationSubGroupbyId(int Id)
         {
-            // Despite the variable name, this holds a single SubGroup. It is replaced by the
+            // This holds a single SubGroup. It is replaced by the
             // server's Data and can end up null.
-            SubGroup lstSubGroups = new SubGroup();
+            SubGroup subGroup = new SubGroup();
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<SubGroup>>();
                 // An int always formats as plain digits, with a leading '-' when negative, so this
                 // id needs no encoding. For example, 42 produces "Id=42".
                 var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationSubGroupbyId?" + "Id=" + Id);
-                lstSubGroups = res.Result.Data;
+                subGroup = res.Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVerificationSubGroupbyId");
                 throw ex;
             }
-            return lstSubGroups;
+            return subGroup;
         }
 
 
@@ -216,22 +216,22 @@ namespace JalteTec.BusinessLayer
         /// <returns></returns>
         public SubGroup GetVerificationChildGroupbyId(int Id)
         {
-            // This holds a single child group despite the variable name. A missing record comes
+            // This holds a single child group. A missing record comes
             // back as null.
-            SubGroup lstChildGroups = new SubGroup();
+            SubGroup childGroup = new SubGroup();
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<SubGroup>>();
                 // The int id formats as digits only; for example, 7 produces "Id=7".
                 var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationChildGroupbyId?" + "Id=" + Id);
-                lstChildGroups = res.Result.Data;
+                childGroup = res.Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVerificationChildGroupbyId");
                 throw ex;
             }
-            return lstChildGroups;
+            return childGroup;
         }
         #endregion
 
@@ -270,20 +270,20 @@ namespace JalteTec.BusinessLayer
         public LedgerDetails GetVerificationLedgerbyId(int LedgerId)
         {
             // This holds one ledger, and a missing record comes back as null.
-            LedgerDetails lstLedgerDetails = new LedgerDetails();
+            LedgerDetails ledgerDetails = new LedgerDetails();
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<LedgerDetails>>();
                 // The ledger id goes in as plain digits; for example, 105 produces "LedgerId=105".
                 var res = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetVerificationLedgerbyId?" + "LedgerId=" + LedgerId);
-                lstLedgerDetails = res.Result.Data;
+                ledgerDetails = res.Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVerificationLedgerbyId");
                 throw ex;
             }
-            return lstLedgerDetails;
+            return ledgerDetails;
         }
 
         /// <summary>
@@ -375,19 +375,19 @@ namespace JalteTec.BusinessLayer
         {
             // This takes no filter and returns every client the server sends. The list is replaced
             // by Data and can be null.
-            List<MiscClient> titles = new List<MiscClient>();
+            List<MiscClient> miscClients = new List<MiscClient>();
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<MiscClient>>>();
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetAllMiscClients");
-                titles = response.Result.Data;
+                miscClients = response.Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetAllMiscClient");
                 throw ex;
             }
-            return titles;
+            return miscClients;
         }
 
         /// <summary>
@@ -398,21 +398,21 @@ namespace JalteTec.BusinessLayer
         public List<MiscSubClient> GetSubclientMisc(string Clientid)
         {
             // The list is replaced by the server's Data and can be null.
-            List<MiscSubClient> titles = new List<MiscSubClient>();
+            List<MiscSubClient> miscSubClients = new List<MiscSubClient>();
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<MiscSubClient>>>();
                 // The client id is sent escaped under the lowercase name "clientid". A null id
                 // becomes an empty value.
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscSubclient?" + "clientid=" + EncodeQueryValue(Clientid));
-                titles = response.Result.Data;
+                miscSubClients = response.Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubclientMisc");
                 throw ex;
             }
-            return titles;
+            return miscSubClients;
         }
 
         /// <summary>
@@ -423,20 +423,20 @@ namespace JalteTec.BusinessLayer
         public List<MiscDedCC> Getmiscdedcc(string Value)
         {
             // The list is replaced by the server's Data and can be null.
-            List<MiscDedCC> titles = new List<MiscDedCC>();
+            List<MiscDedCC> dedCostCenters = new List<MiscDedCC>();
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<MiscDedCC>>>();
                 // The value is escaped; a null value becomes an empty parameter.
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetMiscDedCC?" + "Value=" + EncodeQueryValue(Value));
-                titles = response.Result.Data;
+                dedCostCenters = response.Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "Getmiscdedcc");
                 throw ex;
             }
-            return titles;
+            return dedCostCenters;
         }
 
         /// <summary>
@@ -475,19 +475,19 @@ namespace JalteTec.BusinessLayer
         public List<ITCodes> GetITCodes()
         {
             // The server's Data replaces this reference list, so it can be null.
-            List<ITCodes> titles = new List<ITCodes>();
+            List<ITCodes> itCodes = new List<ITCodes>();
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<ITCodes>>>();
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetITCodes");
-                titles = response.Result.Data;
+                itCodes = response.Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetITCodes");
                 throw ex;
             }
-            return titles;
+            return itCodes;
         }
 
 
@@ -541,21 +541,20 @@ namespace JalteTec.BusinessLayer
         /// <returns></returns>
         public List<TaxNos> GetTaxNos()
         {
-            // The variable name is reused from the nature-of-taxes lookup, but this list holds
-            // TaxNos entries. It can be null.
-            List<TaxNos> natureOftaxes = new List<TaxNos>();
+            // This list holds TaxNos entries. It can be null.
+            List<TaxNos> taxNos = new List<TaxNos>();
             try
             {
                 var serviceRepoObj = new ServiceRepositoryV1<ResponseResult<List<TaxNos>>>();
                 var response = serviceRepoObj.GetSingleItemRequest("api/Accounts/GetTaxNos");
-                natureOftaxes = response.Result.Data;
+                taxNos = response.Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetTaxNos");
                 throw ex;
             }
-            return natureOftaxes;
+            return taxNos;
         }
 
         /// <summary>

@@ -413,18 +413,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<BankDetails> Getbanks()
         {
-            List<BankDetails> BankDeatils = new List<BankDetails>();
+            List<BankDetails> bankDetails = new List<BankDetails>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<BankDetails>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankDetails>>>();
-                BankDeatils = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
+                bankDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "Getbanks");
                 throw ex;
             }
-            return BankDeatils;
+            return bankDetails;
         }
 
         /// <summary>

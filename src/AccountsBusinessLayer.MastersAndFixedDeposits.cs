@@ -292,18 +292,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<LedgerAccHead> GetLedgerAccHeadsbyLedgerType(string Ledgertype)
         {
-            List<LedgerAccHead> ledgerType = new List<LedgerAccHead>();
+            List<LedgerAccHead> ledgerAccHeads = new List<LedgerAccHead>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<LedgerAccHead>>>();
-                ledgerType = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeadsbyLedgerType?Ledgertype=" + EncodeQueryValue(Ledgertype)).Result.Data;
+                ledgerAccHeads = serviceRepository.GetSingleItemRequest("api/Accounts/GetLedgerAccHeadsbyLedgerType?Ledgertype=" + EncodeQueryValue(Ledgertype)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetLedgerAccHeadsbyLedgerType");
                 throw ex;
             }
-            return ledgerType;
+            return ledgerAccHeads;
         }
 
 

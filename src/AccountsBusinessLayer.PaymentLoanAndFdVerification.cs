@@ -69,14 +69,14 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<AdvancePayment> GetVerificationAdvancePeyments(string Roleid)
         {
-            List<AdvancePayment> instrumentSearch = new List<AdvancePayment>();
+            List<AdvancePayment> advancePayments = new List<AdvancePayment>();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
                 // The endpoint name is spelled "Peyments" on the server too. The route string must
                 // match it exactly.
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                advancePayments = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -85,7 +85,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return advancePayments;
         }
         /// <summary>
         /// Loads the verification record for one advance payment. The result is a list, so a
@@ -93,12 +93,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<AdvancePayment> GetVerificationAdvancePaybyId(int TransactionId)
         {
-            List<AdvancePayment> instrumentSearch = new List<AdvancePayment>();
+            List<AdvancePayment> advancePayments = new List<AdvancePayment>();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AdvancePayment>>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
+                advancePayments = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
 
             }
             catch (Exception exp)
@@ -107,7 +107,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return advancePayments;
         }
         /// <summary>
         /// Sends the approval and returns the server's string result. That string is null if the
@@ -133,12 +133,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public AdvancePayment GetAdvancePaybyId(int TransactionId)
         {
-            AdvancePayment instrumentSearch = new AdvancePayment();
+            AdvancePayment advancePayment = new AdvancePayment();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<AdvancePayment>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
+                advancePayment = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetAdvancePaybyId?TransactionId=" + TransactionId).Result.Data;
 
             }
             catch (Exception exp)
@@ -147,7 +147,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return advancePayment;
         }
         /// <summary>
         /// Sends edits to an advance payment with PUT. It does not approve the payment; that is
@@ -173,12 +173,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<RetentionPayment> GetVerificationRetentionPeyments(string Roleid)
         {
-            List<RetentionPayment> instrumentSearch = new List<RetentionPayment>();
+            List<RetentionPayment> retentionPayments = new List<RetentionPayment>();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<RetentionPayment>>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                retentionPayments = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -187,7 +187,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return retentionPayments;
         }
         /// <summary>
         /// Returns the invoices linked to a transaction reference number. TransRefno is escaped
@@ -195,12 +195,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ClientInvoiceCreation> GetTransactionInvoicebyRefno(string TransRefno)
         {
-            List<ClientInvoiceCreation> instrumentSearch = new List<ClientInvoiceCreation>();
+            List<ClientInvoiceCreation> invoices = new List<ClientInvoiceCreation>();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetTransactionInvoicebyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
+                invoices = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetTransactionInvoicebyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -209,7 +209,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return invoices;
         }
         /// <summary>
         /// Looks up a retention payment by reference number, not by numeric id as the advance
@@ -217,12 +217,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public RetentionPayment GetVerificationRetentionDetailsbyRefno(string TransRefno)
         {
-            RetentionPayment instrumentSearch = new RetentionPayment();
+            RetentionPayment retentionPayment = new RetentionPayment();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<RetentionPayment>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
+                retentionPayment = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationRetentionDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -231,7 +231,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return retentionPayment;
         }
         /// <summary>
         /// Approves a retention payment. Any failure, including a failed HTTP call surfacing
@@ -274,12 +274,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<HoldPayment> GetVerificationholdPeyments(string Roleid)
         {
-            List<HoldPayment> instrumentSearch = new List<HoldPayment>();
+            List<HoldPayment> holdPayments = new List<HoldPayment>();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HoldPayment>>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationholdPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                holdPayments = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationholdPeyments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -288,7 +288,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return holdPayments;
         }
         /// <summary>
         /// Looks up one hold payment by reference number. The result may be null if the server
@@ -296,12 +296,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public HoldPayment GetVerificationHoldDetailsbyRefno(string TransRefno)
         {
-            HoldPayment instrumentSearch = new HoldPayment();
+            HoldPayment holdPayment = new HoldPayment();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<HoldPayment>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationHoldDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
+                holdPayment = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationHoldDetailsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -310,7 +310,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return holdPayment;
         }
         /// <summary>
         /// Approves a hold payment with PUT and returns the server's message string.
@@ -351,12 +351,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<GeneralPayment> GetVerificationGeneralPayments(string Roleid)
         {
-            List<GeneralPayment> instrumentSearch = new List<GeneralPayment>();
+            List<GeneralPayment> generalPayments = new List<GeneralPayment>();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<GeneralPayment>>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationGeneralPayments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                generalPayments = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationGeneralPayments?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -365,19 +365,19 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return generalPayments;
         }
         /// <summary>
         /// Loads one general payment by reference number.
         /// </summary>
         public GeneralPayment GetGeneralPaymentsbyRefno(string TransRefno)
         {
-            GeneralPayment instrumentSearch = new GeneralPayment();
+            GeneralPayment generalPayment = new GeneralPayment();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<GeneralPayment>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetGeneralPaymentsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
+                generalPayment = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetGeneralPaymentsbyRefno?TransRefno=" + EncodeQueryValue(TransRefno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -386,7 +386,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return generalPayment;
         }
         /// <summary>
         /// Approves a general payment.
@@ -430,12 +430,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<UnSecuredLoan> GetVerificationUnsecuredLoans(string Roleid, string type)
         {
-            List<UnSecuredLoan> instrumentSearch = new List<UnSecuredLoan>();
+            List<UnSecuredLoan> loans = new List<UnSecuredLoan>();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<UnSecuredLoan>>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationUnsecuredLoans?Roleid=" + EncodeQueryValue(Roleid) + "&type=" + EncodeQueryValue(type)).Result.Data;
+                loans = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationUnsecuredLoans?Roleid=" + EncodeQueryValue(Roleid) + "&type=" + EncodeQueryValue(type)).Result.Data;
 
             }
             catch (Exception exp)
@@ -444,7 +444,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return loans;
         }
         /// <summary>
         /// The server needs the Type parameter as well as the reference number to pick the right
@@ -452,12 +452,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public UnSecuredLoan GetLoanbyRefno(string TransRefno, string Type)
         {
-            UnSecuredLoan instrumentSearch = new UnSecuredLoan();
+            UnSecuredLoan loan = new UnSecuredLoan();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<UnSecuredLoan>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetLoanbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
+                loan = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetLoanbyRefno?TransRefno=" + EncodeQueryValue(TransRefno) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
 
             }
             catch (Exception exp)
@@ -466,7 +466,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return loan;
         }
         /// <summary>
         /// Approves an unsecured loan. The loan object is sent as the request body.
@@ -507,12 +507,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<FDPayments> GetVerificationOpenFD(string Roleid)
         {
-            List<FDPayments> instrumentSearch = new List<FDPayments>();
+            List<FDPayments> openFdPayments = new List<FDPayments>();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<FDPayments>>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationOpenFD?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                openFdPayments = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetVerificationOpenFD?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception exp)
@@ -521,19 +521,19 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return openFdPayments;
         }
         /// <summary>
         /// Looks up one fixed deposit by its transaction number, sent as a string in the query.
         /// </summary>
         public FDPayments GetOpenFDbyTransno(string Transactionno)
         {
-            FDPayments instrumentSearch = new FDPayments();
+            FDPayments openFdPayment = new FDPayments();
             try
             {
 
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<FDPayments>>();
-                instrumentSearch = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetOpenFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
+                openFdPayment = serviceRepository.GetSingleItemRequest(@"api/Accounts/GetOpenFDbyTransno?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
 
             }
             catch (Exception exp)
@@ -542,7 +542,7 @@ namespace JalteTec.BusinessLayer
                 throw exp;
             }
 
-            return instrumentSearch;
+            return openFdPayment;
         }
         /// <summary>
         /// Approves an opened fixed deposit. There is no update method for fixed deposits among

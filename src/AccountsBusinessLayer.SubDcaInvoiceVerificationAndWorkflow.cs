@@ -284,11 +284,11 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ClientRecievables> GetVerificationClientRecievable(string Roleid)
         {
-            List<ClientRecievables> verifyInvoiceData = new List<ClientRecievables>();
+            List<ClientRecievables> verifyReceivables = new List<ClientRecievables>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>>();
-                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievable?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                verifyReceivables = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievable?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -296,7 +296,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return verifyInvoiceData;
+            return verifyReceivables;
         }
 
         /// <summary>
@@ -305,11 +305,11 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ClientRecievables> GetVerificationClientRecievablebyTransId(int TransactionId)
         {
-            List<ClientRecievables> verifyInvoiceData = new List<ClientRecievables>();
+            List<ClientRecievables> verifyReceivables = new List<ClientRecievables>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientRecievables>>>();
-                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievablebyTransId?TransactionId=" + TransactionId).Result.Data;
+                verifyReceivables = serviceRepository.GetSingleItemRequest("api/Accounts/GetVerificationClientRecievablebyTransId?TransactionId=" + TransactionId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -317,7 +317,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return verifyInvoiceData;
+            return verifyReceivables;
         }
         /// <summary>
         /// Returns the deductions recorded against an invoice number. The number is escaped and
@@ -325,11 +325,11 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ClientDeductions> GetClientDeductions(string InvoiceNo)
         {
-            List<ClientDeductions> verifyInvoiceData = new List<ClientDeductions>();
+            List<ClientDeductions> clientDeductions = new List<ClientDeductions>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientDeductions>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ClientDeductions>>>();
-                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientDeductions?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
+                clientDeductions = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientDeductions?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -337,7 +337,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return verifyInvoiceData;
+            return clientDeductions;
         }
 
         /// <summary>
@@ -346,11 +346,11 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public ClientRecievables GetClientRecievablebyId(int TransactionId)
         {
-            ClientRecievables verifyInvoiceData = new ClientRecievables();
+            ClientRecievables clientReceivable = new ClientRecievables();
             try
             {
                 ServiceRepositoryV1<ResponseResult<ClientRecievables>> serviceRepository = new ServiceRepositoryV1<ResponseResult<ClientRecievables>>();
-                verifyInvoiceData = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientRecievablebyId?TransactionId=" + TransactionId).Result.Data;
+                clientReceivable = serviceRepository.GetSingleItemRequest("api/Accounts/GetClientRecievablebyId?TransactionId=" + TransactionId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -358,7 +358,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return verifyInvoiceData;
+            return clientReceivable;
         }
 
         /// <summary>

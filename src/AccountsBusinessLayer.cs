@@ -137,12 +137,12 @@ namespace JalteTec.BusinessLayer
        // GetAllBankDetails
         public List<AddBankDetails> GetAllBankDetails()
         {
-            List<AddBankDetails> _costCenterDetails = new List<AddBankDetails>();
+            List<AddBankDetails> _bankDetails = new List<AddBankDetails>();
             try
             {
 
                 ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<AddBankDetails>>>();
-                _costCenterDetails = _serviceRepository.GetSingleItemRequest("api/Accounts/GetAllBankDetails").Result.Data;
+                _bankDetails = _serviceRepository.GetSingleItemRequest("api/Accounts/GetAllBankDetails").Result.Data;
 
             }
             catch (Exception ex)
@@ -150,7 +150,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", (_businessLayer + "GetAllBankDetails"));
                 throw ex;
             }
-            return _costCenterDetails;
+            return _bankDetails;
         }
 
         public string UpdateBankDetails(AddBankDetails newBankDetails)
@@ -414,12 +414,12 @@ namespace JalteTec.BusinessLayer
 
         public List<DCABudgetDetails> GetDCABudgetDetails(string CCCode, string Subtype,string Year,int CCTypeId)
         {
-            List<DCABudgetDetails> _GetCCDetails = new List<DCABudgetDetails>();
+            List<DCABudgetDetails> _dcaBudgetDetails = new List<DCABudgetDetails>();
             try
             {
 
                 ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCABudgetDetails>>>();
-                _GetCCDetails = _serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetails?CCCode=" + EncodeQueryValue(CCCode) + "&Subtype=" + EncodeQueryValue(Subtype)+ "&Year=" +EncodeQueryValue(Year)+ "&CCTypeId=" +CCTypeId).Result.Data;
+                _dcaBudgetDetails = _serviceRepository.GetSingleItemRequest("api/Accounts/GetDCABudgetDetails?CCCode=" + EncodeQueryValue(CCCode) + "&Subtype=" + EncodeQueryValue(Subtype)+ "&Year=" +EncodeQueryValue(Year)+ "&CCTypeId=" +CCTypeId).Result.Data;
                
             }
             catch (Exception ex)
@@ -427,7 +427,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", (_businessLayer + "GetDCABudgetDetails"));
                 throw ex;
             }
-            return _GetCCDetails;
+            return _dcaBudgetDetails;
         }
         public string SaveCCAmendBudget(AmendCCBudget amendCCBudget)
         {
