@@ -24,7 +24,7 @@ namespace JalteTec.BusinessLayer
                 // A null CcCode is joined as empty text, so the request goes out with nothing
                 // after "CcCode=". The result is whatever Data the service returns, which may be
                 // null rather than the empty list set above.
-                lstDCAnames = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetDCAForCleintInvDeduction?CcCode=" + EncodeQueryValue(CcCode))).Result.Data;
+                lstDCAnames = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetDCAForCleintInvDeduction?CcCode=" + EncodeQueryValue(CcCode)).Result.Data;
                 return lstDCAnames;
             }
 
@@ -49,7 +49,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
                 // A null DCAid adds nothing after "DCAid=", because escaping a null value gives
                 // empty text.
-                lstSubDCAnames = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetSubDCAForCleintInvDeduction?DCAid=" + EncodeQueryValue(DCAid))).Result.Data;
+                lstSubDCAnames = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetSubDCAForCleintInvDeduction?DCAid=" + EncodeQueryValue(DCAid)).Result.Data;
                 return lstSubDCAnames;
             }
 
@@ -70,7 +70,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
                 // A null DCACode is sent as an empty value.
-                lstSubDCAnames = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetSubDCAForCleintInvDeductionbycode?DCACode=" + EncodeQueryValue(DCACode))).Result.Data;
+                lstSubDCAnames = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetSubDCAForCleintInvDeductionbycode?DCACode=" + EncodeQueryValue(DCACode)).Result.Data;
                 return lstSubDCAnames;
             }
 
@@ -110,7 +110,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<PaymentTypes>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<PaymentTypes>>>();
-                lstPtNames = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetPaymentTypes")).Result.Data;
+                lstPtNames = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetPaymentTypes").Result.Data;
                 return lstPtNames;
             }
 
@@ -133,7 +133,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<AddCostCenter>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<AddCostCenter>>();
                 // Data may come back null when the service finds no cost centre, so the new
                 // AddCostCenter above is not a fallback.
-                ccdetails = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetCCDetailsForGridbyId?CCid=" + CCid)).Result.Data;
+                ccdetails = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetCCDetailsForGridbyId?CCid=" + CCid).Result.Data;
                 return ccdetails;
             }
 
@@ -195,7 +195,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<AddCostCenter>>>();
                 // The query keeps CCid first and then cctype. The service reads the values by
                 // name, so their order does not matter.
-                lstccdetails = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetCCExtraDetailsbyId?CCid=" + CCid + "&cctype=" + EncodeQueryValue(cctype))).Result.Data;
+                lstccdetails = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetCCExtraDetailsbyId?CCid=" + CCid + "&cctype=" + EncodeQueryValue(cctype)).Result.Data;
                 return lstccdetails;
             }
 
@@ -216,7 +216,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Client>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<Client>>>();
-                lstRetentClients = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvClients")).Result.Data;
+                lstRetentClients = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvClients").Result.Data;
                 return lstRetentClients;
             }
 
@@ -235,7 +235,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubClient>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                lstRetentSubClients = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvSubClients?clientcode=" + EncodeQueryValue(clientcode))).Result.Data;
+                lstRetentSubClients = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvSubClients?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
                 return lstRetentSubClients;
             }
 
@@ -255,7 +255,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                lstRetentCostcenters = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvCCbyClients?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode))).Result.Data;
+                lstRetentCostcenters = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvCCbyClients?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode)).Result.Data;
                 return lstRetentCostcenters;
             }
 
@@ -276,7 +276,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientPO>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                lstRetentClientPO = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode) + "&CCCode=" + EncodeQueryValue(CCCode))).Result.Data;
+                lstRetentClientPO = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode) + "&CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
                 return lstRetentClientPO;
             }
             catch (Exception ex)
@@ -296,7 +296,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                lstRetentPayInvDetails = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvDetails?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PO=" + EncodeQueryValue(PO))).Result.Data;
+                lstRetentPayInvDetails = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetRetentPayInvDetails?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PO=" + EncodeQueryValue(PO)).Result.Data;
                 return lstRetentPayInvDetails;
             }
 
@@ -317,7 +317,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<BankchequeNos>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<BankchequeNos>>>();
-                lstBankchequeNos = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetChequeNos?bankname=" + EncodeQueryValue(bankname))).Result.Data;
+                lstBankchequeNos = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetChequeNos?bankname=" + EncodeQueryValue(bankname)).Result.Data;
                 return lstBankchequeNos;
             }
 
@@ -354,7 +354,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Client>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<Client>>>();
-                lstClients = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvClients")).Result.Data;
+                lstClients = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvClients").Result.Data;
                 return lstClients;
             }
 
@@ -373,7 +373,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubClient>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                lstsubclients = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvSubClients?clientcode=" + EncodeQueryValue(clientcode))).Result.Data;
+                lstsubclients = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvSubClients?clientcode=" + EncodeQueryValue(clientcode)).Result.Data;
                 return lstsubclients;
             }
 
@@ -393,7 +393,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                lstCostcenters = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvCCbyClients?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode))).Result.Data;
+                lstCostcenters = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvCCbyClients?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode)).Result.Data;
                 return lstCostcenters;
             }
 
@@ -413,7 +413,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientPO>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                lstClientPO = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode) + "&CCCode=" + EncodeQueryValue(CCCode))).Result.Data;
+                lstClientPO = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvPO?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode) + "&CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
                 return lstClientPO;
             }
             catch (Exception ex)
@@ -433,7 +433,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                lstHoldPayInvDetails = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvDetails?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PO=" + EncodeQueryValue(PO))).Result.Data;
+                lstHoldPayInvDetails = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetHoldPayInvDetails?ClientCode=" + EncodeQueryValue(ClientCode) + "&SClientcode=" + EncodeQueryValue(SClientcode) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PO=" + EncodeQueryValue(PO)).Result.Data;
                 return lstHoldPayInvDetails;
             }
 
@@ -472,7 +472,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Client>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<Client>>>();
-                lstPOClients = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetAdvPayPOClients")).Result.Data;
+                lstPOClients = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetAdvPayPOClients").Result.Data;
                 return lstPOClients;
             }
 
@@ -492,7 +492,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubClient>>> serviceRepositoryV1 = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                lstPOSubClients = (serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetAdvPayPOSubClients?ClientCode=" + EncodeQueryValue(ClientCode))).Result.Data;
+                lstPOSubClients = serviceRepositoryV1.GetSingleItemRequest("api/Accounts/GetAdvPayPOSubClients?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
                 return lstPOSubClients;
             }
 
