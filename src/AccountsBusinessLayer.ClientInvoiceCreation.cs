@@ -54,18 +54,18 @@ namespace JalteTec.BusinessLayer
         }
         public List<SubClient> GetSubClientbyClientCode(string ClientCode)
         {
-            List<SubClient> cc = new List<SubClient>();
+            List<SubClient> result = new List<SubClient>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientbyClientCode?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientbyClientCode?ClientCode=" + EncodeQueryValue(ClientCode)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubClientbyClientCode");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// Both codes are escaped and appended, in the order ClientCode then Subclient, to match
@@ -106,63 +106,63 @@ namespace JalteTec.BusinessLayer
         }
         public List<CCSubType> GetCCSubTypes()
         {
-            List<CCSubType> cc = new List<CCSubType>();
+            List<CCSubType> result = new List<CCSubType>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CCSubType>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCCSubTypes").Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetCCSubTypes").Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCSubTypes");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         public List<CCTypes> GetInvoiceType()
         {
-            List<CCTypes> cc = new List<CCTypes>();
+            List<CCTypes> result = new List<CCTypes>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CCTypes>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetInvoiceType").Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetInvoiceType").Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetInvoiceType");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         public List<CostCenter> GetCostCenterbySubType(string SubType)
         {
-            List<CostCenter> cc = new List<CostCenter>();
+            List<CostCenter> result = new List<CostCenter>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCostCenterbySubType?SubType=" + EncodeQueryValue(SubType)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetCostCenterbySubType?SubType=" + EncodeQueryValue(SubType)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCostCenterbySubType");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         public List<Client> GetClientbyCostCenter(string InvType, string CcCode)
         {
-            List<Client> cc = new List<Client>();
+            List<Client> result = new List<Client>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<Client>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientbyCostCenter?InvType=" + EncodeQueryValue(InvType) + "&CcCode=" + EncodeQueryValue(CcCode)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientbyCostCenter?InvType=" + EncodeQueryValue(InvType) + "&CcCode=" + EncodeQueryValue(CcCode)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientbyCostCenter");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// Narrows sub-clients by invoice type, cost centre and client. All three values are
@@ -170,18 +170,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<SubClient> GetSubClientsbyClient(string InvType, string CcCode, string Clientcode)
         {
-            List<SubClient> cc = new List<SubClient>();
+            List<SubClient> result = new List<SubClient>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubClient>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientsbyClient?InvType=" + EncodeQueryValue(InvType) + "&CcCode=" + EncodeQueryValue(CcCode) + "&Clientcode=" + EncodeQueryValue(Clientcode)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientsbyClient?InvType=" + EncodeQueryValue(InvType) + "&CcCode=" + EncodeQueryValue(CcCode) + "&Clientcode=" + EncodeQueryValue(Clientcode)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubClientsbyClient");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// The query lists CcCode, Clientcode and SubClient in an order different from the
@@ -189,18 +189,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ClientPO> GetSubClientPOForInvoice(string SubClient, string CcCode, string Clientcode)
         {
-            List<ClientPO> cc = new List<ClientPO>();
+            List<ClientPO> result = new List<ClientPO>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientPOForInvoice?CcCode=" + EncodeQueryValue(CcCode) + "&Clientcode=" + EncodeQueryValue(Clientcode) + "&SubClient=" + EncodeQueryValue(SubClient)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubClientPOForInvoice?CcCode=" + EncodeQueryValue(CcCode) + "&Clientcode=" + EncodeQueryValue(Clientcode) + "&SubClient=" + EncodeQueryValue(SubClient)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubClientPOForInvoice");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// Takes the invoice date as a DateTime. It is formatted with the invariant culture and
@@ -208,21 +208,21 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<DCA> GetClientInvTaxDCA(string CCCode, string TaxType, DateTime invdate)
         {
-            List<DCA> cc = new List<DCA>();
+            List<DCA> result = new List<DCA>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
                 // This method calls the GetInvoiceTaxDCACodes endpoint, while
                 // GetClientInvTaxDCACodes below calls GetClientInvTaxDCA. Keep the pairing in mind
                 // when changing either.
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetInvoiceTaxDCACodes?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&invdate=" + EncodeQueryValue(invdate.ToString(CultureInfo.InvariantCulture))).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetInvoiceTaxDCACodes?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&invdate=" + EncodeQueryValue(invdate.ToString(CultureInfo.InvariantCulture))).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxDCA");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// Takes the invoice date as a string that is already formatted. It is escaped for the
@@ -230,33 +230,33 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<DCA> GetClientInvTaxDCACodes(string CCCode, string TaxType, string invdate)
         {
-            List<DCA> cc = new List<DCA>();
+            List<DCA> result = new List<DCA>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxDCA?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&invdate=" + EncodeQueryValue(invdate)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxDCA?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&invdate=" + EncodeQueryValue(invdate)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxDCACodes");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         public List<SubDCA> GetSubDCAbyDCA(string DCACode)
         {
-            List<SubDCA> cc = new List<SubDCA>();
+            List<SubDCA> result = new List<SubDCA>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + EncodeQueryValue(DCACode)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + EncodeQueryValue(DCACode)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSubDCAbyDCA");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// Tax numbers are looked up by DCA code and tax type. An empty list is returned only if
@@ -264,18 +264,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<TaxNo> GetClientInvTaxNos(string DCACode, string Taxtype)
         {
-            List<TaxNo> cc = new List<TaxNo>();
+            List<TaxNo> result = new List<TaxNo>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<TaxNo>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxNos?DCACode=" + EncodeQueryValue(DCACode) + "&Taxtype=" + EncodeQueryValue(Taxtype)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxNos?DCACode=" + EncodeQueryValue(DCACode) + "&Taxtype=" + EncodeQueryValue(Taxtype)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxNos");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// Posts the whole invoice, including its nested data, in one request. The result is true
@@ -300,49 +300,49 @@ namespace JalteTec.BusinessLayer
 
         public List<BankDetails> GetBankDetails()
         {
-            List<BankDetails> cc = new List<BankDetails>();
+            List<BankDetails> result = new List<BankDetails>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<BankDetails>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetBankDetails");
                 throw ex;
             }
-            return cc;
+            return result;
         }
 
         public List<CCInvoiceType> GetClientPaymentInvType()
         {
-            List<CCInvoiceType> cc = new List<CCInvoiceType>();
+            List<CCInvoiceType> result = new List<CCInvoiceType>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CCInvoiceType>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientPaymentInvType").Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientPaymentInvType").Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientPaymentInvType");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         public List<ClientPO> GetClientInvPObyCC(string CCCode)
         {
-            List<ClientPO> cc = new List<ClientPO>();
+            List<ClientPO> result = new List<ClientPO>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientPO>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvPObyCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvPObyCC?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvPObyCC");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// Both cost centre and PO number are required by the query. A missing value is sent as an
@@ -350,18 +350,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ClientInvoice> GetClientInvNobyCCPO(string CCCode,string PONo)
         {
-            List<ClientInvoice> cc = new List<ClientInvoice>();
+            List<ClientInvoice> result = new List<ClientInvoice>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientInvoice>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvNobyCCPO?CCCode=" + EncodeQueryValue(CCCode)+"&PONo="+EncodeQueryValue(PONo)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvNobyCCPO?CCCode=" + EncodeQueryValue(CCCode)+"&PONo="+EncodeQueryValue(PONo)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvNobyCCPO");
                 throw ex;
             }
-            return cc;
+            return result;
         }
         /// <summary>
         /// The integer id is formatted with the default int conversion, so no culture-specific
@@ -369,18 +369,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ClientInvoiceCreation> GetClientInvDetailsbyId(int InvId)
         {
-            List<ClientInvoiceCreation> cc = new List<ClientInvoiceCreation>();
+            List<ClientInvoiceCreation> result = new List<ClientInvoiceCreation>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientInvoiceCreation>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvDetailsbyId?InvId=" + InvId).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvDetailsbyId?InvId=" + InvId).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvDetailsbyId");
                 throw ex;
             }
-            return cc;
+            return result;
         }
 
         /// <summary>
@@ -389,18 +389,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ClientTaxes> GetClientInvTaxDetails(int InvId)
         {
-            List<ClientTaxes> cc = new List<ClientTaxes>();
+            List<ClientTaxes> result = new List<ClientTaxes>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<ClientTaxes>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxDetails?InvId=" + InvId).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetClientInvTaxDetails?InvId=" + InvId).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetClientInvTaxDetails");
                 throw ex;
             }
-            return cc;
+            return result;
         }
 
         /// <summary>
@@ -409,18 +409,18 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<CostCenter> GetCCForCleintInvDeduction(string CCCode)
         {
-            List<CostCenter> cc = new List<CostCenter>();
+            List<CostCenter> result = new List<CostCenter>();
             try
             {
                 var serviceRepo = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                cc = serviceRepo.GetSingleItemRequest("api/Accounts/GetCCForCleintInvDeduction?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
+                result = serviceRepo.GetSingleItemRequest("api/Accounts/GetCCForCleintInvDeduction?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetCCForCleintInvDeduction");
                 throw ex;
             }
-            return cc;
+            return result;
         }
 
     }
