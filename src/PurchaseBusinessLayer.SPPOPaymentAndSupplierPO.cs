@@ -21,11 +21,11 @@ namespace JalteTec.BusinessLayer
             List<BankDetails> bankDetails = new List<BankDetails>();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<BankDetails>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankDetails>>>();
                 // Reading .Result waits synchronously on the request task. A failed request
                 // therefore reaches the catch wrapped in an AggregateException rather than as the
                 // inner exception.
-                bankDetails = serviceRepositoy.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
+                bankDetails = serviceRepository.GetSingleItemRequest("api/Accounts/GetBankDetails").Result.Data;
 
             }
             catch (Exception ex)
@@ -54,8 +54,8 @@ namespace JalteTec.BusinessLayer
             List<InvoiceTaxDeductionDetails> taxDeductionDetails = new List<InvoiceTaxDeductionDetails>();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<InvoiceTaxDeductionDetails>>>();
-                taxDeductionDetails = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetInvoiceTaxDeduction?InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<InvoiceTaxDeductionDetails>>>();
+                taxDeductionDetails = serviceRepository.GetSingleItemRequest("api/Purchase/GetInvoiceTaxDeduction?InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -78,8 +78,8 @@ namespace JalteTec.BusinessLayer
             SPPOInvoicePayment advance = new SPPOInvoicePayment();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<SPPOInvoicePayment>>();
-                advance = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetAdvancebyPO?PONumber=" + EncodeQueryValue(PONumber) + "&InvNumber=" + EncodeQueryValue(InvNumber) + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<SPPOInvoicePayment>>();
+                advance = serviceRepository.GetSingleItemRequest("api/Purchase/GetAdvancebyPO?PONumber=" + EncodeQueryValue(PONumber) + "&InvNumber=" + EncodeQueryValue(InvNumber) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -102,11 +102,11 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                var serviceRepositoy = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
 
                 // The string returned is the Data of the service response, and it may be null.
                 // Callers decide success from its content, because no check is made here.
-                result = serviceRepositoy.PostRequestMultipleType("api/Purchase/SaveNewSPPOInvoicePayment", payData).Result.Data;
+                result = serviceRepository.PostRequestMultipleType("api/Purchase/SaveNewSPPOInvoicePayment", payData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -124,9 +124,9 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                var serviceRepositoy = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
 
-                result = serviceRepositoy.PostRequestMultipleType("api/Purchase/SaveNewSPPOAdvancePayment", payData).Result.Data;
+                result = serviceRepository.PostRequestMultipleType("api/Purchase/SaveNewSPPOAdvancePayment", payData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -143,9 +143,9 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                var serviceRepositoy = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
 
-                result = serviceRepositoy.PostRequestMultipleType("api/Purchase/SaveNewSupplierAdvancePayment", payData).Result.Data;
+                result = serviceRepository.PostRequestMultipleType("api/Purchase/SaveNewSupplierAdvancePayment", payData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -163,9 +163,9 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                var serviceRepositoy = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
 
-                result = serviceRepositoy.PostRequestMultipleType("api/Purchase/SaveNewSPPORetentionPayment", payData).Result.Data;
+                result = serviceRepository.PostRequestMultipleType("api/Purchase/SaveNewSPPORetentionPayment", payData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -183,9 +183,9 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                var serviceRepositoy = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepository<SPPOInvoicePayment, ResponseResult<string>>();
 
-                result = serviceRepositoy.PostRequestMultipleType("api/Purchase/SaveNewSPPOHoldPayment", payData).Result.Data;
+                result = serviceRepository.PostRequestMultipleType("api/Purchase/SaveNewSPPOHoldPayment", payData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -203,10 +203,10 @@ namespace JalteTec.BusinessLayer
             List<SPPOInvoicePayment> advance = new List<SPPOInvoicePayment>();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoicePayment>>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoicePayment>>>();
                 // The verification list depends on both the role and the pay type. The same role
                 // can therefore get different lists for different pay types.
-                advance = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVerificationInvoiceAdvancePay?Roleid=" + Roleid + "&paytype=" + EncodeQueryValue(paytype) + "" ?? "").Result.Data;
+                advance = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationInvoiceAdvancePay?Roleid=" + Roleid + "&paytype=" + EncodeQueryValue(paytype) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -225,8 +225,8 @@ namespace JalteTec.BusinessLayer
             List<SPPOPaymentTypes> paymentTypes = new List<SPPOPaymentTypes>();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<SPPOPaymentTypes>>>();
-                paymentTypes = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSupplierPaymentTypes").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOPaymentTypes>>>();
+                paymentTypes = serviceRepository.GetSingleItemRequest("api/Purchase/GetSupplierPaymentTypes").Result.Data;
 
             }
             catch (Exception ex)
@@ -251,8 +251,8 @@ namespace JalteTec.BusinessLayer
             List<SPPOInvoicePayment> vendors = new List<SPPOInvoicePayment>();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoicePayment>>>();
-                vendors = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVerificationVendorPayments?Roleid=" + Roleid + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoicePayment>>>();
+                vendors = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationVendorPayments?Roleid=" + Roleid + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -275,8 +275,8 @@ namespace JalteTec.BusinessLayer
             SPPOInvoicePayment pays = new SPPOInvoicePayment();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<SPPOInvoicePayment>>();
-                pays = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVerificationVendorPaybyRefno?Refno=" + EncodeQueryValue(Refno) + "&Transtype=" + EncodeQueryValue(Transtype) + "&Vendorcode=" + EncodeQueryValue(Vendorcode) + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<SPPOInvoicePayment>>();
+                pays = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationVendorPaybyRefno?Refno=" + EncodeQueryValue(Refno) + "&Transtype=" + EncodeQueryValue(Transtype) + "&Vendorcode=" + EncodeQueryValue(Vendorcode) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -299,11 +299,11 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV2<SPPOInvoicePayment, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepositoryV2<SPPOInvoicePayment, ResponseResult<string>>();
 
                 // As with the saves, nothing is logged here, and the rethrown exception carries
                 // the failure to the caller.
-                result = serviceRepositoy.PutRequestMultipleType("api/Purchase/ApproveVendorPayment", apprVendor).Result.Data;
+                result = serviceRepository.PutRequestMultipleType("api/Purchase/ApproveVendorPayment", apprVendor).Result.Data;
             }
             catch (Exception ex)
             {
@@ -324,8 +324,8 @@ namespace JalteTec.BusinessLayer
             List<SPPO> pos = new List<SPPO>();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
-                pos = serviceRepositoy.GetSingleItemRequest("api/Reports/GetSPPOReportData?Roleid=" + Roleid + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
+                pos = serviceRepository.GetSingleItemRequest("api/Reports/GetSPPOReportData?Roleid=" + Roleid + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -348,8 +348,8 @@ namespace JalteTec.BusinessLayer
             PaymentAccess payAccess = new PaymentAccess();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<PaymentAccess>>();
-                payAccess = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVendorPaymentCC?Roleid=" + Roleid + "&Userid=" + Userid + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<PaymentAccess>>();
+                payAccess = serviceRepository.GetSingleItemRequest("api/Purchase/GetVendorPaymentCC?Roleid=" + Roleid + "&Userid=" + Userid + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -371,8 +371,8 @@ namespace JalteTec.BusinessLayer
             List<Vendor> vendors = new List<Vendor>();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                vendors = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSPPOPaymentVendorbyCC?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" +EncodeQueryValue(CCCode)+"&PaymentType="+EncodeQueryValue(PaymentType)+ "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
+                vendors = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOPaymentVendorbyCC?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" +EncodeQueryValue(CCCode)+"&PaymentType="+EncodeQueryValue(PaymentType)+ "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -395,8 +395,8 @@ namespace JalteTec.BusinessLayer
             List<CostCenter> ccList = new List<CostCenter>();
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                ccList = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetVendorPaymentOtherCC?CurrentCC="+EncodeQueryValue(CurrentCC)+ "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
+                ccList = serviceRepository.GetSingleItemRequest("api/Purchase/GetVendorPaymentOtherCC?CurrentCC="+EncodeQueryValue(CurrentCC)+ "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -420,8 +420,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<SupplierPO>>();
-                supIndent = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSupplierIndent").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<SupplierPO>>();
+                supIndent = serviceRepository.GetSingleItemRequest("api/Purchase/GetSupplierIndent").Result.Data;
 
             }
             catch (Exception ex)
@@ -445,8 +445,8 @@ namespace JalteTec.BusinessLayer
             CheckPOType pOType = new CheckPOType();          
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<CheckPOType>>();
-                pOType = serviceRepositoy.GetSingleItemRequest("api/Purchase/CheckIfPartIndentExistForIndentNo?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<CheckPOType>>();
+                pOType = serviceRepository.GetSingleItemRequest("api/Purchase/CheckIfPartIndentExistForIndentNo?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -469,8 +469,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<POQuantityData>>>();
-                poQty = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSupplerPOGridData?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<POQuantityData>>>();
+                poQty = serviceRepository.GetSingleItemRequest("api/Purchase/GetSupplerPOGridData?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -491,8 +491,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                vendors = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetSupplierVendors").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
+                vendors = serviceRepository.GetSingleItemRequest("api/Purchase/GetSupplierVendors").Result.Data;
 
             }
             catch (Exception ex)
@@ -517,8 +517,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<List<SupplierPO>>>();
-                supplierPOs = serviceRepositoy.GetSingleItemRequest("api/Purchase/GetPreviousePODetails?Itemcode=" + EncodeQueryValue(Itemcode) + "" ?? "").Result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SupplierPO>>>();
+                supplierPOs = serviceRepository.GetSingleItemRequest("api/Purchase/GetPreviousePODetails?Itemcode=" + EncodeQueryValue(Itemcode) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)
@@ -542,9 +542,9 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                var serviceRepositoy = new ServiceRepository<SupplierPO, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepository<SupplierPO, ResponseResult<string>>();
 
-                result = serviceRepositoy.PostRequestMultipleType("api/Purchase/CheckBudgetForSupplierPO", supplierPO).Result.Data;
+                result = serviceRepository.PostRequestMultipleType("api/Purchase/CheckBudgetForSupplierPO", supplierPO).Result.Data;
             }
             catch (Exception ex)
             {
@@ -562,9 +562,9 @@ namespace JalteTec.BusinessLayer
             string result = null;
             try
             {
-                var serviceRepositoy = new ServiceRepository<SupplierPO, ResponseResult<string>>();
+                var serviceRepository = new ServiceRepository<SupplierPO, ResponseResult<string>>();
 
-                result = serviceRepositoy.PostRequestMultipleType("api/Purchase/SaveSupplierPO", poData).Result.Data;
+                result = serviceRepository.PostRequestMultipleType("api/Purchase/SaveSupplierPO", poData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -583,10 +583,10 @@ namespace JalteTec.BusinessLayer
             string result = "";
             try
             {
-                var serviceRepositoy = new ServiceRepositoryV1<ResponseResult<string>>();
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<string>>();
                 // The indent number is escaped before it is appended, and a null number is sent as
                 // an empty value.
-                result = serviceRepositoy.GetSingleItemRequest("api/Accounts/CancelIndent?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/CancelIndent?IndentNo=" + EncodeQueryValue(IndentNo) + "" ?? "").Result.Data;
 
             }
             catch (Exception ex)

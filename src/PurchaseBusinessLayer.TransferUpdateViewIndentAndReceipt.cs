@@ -158,8 +158,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ToCC>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/GetCentralCostCenterCodesITTO?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "&CC=" + EncodeQueryValue(CC) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ToCC>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetCentralCostCenterCodesITTO?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "&CC=" + EncodeQueryValue(CC) ?? "").Result;
                 CCodes = result.Data;
             }
             catch (Exception ex)
@@ -180,8 +180,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/GetItemTransferDetailscsk?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemTransferDetailscsk?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid) ?? "").Result;
                 Items = result.Data;
             }
             catch (Exception ex)
@@ -203,8 +203,8 @@ namespace JalteTec.BusinessLayer
             string id = null;
             try
             {
-                var serviceReposubstock = new ServiceRepository<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer, ResponseResult<string>>();
-                var result = serviceReposubstock.PostRequestMultipleType("api/Purchase/SaveCSKItemsTransfer", Ind).Result;
+                var serviceRepository = new ServiceRepository<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer, ResponseResult<string>>();
+                var result = serviceRepository.PostRequestMultipleType("api/Purchase/SaveCSKItemsTransfer", Ind).Result;
                 id = result.Data;
             }
             catch (Exception ex)
@@ -226,8 +226,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.CostCenters>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/GetCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.CostCenters>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result;
                 CostCenter = result.Data;
             }
             catch (Exception ex)
@@ -250,8 +250,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewIndentGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate) ?? "").Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -273,8 +273,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewIndentItemsDetails?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentItemsDetails?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -295,8 +295,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewIndentItemstransferDetails?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentItemstransferDetails?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -317,8 +317,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewIndentRemarks?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentRemarks?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -340,8 +340,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.TransferCostCenters>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/GetTransferCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.TransferCostCenters>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result;
                 CostCenter = result.Data;
             }
             catch (Exception ex)
@@ -362,8 +362,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewTransferGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate) ?? "").Result;
                 Transfers = result.Data;
             }
             catch (Exception ex)
@@ -384,8 +384,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewTransferItemsDetails?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsDetails?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -406,8 +406,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewTransferItemsRemarks?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsRemarks?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -430,8 +430,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepoSuspendItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepoSuspendItem.GetSingleItemRequest("api/Purchase/GetTransferRecieptDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UId=" + EncodeQueryValue(UID) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UId=" + EncodeQueryValue(UID) ?? "").Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -452,8 +452,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepoSuspendItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepoSuspendItem.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGrid?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGrid?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type) ?? "").Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -496,8 +496,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepoSuspendItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepoSuspendItem.GetSingleItemRequest("api/Purchase/GetTransferRecieptOthersDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(UID) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptOthersDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(UID) ?? "").Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -518,8 +518,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepoSuspendItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepoSuspendItem.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGridOthers?Mrrno=" + EncodeQueryValue(Mrrno) + "&Type=" + EncodeQueryValue(Type) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGridOthers?Mrrno=" + EncodeQueryValue(Mrrno) + "&Type=" + EncodeQueryValue(Type) ?? "").Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)

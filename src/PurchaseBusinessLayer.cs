@@ -44,11 +44,11 @@ namespace JalteTec.BusinessLayer
                 // Uses ServiceRepository rather than ServiceRepositoryV2, which the other save
                 // methods use; the two are not interchangeable without checking which base address
                 // or settings each one applies.
-                ServiceRepository<HSN, ResponseResult<string>> _respository = new ServiceRepository<HSN, ResponseResult<string>>();
+                ServiceRepository<HSN, ResponseResult<string>> _serviceRepository = new ServiceRepository<HSN, ResponseResult<string>>();
                 // Reading .Result blocks the calling thread until the request completes, and a
                 // failure inside the task surfaces as an AggregateException wrapping the real
                 // error.
-                response = _respository.PostRequestMultipleType("api/Purchase/SaveHSNDetails", newhsndetails).Result.Data;
+                response = _serviceRepository.PostRequestMultipleType("api/Purchase/SaveHSNDetails", newhsndetails).Result.Data;
             }
             catch (Exception ex)
             {
@@ -66,8 +66,8 @@ namespace JalteTec.BusinessLayer
             // empty list created above is replaced in every successful call.
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<HSN>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/Gethsndetails?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<HSN>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/Gethsndetails?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -84,10 +84,10 @@ namespace JalteTec.BusinessLayer
             List<HSN> res = new List<HSN>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<HSN>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
+                ServiceRepositoryV1<ResponseResult<List<HSN>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
                 // The query key here is "rowid" in lower case, while GetReturnVerificationHSNId
                 // sends "Rowid"; each must match what its own endpoint binds.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GethsnverificationbyId?rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GethsnverificationbyId?rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -104,8 +104,8 @@ namespace JalteTec.BusinessLayer
             {
                 // Verify and update go out as PUT through ServiceRepositoryV2; the string in Data
                 // is returned unchanged for the caller to interpret.
-                ServiceRepositoryV2<HSN, ResponseResult<string>> _respository = new ServiceRepositoryV2<HSN, ResponseResult<string>>();
-                response = _respository.PutRequestMultipleType("api/Purchase/Verifyhsn", hsn).Result.Data;
+                ServiceRepositoryV2<HSN, ResponseResult<string>> _serviceRepository = new ServiceRepositoryV2<HSN, ResponseResult<string>>();
+                response = _serviceRepository.PutRequestMultipleType("api/Purchase/Verifyhsn", hsn).Result.Data;
             }
             catch (Exception ex)
             {
@@ -121,8 +121,8 @@ namespace JalteTec.BusinessLayer
             HSN res = new HSN();
             try
             {
-                ServiceRepositoryV1<ResponseResult<HSN>> _loginrepository = new ServiceRepositoryV1<ResponseResult<HSN>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetReturnHSNbyId?Rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<HSN>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<HSN>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetReturnHSNbyId?Rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -137,8 +137,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<HSN, ResponseResult<string>> _respository = new ServiceRepositoryV2<HSN, ResponseResult<string>>();
-                response = _respository.PutRequestMultipleType("api/Purchase/UpdateHSNData", hsn).Result.Data;
+                ServiceRepositoryV2<HSN, ResponseResult<string>> _serviceRepository = new ServiceRepositoryV2<HSN, ResponseResult<string>>();
+                response = _serviceRepository.PutRequestMultipleType("api/Purchase/UpdateHSNData", hsn).Result.Data;
             }
             catch (Exception ex)
             {
@@ -156,10 +156,10 @@ namespace JalteTec.BusinessLayer
             List<HSNcodes> res = new List<HSNcodes>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<HSNcodes>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSNcodes>>>();
+                ServiceRepositoryV1<ResponseResult<List<HSNcodes>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSNcodes>>>();
                 // This endpoint takes no parameters, so the same full list comes back on every
                 // call.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetHSNCodes").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetHSNCodes").Result.Data;
             }
             catch (Exception ex)
             {
@@ -174,8 +174,8 @@ namespace JalteTec.BusinessLayer
             List<HSN> res = new List<HSN>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<HSN>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetHSNDetails?Id=" + EncodeQueryValue(id) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<HSN>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetHSNDetails?Id=" + EncodeQueryValue(id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -190,8 +190,8 @@ namespace JalteTec.BusinessLayer
             List<HSNCategory> res = new List<HSNCategory>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<HSNCategory>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSNCategory>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetHSNCategory").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<HSNCategory>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSNCategory>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetHSNCategory").Result.Data;
             }
             catch (Exception ex)
             {
@@ -206,11 +206,11 @@ namespace JalteTec.BusinessLayer
             List<ItemCategoryType> res = new List<ItemCategoryType>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>>();
+                ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>>();
                 // Getcategories and Getcategoriesfill call different endpoints
                 // ("GetitemcategoryDetails" versus "GetitemcategoryDetailsfill") but return the
                 // same element type.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetitemcategoryDetails").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetitemcategoryDetails").Result.Data;
             }
             catch (Exception ex)
             {
@@ -225,8 +225,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>> _respository = new ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>>();
-                response = _respository.PostRequestMultipleType("api/Purchase/SaveItemCategory", Cat).Result.Data;
+                ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>> _serviceRepository = new ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>>();
+                response = _serviceRepository.PostRequestMultipleType("api/Purchase/SaveItemCategory", Cat).Result.Data;
             }
             catch (Exception ex)
             {
@@ -240,8 +240,8 @@ namespace JalteTec.BusinessLayer
             List<ItemCategoryType> res = new List<ItemCategoryType>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetitemcategoryDetailsfill").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetitemcategoryDetailsfill").Result.Data;
             }
             catch (Exception ex)
             {
@@ -256,10 +256,10 @@ namespace JalteTec.BusinessLayer
             List<DCAS> res = new List<DCAS>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<DCAS>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<DCAS>>>();
+                ServiceRepositoryV1<ResponseResult<List<DCAS>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCAS>>>();
                 // GetDcas and GetSDcas take the same "Id" parameter but return different types
                 // from separate endpoints.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetDcas?Id=" + EncodeQueryValue(id) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetDcas?Id=" + EncodeQueryValue(id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -274,8 +274,8 @@ namespace JalteTec.BusinessLayer
             List<SubDCAS> res = new List<SubDCAS>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<SubDCAS>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<SubDCAS>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetSDcas?Id=" + EncodeQueryValue(id) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<SubDCAS>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubDCAS>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetSDcas?Id=" + EncodeQueryValue(id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -290,8 +290,8 @@ namespace JalteTec.BusinessLayer
             List<HSNCodes> res = new List<HSNCodes>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<HSNCodes>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<HSNCodes>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetHsn?Id=" + EncodeQueryValue(Id) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<HSNCodes>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSNCodes>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetHsn?Id=" + EncodeQueryValue(Id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -310,8 +310,8 @@ namespace JalteTec.BusinessLayer
             List<Majorgroupcode> res = new List<Majorgroupcode>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetMajougroupcode?Val=" + EncodeQueryValue(val) + "&Txt=" + EncodeQueryValue(txt) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetMajougroupcode?Val=" + EncodeQueryValue(val) + "&Txt=" + EncodeQueryValue(txt) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -330,8 +330,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>> _respository = new ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>>();
-                response = _respository.PostRequestMultipleType("api/Purchase/SaveMajorGroup", Cat).Result.Data;
+                ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>> _serviceRepository = new ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>>();
+                response = _serviceRepository.PostRequestMultipleType("api/Purchase/SaveMajorGroup", Cat).Result.Data;
             }
             catch (Exception ex)
             {
@@ -348,8 +348,8 @@ namespace JalteTec.BusinessLayer
             List<ItemCodeCreation> res = new List<ItemCodeCreation>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/HsnDesc?Id=" + EncodeQueryValue(Id) + "").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/HsnDesc?Id=" + EncodeQueryValue(Id) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -364,10 +364,10 @@ namespace JalteTec.BusinessLayer
             List<Majorgroupcode> res = new List<Majorgroupcode>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>>();
+                ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>>();
                 // The path is "Getmajorgroupdetailsfill", unlike the method name; search by the
                 // path when tracing this call on the server.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/Getmajorgroupdetailsfill").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/Getmajorgroupdetailsfill").Result.Data;
             }
             catch (Exception ex)
             {
@@ -382,9 +382,9 @@ namespace JalteTec.BusinessLayer
             List<Subgroupcode> res = new List<Subgroupcode>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Subgroupcode>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<Subgroupcode>>>();
+                ServiceRepositoryV1<ResponseResult<List<Subgroupcode>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Subgroupcode>>>();
                 // Cat and Grp are passed together; the endpoint filters subgroups by both.
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetMajorsubgroups?Cat=" + EncodeQueryValue(Cat) + "&Grp=" + EncodeQueryValue(Grp) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetMajorsubgroups?Cat=" + EncodeQueryValue(Cat) + "&Grp=" + EncodeQueryValue(Grp) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -399,10 +399,10 @@ namespace JalteTec.BusinessLayer
             List<ItemCodeCreation> res = new List<ItemCodeCreation>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
+                ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
                 // All three levels (category, major group, subgroup) are escaped; an empty value
                 // still sends the key with no value, for example "&SGrp=".
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetSpecificationcode?Cat=" + EncodeQueryValue(Cat) + "&MGrp=" + EncodeQueryValue(MGrp) + "&SGrp=" + EncodeQueryValue(SGrp) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetSpecificationcode?Cat=" + EncodeQueryValue(Cat) + "&MGrp=" + EncodeQueryValue(MGrp) + "&SGrp=" + EncodeQueryValue(SGrp) + "").Result.Data;
             }
             catch (Exception ex)
             {
@@ -417,8 +417,8 @@ namespace JalteTec.BusinessLayer
             string response = null;
             try
             {
-                ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>> _respository = new ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>>();
-                response = _respository.PostRequestMultipleType("api/Purchase/SaveUnits", Cat).Result.Data;
+                ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>> _serviceRepository = new ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>>();
+                response = _serviceRepository.PostRequestMultipleType("api/Purchase/SaveUnits", Cat).Result.Data;
             }
             catch (Exception ex)
             {
@@ -432,8 +432,8 @@ namespace JalteTec.BusinessLayer
             List<Units> res = new List<Units>();
             try
             {
-                ServiceRepositoryV1<ResponseResult<List<Units>>> _loginrepository = new ServiceRepositoryV1<ResponseResult<List<Units>>>();
-                res = _loginrepository.GetSingleItemRequest("api/Purchase/GetAllUnits").Result.Data;
+                ServiceRepositoryV1<ResponseResult<List<Units>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Units>>>();
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetAllUnits").Result.Data;
             }
             catch (Exception ex)
             {
@@ -451,8 +451,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                ServiceRepository<ItemCodeCreation, ResponseResult<string>> _respository = new ServiceRepository<ItemCodeCreation, ResponseResult<string>>();
-                response = _respository.PostRequestMultipleType("api/Purchase/SaveItemCodeDetails", newitemdetails).Result.Data;
+                ServiceRepository<ItemCodeCreation, ResponseResult<string>> _serviceRepository = new ServiceRepository<ItemCodeCreation, ResponseResult<string>>();
+                response = _serviceRepository.PostRequestMultipleType("api/Purchase/SaveItemCodeDetails", newitemdetails).Result.Data;
             }
             catch (Exception ex)
             {
