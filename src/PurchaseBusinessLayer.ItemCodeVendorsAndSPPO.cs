@@ -33,10 +33,9 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
                 
-                // The + concatenation runs before ??, and EncodeQueryValue already turns a null
-                // Roleid into an empty string, so a null Roleid sends "Roleid=" with no value and
-                // the ?? fallback never applies.
-                _itemcodeDet = (_service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + EncodeQueryValue(Roleid)??"")).Result.Data;
+                // EncodeQueryValue turns a null Roleid into an empty string, so a null Roleid
+                // sends "Roleid=" with no value.
+                _itemcodeDet = (_service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + EncodeQueryValue(Roleid))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -57,8 +56,8 @@ namespace JalteTec.BusinessLayer
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
 
                 // A null Rowid goes out as an empty "rowid=" value, because EncodeQueryValue makes
-                // it empty before ?? is checked.
-                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + EncodeQueryValue(Rowid)??"")).Result.Data;
+                // it empty.
+                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + EncodeQueryValue(Rowid))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -100,7 +99,7 @@ namespace JalteTec.BusinessLayer
 
                 // The route here is GetReturnICbyId, not the method's own name, so keep the two in
                 // step separately.
-                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetReturnICbyId?Rowid=" + EncodeQueryValue(Rowid)??"")).Result.Data;
+                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetReturnICbyId?Rowid=" + EncodeQueryValue(Rowid))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -209,7 +208,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVerificationVendor?RoleId=" + EncodeQueryValue(RoleId)??"")).Result.Data;
+                "api/Purchase/GetVerificationVendor?RoleId=" + EncodeQueryValue(RoleId))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -230,9 +229,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<Vendor>>();
-                // The ?? applies to the whole concatenated URL, which is never null, so it has no
-                // effect. A null VendorCode is sent as an empty value.
-                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId??"")).Result.Data;
+                // A null VendorCode is sent as an empty value.
+                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -272,7 +270,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId)??"")).Result.Data;
+                "api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -293,7 +291,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId)??"")).Result.Data;
+                "api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -363,7 +361,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<string>>();
                 returnResult = (_service.GetSingleItemRequest(
-                "api/Purchase/GetDatebyVendorCode?VendorCode=" + EncodeQueryValue(VendorCode)??"")).Result.Data;
+                "api/Purchase/GetDatebyVendorCode?VendorCode=" + EncodeQueryValue(VendorCode))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -384,7 +382,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetDCAByCCForSPPO?CCCode=" + EncodeQueryValue(CCCode)??"")).Result.Data;
+                "api/Purchase/GetDCAByCCForSPPO?CCCode=" + EncodeQueryValue(CCCode))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -466,9 +464,8 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
 
-                // The ?? here covers the whole URL, so it never substitutes anything.
                 x = (_service.GetSingleItemRequest(
-               "api/Purchase/ViewItemCodesGridDetail?ICC=" + EncodeQueryValue(ItemCategoryCode) + "&MGC=" + EncodeQueryValue(Majorgroupcode)??"")).Result.Data;
+               "api/Purchase/ViewItemCodesGridDetail?ICC=" + EncodeQueryValue(ItemCategoryCode) + "&MGC=" + EncodeQueryValue(Majorgroupcode))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -487,7 +484,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVerificationSPPO?RoleId=" + EncodeQueryValue(RoleId)??"")).Result.Data;
+                "api/Purchase/GetVerificationSPPO?RoleId=" + EncodeQueryValue(RoleId))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -507,9 +504,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<SPPO>>();
-                // Values are joined in order Sppono, CCCode, VendorCode. The ?? at the end applies
-                // to the full string only.
-                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode)??"")).Result.Data;
+                // Values are joined in order Sppono, CCCode, VendorCode.
+                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode))).Result.Data;
             }
             catch (Exception ex)
             {

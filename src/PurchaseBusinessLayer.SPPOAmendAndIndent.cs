@@ -43,10 +43,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubDCA>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubDCA>>>();
-                // The + binds tighter than ??, so the ?? applies to the whole URL string, which is
-                // never null. A null DCACode therefore sends "DCACode=" with an empty value rather
-                // than being caught here.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + EncodeQueryValue(DCACode) ?? "").Result.Data;
+                // A null DCACode sends "DCACode=" with an empty value.
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/GetSubDCAbyDCA?DCACode=" + EncodeQueryValue(DCACode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -101,9 +99,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<CostCenter>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                // A null VendorCode becomes an empty query value, because ?? applies to the
-                // concatenated URL, not to VendorCode.
-                CC = serviceRepository.GetSingleItemRequest("api/Purchase/GetCCForSPPOAmendbyVendor?VendorCode="+ EncodeQueryValue(VendorCode) ?? "").Result.Data;
+                // A null VendorCode becomes an empty query value.
+                CC = serviceRepository.GetSingleItemRequest("api/Purchase/GetCCForSPPOAmendbyVendor?VendorCode="+ EncodeQueryValue(VendorCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -124,8 +121,8 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<PONumbers>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
                 // Both values are escaped before they are appended. A null in either one yields an
-                // empty parameter, because the trailing ?? only guards the full string.
-                PONumbers = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForSPPOAmend?VendorCode=" + EncodeQueryValue(VendorCode) +"&CCCode="+ EncodeQueryValue(CCCode) ?? "").Result.Data;
+                // empty parameter.
+                PONumbers = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForSPPOAmend?VendorCode=" + EncodeQueryValue(VendorCode) +"&CCCode="+ EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -175,7 +172,7 @@ namespace JalteTec.BusinessLayer
 
         /// <summary>
         /// Lists amendments awaiting verification for one role. RoleId is an int, so it always
-        /// prints as digits, and the ?? here can never take effect.
+        /// prints as digits.
         /// </summary>
         public List<SPPOAmend> GetVerificationSPPOAmend(int RoleId)
         {
@@ -184,7 +181,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<SPPOAmend>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOAmend>>>();
                 // Example: RoleId 3 produces "api/Purchase/GetVerificationSPPOAmend?RoleId=3".
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSPPOAmend?RoleId=" + RoleId ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSPPOAmend?RoleId=" + RoleId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -206,7 +203,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<SPPOAmend>> serviceRepository = new ServiceRepositoryV1<ResponseResult<SPPOAmend>>();
                 // Example: RoleId 2 and AmendId 15 produce
                 // "...GetSPPOAmendbyId?RoleId=2&AmendId=15".
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOAmendbyId?RoleId=" + RoleId + "&AmendId="+ AmendId ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOAmendbyId?RoleId=" + RoleId + "&AmendId="+ AmendId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -288,7 +285,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
                 // Example: prefix "ce", Type "M" and Cat "1" produce "?Pfx=ce&Typ=M&Cat=1". Any
                 // null argument is sent as an empty value.
-                Result  = serviceRepository.GetSingleItemRequest("api/Purchase/GetAutoComplete?Pfx=" + EncodeQueryValue(prefix) + "&Typ=" + EncodeQueryValue(Type) + "&Cat=" + EncodeQueryValue(Cat) ?? "").Result.Data;
+                Result  = serviceRepository.GetSingleItemRequest("api/Purchase/GetAutoComplete?Pfx=" + EncodeQueryValue(prefix) + "&Typ=" + EncodeQueryValue(Type) + "&Cat=" + EncodeQueryValue(Cat)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -326,7 +323,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCC?CCode=" + EncodeQueryValue(cccode) ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCC?CCode=" + EncodeQueryValue(cccode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -402,7 +399,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
                 // Example: Roleid "4", CreatedBy "x" and UID "9" produce
                 // "?Roleid=4&Created=x&Userid=9". Null strings go out as empty values.
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/VerifyIndentCreationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid="+ EncodeQueryValue(UID) ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/VerifyIndentCreationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid="+ EncodeQueryValue(UID)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -421,7 +418,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<IndentDefineType>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<IndentDefineType>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetIndentDefineType?CCode=" + EncodeQueryValue(CCode) ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetIndentDefineType?CCode=" + EncodeQueryValue(CCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -441,7 +438,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCCDetails?Indent=" + EncodeQueryValue(indentno)  ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCCDetails?Indent=" + EncodeQueryValue(indentno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -459,7 +456,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetRemarksbyCCDetails?Indent=" + EncodeQueryValue(indentno) ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetRemarksbyCCDetails?Indent=" + EncodeQueryValue(indentno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -479,7 +476,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<Indent>> serviceRepository = new ServiceRepositoryV1<ResponseResult<Indent>>();
                 // Example: indentno "IN1" and RoleId 5 produce "?Indentno=IN1&RoleId=5".
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationIndentbyCode?Indentno=" + EncodeQueryValue(indentno) +"&RoleId="+ RoleId ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationIndentbyCode?Indentno=" + EncodeQueryValue(indentno) +"&RoleId="+ RoleId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -497,7 +494,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Indent>>> serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesSubtotalDetails?Indent=" + EncodeQueryValue(indentno) ?? "").Result.Data;
+                Result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesSubtotalDetails?Indent=" + EncodeQueryValue(indentno)).Result.Data;
             }
             catch (Exception ex)
             {

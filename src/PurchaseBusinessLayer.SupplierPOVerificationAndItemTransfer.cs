@@ -25,7 +25,7 @@ namespace JalteTec.BusinessLayer
             {
                 // A new repository is created on every call, and none is kept on the class.
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<SupplierPO>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSupplierPO?Roleid=" + Roleid ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSupplierPO?Roleid=" + Roleid);
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -48,7 +48,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<SupplierPO>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSupplierPObyPO?PONo=" + EncodeQueryValue(PONo) + "&IndentNo=" + EncodeQueryValue(IndentNo) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSupplierPObyPO?PONo=" + EncodeQueryValue(PONo) + "&IndentNo=" + EncodeQueryValue(IndentNo));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -113,7 +113,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<SupplierPO>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Reports/GetSupplierPOForReport?CCCode=" + EncodeQueryValue(CCCode) + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&Searchby=" + EncodeQueryValue(Searchby) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Reports/GetSupplierPOForReport?CCCode=" + EncodeQueryValue(CCCode) + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&Searchby=" + EncodeQueryValue(Searchby));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -136,7 +136,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemCategoryTypeIndent>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetIndentcategoriesDetails?CType=" + EncodeQueryValue(CType) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetIndentcategoriesDetails?CType=" + EncodeQueryValue(CType));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -156,7 +156,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<IndentCostCenter>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GETIndentCCCodes?Indent=" + EncodeQueryValue(Indentno)+ "&CCCode="+ EncodeQueryValue(CCCode)??"");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GETIndentCCCodes?Indent=" + EncodeQueryValue(Indentno)+ "&CCCode="+ EncodeQueryValue(CCCode));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -178,7 +178,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<string>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/CheckTransferWorkflow?Indent=" + EncodeQueryValue(Indentno) + "&CCCode=" + EncodeQueryValue(ccodeval) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/CheckTransferWorkflow?Indent=" + EncodeQueryValue(Indentno) + "&CCCode=" + EncodeQueryValue(ccodeval));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -200,7 +200,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<object>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetIndentCCGridview?CCCodes=" + EncodeQueryValue(SelectedCC) + "&Indentno=" + EncodeQueryValue(Indentno) + "&CCCode=" + EncodeQueryValue(CCCode) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetIndentCCGridview?CCCodes=" + EncodeQueryValue(SelectedCC) + "&Indentno=" + EncodeQueryValue(Indentno) + "&CCCode=" + EncodeQueryValue(CCCode));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -220,7 +220,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Indent>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterType?CCType=" + EncodeQueryValue(CType) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterType?CCType=" + EncodeQueryValue(CType));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -241,7 +241,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<ItemsTransfer>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetIndentLevelsIT?MOID=" + EncodeQueryValue(MOID) + "&Roleid=" + EncodeQueryValue(Roleid) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetIndentLevelsIT?MOID=" + EncodeQueryValue(MOID) + "&Roleid=" + EncodeQueryValue(Roleid));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -263,7 +263,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<FromCC>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetCentralCostCenterMenuIT?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetCentralCostCenterMenuIT?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -304,7 +304,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemsTransfer>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetAutoCompleteItemTransfer?Pfx=" + EncodeQueryValue(prefix) + "&Typ="+ EncodeQueryValue(Type) + "&Cat=" + EncodeQueryValue(Cat) + "&CC=" + EncodeQueryValue(CC) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetAutoCompleteItemTransfer?Pfx=" + EncodeQueryValue(prefix) + "&Typ="+ EncodeQueryValue(Type) + "&Cat=" + EncodeQueryValue(Cat) + "&CC=" + EncodeQueryValue(CC));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -324,7 +324,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemsTransfer>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterTypeIT?CCType=" + EncodeQueryValue(CType) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterTypeIT?CCType=" + EncodeQueryValue(CType));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -363,7 +363,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemsTransfer>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetItemTransferDetails?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetItemTransferDetails?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -424,7 +424,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemsTransfer>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/VerifyItemsTransferGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid=" + EncodeQueryValue(UID) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/VerifyItemsTransferGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid=" + EncodeQueryValue(UID));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -443,7 +443,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<ItemsTransfer>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetItemtransferLevels?MOID=" + EncodeQueryValue(MOID) + "&Roleid=" + EncodeQueryValue(Roleid) ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetItemtransferLevels?MOID=" + EncodeQueryValue(MOID) + "&Roleid=" + EncodeQueryValue(Roleid));
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -464,7 +464,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<ItemsTransfer>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetVerificationItemsTransferbyCode?Refno=" + EncodeQueryValue(Refno) + "&RoleId=" + RoleId ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetVerificationItemsTransferbyCode?Refno=" + EncodeQueryValue(Refno) + "&RoleId=" + RoleId);
                 item = results.Result.Data;
             }
             catch (Exception ex)
@@ -485,7 +485,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _ServiceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemsTransfer>>>();
-                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetItemstransferDetails?Refno=" + EncodeQueryValue(Refno) + "&PLevel=" + PresentLevel +"&DLevel="+ DefineLevel ?? "");
+                var results = _ServiceRepository.GetSingleItemRequest("api/Purchase/GetItemstransferDetails?Refno=" + EncodeQueryValue(Refno) + "&PLevel=" + PresentLevel +"&DLevel="+ DefineLevel);
                 item = results.Result.Data;
             }
             catch (Exception ex)

@@ -37,7 +37,7 @@ namespace JalteTec.BusinessLayer
                 // "=" or a space reaches the service intact instead of changing the query. A null
                 // argument is sent as an empty value. Note the key names: PresentLevel is sent as
                 // PLevel and DefineLevel as DLevel.
-                var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemstransferDetailsUpd?Refno=" + EncodeQueryValue(Refno) + "&PLevel=" + PresentLevel + "&DLevel=" + DefineLevel + "&CCCode=" + EncodeQueryValue(CCCode) ?? "").Result;
+                var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemstransferDetailsUpd?Refno=" + EncodeQueryValue(Refno) + "&PLevel=" + PresentLevel + "&DLevel=" + DefineLevel + "&CCCode=" + EncodeQueryValue(CCCode)).Result;
                 // Data replaces the empty list, so the caller gets whatever Data holds, null
                 // included. A null result throws here, and the catch below logs it and passes it
                 // on.
@@ -66,7 +66,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepoGetItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.ItemsTransfer>>>();
                 // Refno is escaped before it is concatenated, and a null Refno is sent as an empty
                 // value.
-                var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemsTransferRemarks?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
+                var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemsTransferRemarks?Refno=" + EncodeQueryValue(Refno)).Result;
                 // The caller receives Data as returned, which may be null.
                 itemcode = result.Data;
             }
@@ -159,7 +159,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ToCC>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetCentralCostCenterCodesITTO?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "&CC=" + EncodeQueryValue(CC) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetCentralCostCenterCodesITTO?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "&CC=" + EncodeQueryValue(CC)).Result;
                 CCodes = result.Data;
             }
             catch (Exception ex)
@@ -181,7 +181,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemTransferDetailscsk?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemTransferDetailscsk?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid)).Result;
                 Items = result.Data;
             }
             catch (Exception ex)
@@ -227,7 +227,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.CostCenters>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result;
                 CostCenter = result.Data;
             }
             catch (Exception ex)
@@ -251,7 +251,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -274,7 +274,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentItemsDetails?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentItemsDetails?Indno=" + EncodeQueryValue(Indent)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -296,7 +296,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentItemstransferDetails?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentItemstransferDetails?Indno=" + EncodeQueryValue(Indent)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -318,7 +318,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentRemarks?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentRemarks?Indno=" + EncodeQueryValue(Indent)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -341,7 +341,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.TransferCostCenters>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result;
                 CostCenter = result.Data;
             }
             catch (Exception ex)
@@ -363,7 +363,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate)).Result;
                 Transfers = result.Data;
             }
             catch (Exception ex)
@@ -385,7 +385,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsDetails?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsDetails?Refno=" + EncodeQueryValue(Refno)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -407,7 +407,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsRemarks?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsRemarks?Refno=" + EncodeQueryValue(Refno)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -431,7 +431,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UId=" + EncodeQueryValue(UID) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UId=" + EncodeQueryValue(UID)).Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -453,7 +453,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGrid?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGrid?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type)).Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -497,7 +497,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptOthersDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(UID) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptOthersDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(UID)).Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -519,7 +519,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGridOthers?Mrrno=" + EncodeQueryValue(Mrrno) + "&Type=" + EncodeQueryValue(Type) ?? "").Result;
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGridOthers?Mrrno=" + EncodeQueryValue(Mrrno) + "&Type=" + EncodeQueryValue(Type)).Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
