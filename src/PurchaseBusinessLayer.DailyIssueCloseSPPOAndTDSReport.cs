@@ -26,7 +26,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DailyIssueCC>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DailyIssueCC>>>();
                 // Result blocks until the request completes, so a transport failure reaches the
                 // catch below wrapped in an AggregateException rather than as the inner exception.
-                lstIC = _serviceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterCodesDI?UID="+EncodeQueryValue(UID)+"&RID=" + EncodeQueryValue(RID) +"").Result.Data;
+                lstIC = _serviceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterCodesDI?UID="+EncodeQueryValue(UID)+"&RID=" + EncodeQueryValue(RID)).Result.Data;
             }
             catch (Exception e)
             {
@@ -89,7 +89,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DailyIssue>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DailyIssue>>>();
-                lstDI = _serviceRepository.GetSingleItemRequest("api/Purchase/GetItemsDailyIssueSK?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid)  + "").Result.Data;
+                lstDI = _serviceRepository.GetSingleItemRequest("api/Purchase/GetItemsDailyIssueSK?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid)).Result.Data;
             }
             catch (Exception e)
             {
@@ -150,7 +150,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DailyIssue>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DailyIssue>>>();
                 // The server-side parameter names differ from the argument names: CreatedBy is
                 // sent as Created and UID as Userid.
-                Result = _serviceRepository.GetSingleItemRequest("api/Purchase/VerifyDailyIssueGrid?Roleid=" + EncodeQueryValue(Roleid) +"&Created="+EncodeQueryValue(CreatedBy)+"&Userid="+EncodeQueryValue(UID)+ "").Result.Data;
+                Result = _serviceRepository.GetSingleItemRequest("api/Purchase/VerifyDailyIssueGrid?Roleid=" + EncodeQueryValue(Roleid) +"&Created="+EncodeQueryValue(CreatedBy)+"&Userid="+EncodeQueryValue(UID)).Result.Data;
             }
             catch (Exception e)
             {
@@ -170,7 +170,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<DailyIssue>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DailyIssue>>>();
-                lstIC = _serviceRepository.GetSingleItemRequest("api/Purchase/GetDailyIssueDetails?TranNo="+EncodeQueryValue(Tranno)+"&CCCode="+EncodeQueryValue(CCCode)+"").Result.Data;
+                lstIC = _serviceRepository.GetSingleItemRequest("api/Purchase/GetDailyIssueDetails?TranNo="+EncodeQueryValue(Tranno)+"&CCCode="+EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception e)
             {
@@ -189,7 +189,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<DailyIssue>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DailyIssue>>>();
                 // The transaction number is sent under the name Refno.
-                lstIC = _serviceRepository.GetSingleItemRequest("api/Purchase/GetDailyIssueRemarks?Refno=" + EncodeQueryValue(Tranno)+ "").Result.Data;
+                lstIC = _serviceRepository.GetSingleItemRequest("api/Purchase/GetDailyIssueRemarks?Refno=" + EncodeQueryValue(Tranno)).Result.Data;
             }
             catch (Exception e)
             {
@@ -228,7 +228,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<SPPO>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
                 // Query: api/Purchase/GetCloseSPPO?Roleid=5&UserId=12 for role 5 and user 12.
-                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GetCloseSPPO?Roleid=" + Roleid + "&UserId="+UserId+ "").Result.Data;
+                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GetCloseSPPO?Roleid=" + Roleid + "&UserId="+UserId).Result.Data;
             }
             catch (Exception e)
             {
@@ -265,7 +265,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<TransferReciept>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TransferReciept>>>();
-                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptMultiGridDetails?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptMultiGridDetails?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception e)
             {
@@ -287,7 +287,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<TransferReciept>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TransferReciept>>>();
-                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GridTransferRecieptMultiData?Mrrno=" + EncodeQueryValue(Mrrno) +"&Pono="+EncodeQueryValue(Pono)+ "").Result.Data;
+                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GridTransferRecieptMultiData?Mrrno=" + EncodeQueryValue(Mrrno) +"&Pono="+EncodeQueryValue(Pono)).Result.Data;
             }
             catch (Exception e)
             {
@@ -325,7 +325,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SPPO>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
-                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSPPOClose?Roleid=" + Roleid + "").Result.Data;
+                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSPPOClose?Roleid=" + Roleid).Result.Data;
             }
             catch (Exception e)
             {
@@ -364,7 +364,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<BankStatement>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<BankStatement>>>();
-                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/ViewBankStatementGrid?BankVal=" + EncodeQueryValue(BankVal)+"&FromDate="+EncodeQueryValue(FromDate)+"&ToDate="+EncodeQueryValue(ToDate)+ "").Result.Data;
+                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/ViewBankStatementGrid?BankVal=" + EncodeQueryValue(BankVal)+"&FromDate="+EncodeQueryValue(FromDate)+"&ToDate="+EncodeQueryValue(ToDate)).Result.Data;
             }
             catch (Exception e)
             {
@@ -383,7 +383,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SPPOInvoice>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoice>>>();
-                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GetPOInvoiceForPayment?Vendor=" + EncodeQueryValue(Vendor) +"&PO="+EncodeQueryValue(PO)+"&type="+EncodeQueryValue(type)+ "").Result.Data;
+                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/GetPOInvoiceForPayment?Vendor=" + EncodeQueryValue(Vendor) +"&PO="+EncodeQueryValue(PO)+"&type="+EncodeQueryValue(type)).Result.Data;
             }
             catch (Exception e)
             {
@@ -402,7 +402,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<TDSCostCenters>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<TDSCostCenters>>>();
-                lstIC = _serviceRepository.GetSingleItemRequest("api/Purchase/GetTDSCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "").Result.Data;
+                lstIC = _serviceRepository.GetSingleItemRequest("api/Purchase/GetTDSCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result.Data;
             }
             catch (Exception e)
             {
@@ -443,7 +443,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<TDSReportData>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<TDSReportData>>();
                 // Example query:
                 // api/Purchase/TDSDetailedReport?CCVal=A&Catid=1&FromDate=x&ToDate=y&Type=t&ItSdca=s.
-                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/TDSDetailedReport?CCVal=" + EncodeQueryValue(CCVal) + "&Catid=" + EncodeQueryValue(Catid) + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&Type="+EncodeQueryValue(Type)+"&ItSdca=" +EncodeQueryValue(ItSdca) +"").Result.Data;
+                Model = _serviceRepository.GetSingleItemRequest("api/Purchase/TDSDetailedReport?CCVal=" + EncodeQueryValue(CCVal) + "&Catid=" + EncodeQueryValue(Catid) + "&FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&Type="+EncodeQueryValue(Type)+"&ItSdca=" +EncodeQueryValue(ItSdca)).Result.Data;
             }
             catch (Exception e)
             {

@@ -77,7 +77,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<GSTReport>>> svc = new ServiceRepositoryV1<ResponseResult<List<GSTReport>>>();
-                GSTReport = svc.GetSingleItemRequest("api/Purchase/GSTDetailedReport?FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&Type=" + EncodeQueryValue(Type) + "&Gst=" + EncodeQueryValue(Gst) + "").Result.Data;
+                GSTReport = svc.GetSingleItemRequest("api/Purchase/GSTDetailedReport?FromDate=" + EncodeQueryValue(FromDate) + "&ToDate=" + EncodeQueryValue(ToDate) + "&Type=" + EncodeQueryValue(Type) + "&Gst=" + EncodeQueryValue(Gst)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -98,7 +98,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Vendor>>> svc = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                VendorList = svc.GetSingleItemRequest("api/Purchase/GetPendingVendorsForPayment?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&Transtype=" + EncodeQueryValue(Transtype) + "").Result.Data;
+                VendorList = svc.GetSingleItemRequest("api/Purchase/GetPendingVendorsForPayment?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&Transtype=" + EncodeQueryValue(Transtype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -122,7 +122,7 @@ namespace JalteTec.BusinessLayer
                 // The DateTime is formatted with the invariant culture and then escaped. For
                 // example, 5 March 2024 becomes "03/05/2024 00:00:00" before escaping. The server
                 // therefore receives the same string whatever the client's culture settings.
-                PoList = svc.GetSingleItemRequest("api/Purchase/GetTransitGridData?TomarrowDate=" + EncodeQueryValue(TomarrowDate.ToString(CultureInfo.InvariantCulture)) + "").Result.Data;
+                PoList = svc.GetSingleItemRequest("api/Purchase/GetTransitGridData?TomarrowDate=" + EncodeQueryValue(TomarrowDate.ToString(CultureInfo.InvariantCulture))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -142,7 +142,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<POQuantityData>>> svc = new ServiceRepositoryV1<ResponseResult<List<POQuantityData>>>();
-                POQuantityData = svc.GetSingleItemRequest("api/Purchase/GetPODetailsforExpiry?Pono=" + EncodeQueryValue(Pono) + "&TransitType=" + EncodeQueryValue(TransitType) + "").Result.Data;
+                POQuantityData = svc.GetSingleItemRequest("api/Purchase/GetPODetailsforExpiry?Pono=" + EncodeQueryValue(Pono) + "&TransitType=" + EncodeQueryValue(TransitType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -185,7 +185,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<GSTConfigData>> svc = new ServiceRepositoryV1<ResponseResult<GSTConfigData>>();
                 // The parameter order in the query string follows the method signature. InvDate is
                 // passed as the caller's string, so its date format is set by the caller.
-                GSTConfigdata = svc.GetSingleItemRequest("api/Purchase/GetInvoiceGSTConfigDCASDCA?CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorClientGSTNo=" + EncodeQueryValue(VendorClientGSTNo) + "&InvoiceType=" + EncodeQueryValue(InvoiceType) + "&Cccode=" + EncodeQueryValue(Cccode) + "&Taxtype=" + EncodeQueryValue(Taxtype) + "&PONO=" + EncodeQueryValue(PONO) + "&InvDate=" + EncodeQueryValue(InvDate) + "&Configtyp=" + EncodeQueryValue(Configtyp) + "&VendorOrClient=" + EncodeQueryValue(VendorOrClient) + "").Result.Data;
+                GSTConfigdata = svc.GetSingleItemRequest("api/Purchase/GetInvoiceGSTConfigDCASDCA?CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorClientGSTNo=" + EncodeQueryValue(VendorClientGSTNo) + "&InvoiceType=" + EncodeQueryValue(InvoiceType) + "&Cccode=" + EncodeQueryValue(Cccode) + "&Taxtype=" + EncodeQueryValue(Taxtype) + "&PONO=" + EncodeQueryValue(PONO) + "&InvDate=" + EncodeQueryValue(InvDate) + "&Configtyp=" + EncodeQueryValue(Configtyp) + "&VendorOrClient=" + EncodeQueryValue(VendorOrClient)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -207,7 +207,7 @@ namespace JalteTec.BusinessLayer
             {
                 
                 ServiceRepositoryV1<ResponseResult<List<TaxNo>>> svc = new ServiceRepositoryV1<ResponseResult<List<TaxNo>>>();
-                TaxNo = svc.GetSingleItemRequest("api/Purchase/GetVendorClientGSTNos?Taxtype=" + EncodeQueryValue(Taxtype) + "&Taxfor=" + EncodeQueryValue(Taxfor) + "").Result.Data;
+                TaxNo = svc.GetSingleItemRequest("api/Purchase/GetVendorClientGSTNos?Taxtype=" + EncodeQueryValue(Taxtype) + "&Taxfor=" + EncodeQueryValue(Taxfor)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -258,7 +258,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                List = svc.GetSingleItemRequest("api/Purchase/AutoCompleteEmpAsset?prefix=" + EncodeQueryValue(prefix) + "&CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/AutoCompleteEmpAsset?prefix=" + EncodeQueryValue(prefix) + "&CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -305,7 +305,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                List = svc.GetSingleItemRequest("api/Purchase/GetItemCodesbyempid?EmpRefno=" + EncodeQueryValue(EmpRefno) + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/GetItemCodesbyempid?EmpRefno=" + EncodeQueryValue(EmpRefno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -379,7 +379,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
                 // The API's query names differ from the parameter names: CreatedBy is sent as
                 // "Created" and UID as "Userid". Renaming either side breaks the binding.
-                List = svc.GetSingleItemRequest("api/Purchase/VerifyEmployeeAssetAllocationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid=" + EncodeQueryValue(UID) + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/VerifyEmployeeAssetAllocationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid=" + EncodeQueryValue(UID)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -401,7 +401,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
                 // The allocation reference is sent under the query key "AllRefno".
-                List = svc.GetSingleItemRequest("api/Purchase/ViewemployeeAssetitemsDetailsVerify?AllRefno=" + EncodeQueryValue(AllocationRefno) + "&Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/ViewemployeeAssetitemsDetailsVerify?AllRefno=" + EncodeQueryValue(AllocationRefno) + "&Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -473,7 +473,7 @@ namespace JalteTec.BusinessLayer
             {
 
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                List = svc.GetSingleItemRequest("api/Purchase/GetDeItemCodesbyempid?EmpRefno=" + EncodeQueryValue(EmpRefno) + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/GetDeItemCodesbyempid?EmpRefno=" + EncodeQueryValue(EmpRefno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -517,7 +517,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                List = svc.GetSingleItemRequest("api/Purchase/VerifyEmployeeAssetDeAllocationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid=" + EncodeQueryValue(UID) + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/VerifyEmployeeAssetDeAllocationGrid?Roleid=" + EncodeQueryValue(Roleid) + "&Created=" + EncodeQueryValue(CreatedBy) + "&Userid=" + EncodeQueryValue(UID)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -539,7 +539,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svc = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
                 // The deallocation reference is sent under the query key "DeAllRefno".
-                List = svc.GetSingleItemRequest("api/Purchase/ViewempAssetDeAllocationitemsDetailsverify?DeAllRefno=" + EncodeQueryValue(DeallocationRefno) + "&Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                List = svc.GetSingleItemRequest("api/Purchase/ViewempAssetDeAllocationitemsDetailsverify?DeAllRefno=" + EncodeQueryValue(DeallocationRefno) + "&Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {

@@ -29,7 +29,7 @@ namespace JalteTec.BusinessLayer
                 // an AggregateException wrapping the real error. The empty list set above is
                 // replaced here, so a null Data from the service comes back as null, not as an
                 // empty list.
-                getItemlist = sr.GetSingleItemRequest("api/Purchase/GetItemsTransferOtherRemarks?Mrrno=" + EncodeQueryValue(Mrrno) + "").Result.Data;
+                getItemlist = sr.GetSingleItemRequest("api/Purchase/GetItemsTransferOtherRemarks?Mrrno=" + EncodeQueryValue(Mrrno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -97,7 +97,7 @@ namespace JalteTec.BusinessLayer
 
                 // The empty list from the declaration is overwritten, so callers must still handle
                 // a null result.
-                GetItemlist = sr.GetSingleItemRequest("api/Purchase/GetLostOrDamageItem?CCCode=" + EncodeQueryValue(CCCode) + "").Result.Data;
+                GetItemlist = sr.GetSingleItemRequest("api/Purchase/GetLostOrDamageItem?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -177,7 +177,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<LostDamagedData>>> sr = new ServiceRepositoryV1<ResponseResult<List<LostDamagedData>>>();
 
-                GetItemlist = sr.GetSingleItemRequest("api/Purchase/GetVerificationLDItems?Roleid=" + Roleid + "").Result.Data;
+                GetItemlist = sr.GetSingleItemRequest("api/Purchase/GetVerificationLDItems?Roleid=" + Roleid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -197,7 +197,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<LostDamagedData>> sr = new ServiceRepositoryV1<ResponseResult<LostDamagedData>>();
 
-                getdata = sr.GetSingleItemRequest("api/Purchase/GetVerificationLDItemsbyRefno?Refno=" + EncodeQueryValue(Refno) + "").Result.Data;
+                getdata = sr.GetSingleItemRequest("api/Purchase/GetVerificationLDItemsbyRefno?Refno=" + EncodeQueryValue(Refno)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -238,7 +238,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<MRRNos>>> sr = new ServiceRepositoryV1<ResponseResult<List<MRRNos>>>();
 
-                MRRForUserList = sr.GetSingleItemRequest("api/Purchase/GetMRRForUser?Roleid=" + Roleid + "&Userid=" + Userid + "").Result.Data;
+                MRRForUserList = sr.GetSingleItemRequest("api/Purchase/GetMRRForUser?Roleid=" + Roleid + "&Userid=" + Userid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -254,7 +254,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<MRRVendorDetails>> sr = new ServiceRepositoryV1<ResponseResult<MRRVendorDetails>>();
 
-                details = sr.GetSingleItemRequest("api/Purchase/GetVendorDetailsbyMRR?MRRNo=" + EncodeQueryValue(MRRNo) + "").Result.Data;
+                details = sr.GetSingleItemRequest("api/Purchase/GetVendorDetailsbyMRR?MRRNo=" + EncodeQueryValue(MRRNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -274,7 +274,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<SupplierPOInvoice>> sr = new ServiceRepositoryV1<ResponseResult<SupplierPOInvoice>>();
 
-                details = sr.GetSingleItemRequest("api/Purchase/GetItemsbyMRRNo?Gstno=" + EncodeQueryValue(Gstno) + "&Vendorgstno=" + EncodeQueryValue(Vendorgstno) + "&Mrrno=" + EncodeQueryValue(Mrrno) + "&VendorType=" + EncodeQueryValue(VendorType) + "").Result.Data;
+                details = sr.GetSingleItemRequest("api/Purchase/GetItemsbyMRRNo?Gstno=" + EncodeQueryValue(Gstno) + "&Vendorgstno=" + EncodeQueryValue(Vendorgstno) + "&Mrrno=" + EncodeQueryValue(Mrrno) + "&VendorType=" + EncodeQueryValue(VendorType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -290,7 +290,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<TaxNo>>> sr = new ServiceRepositoryV1<ResponseResult<List<TaxNo>>>();
 
-                taxnos = sr.GetSingleItemRequest("api/Purchase/GetCompanyGSTNos?Taxtype=" + EncodeQueryValue(Taxtype) + "").Result.Data;
+                taxnos = sr.GetSingleItemRequest("api/Purchase/GetCompanyGSTNos?Taxtype=" + EncodeQueryValue(Taxtype)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -329,7 +329,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<DCA>>> sr = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
 
-                dca = sr.GetSingleItemRequest("api/Purchase/GetSupplierOtherDeductionDCA?MRRNo=" + EncodeQueryValue(MRRNo) + "&TaxType=" + EncodeQueryValue(TaxType) + "").Result.Data;
+                dca = sr.GetSingleItemRequest("api/Purchase/GetSupplierOtherDeductionDCA?MRRNo=" + EncodeQueryValue(MRRNo) + "&TaxType=" + EncodeQueryValue(TaxType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -385,7 +385,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<SupplierPOInvoice>>> sr = new ServiceRepositoryV1<ResponseResult<List<SupplierPOInvoice>>>();
 
-                InvoiceList = sr.GetSingleItemRequest("api/Purchase/GetVerificationSupplierInvoice?Roleid=" + Roleid + "&Userid=" + Userid + "").Result.Data;
+                InvoiceList = sr.GetSingleItemRequest("api/Purchase/GetVerificationSupplierInvoice?Roleid=" + Roleid + "&Userid=" + Userid).Result.Data;
             }
             catch (Exception ex)
             {
@@ -401,7 +401,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<SupplierPOInvoice>> sr = new ServiceRepositoryV1<ResponseResult<SupplierPOInvoice>>();
 
-                data = sr.GetSingleItemRequest("api/Purchase/GetSupplierInvoiceByNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "").Result.Data;
+                data = sr.GetSingleItemRequest("api/Purchase/GetSupplierInvoiceByNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -439,7 +439,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ItemStockCostCenters>>> sr = new ServiceRepositoryV1<ResponseResult<List<ItemStockCostCenters>>>();
 
-                CCodes_List = sr.GetSingleItemRequest("api/Purchase/GetStockCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "").Result.Data;
+                CCodes_List = sr.GetSingleItemRequest("api/Purchase/GetStockCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -475,7 +475,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ItemStockReport>>> sr = new ServiceRepositoryV1<ResponseResult<List<ItemStockReport>>>();
 
-                CCodes_List = sr.GetSingleItemRequest("api/Purchase/ViewItemsGrid?CCode=" + EncodeQueryValue(CCVal) + "&Cat=" + EncodeQueryValue(Catid) + "").Result.Data;
+                CCodes_List = sr.GetSingleItemRequest("api/Purchase/ViewItemsGrid?CCode=" + EncodeQueryValue(CCVal) + "&Cat=" + EncodeQueryValue(Catid)).Result.Data;
             }
             catch (Exception ex)
             {

@@ -55,7 +55,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<InvoiceTaxDeductionDetails>>>();
-                taxDeductionDetails = serviceRepository.GetSingleItemRequest("api/Purchase/GetInvoiceTaxDeduction?InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "").Result.Data;
+                taxDeductionDetails = serviceRepository.GetSingleItemRequest("api/Purchase/GetInvoiceTaxDeduction?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -79,7 +79,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<SPPOInvoicePayment>>();
-                advance = serviceRepository.GetSingleItemRequest("api/Purchase/GetAdvancebyPO?PONumber=" + EncodeQueryValue(PONumber) + "&InvNumber=" + EncodeQueryValue(InvNumber) + "").Result.Data;
+                advance = serviceRepository.GetSingleItemRequest("api/Purchase/GetAdvancebyPO?PONumber=" + EncodeQueryValue(PONumber) + "&InvNumber=" + EncodeQueryValue(InvNumber)).Result.Data;
 
             }
             catch (Exception ex)
@@ -206,7 +206,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoicePayment>>>();
                 // The verification list depends on both the role and the pay type. The same role
                 // can therefore get different lists for different pay types.
-                advance = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationInvoiceAdvancePay?Roleid=" + Roleid + "&paytype=" + EncodeQueryValue(paytype) + "").Result.Data;
+                advance = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationInvoiceAdvancePay?Roleid=" + Roleid + "&paytype=" + EncodeQueryValue(paytype)).Result.Data;
 
             }
             catch (Exception ex)
@@ -252,7 +252,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoicePayment>>>();
-                vendors = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationVendorPayments?Roleid=" + Roleid + "").Result.Data;
+                vendors = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationVendorPayments?Roleid=" + Roleid).Result.Data;
 
             }
             catch (Exception ex)
@@ -276,7 +276,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<SPPOInvoicePayment>>();
-                pays = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationVendorPaybyRefno?Refno=" + EncodeQueryValue(Refno) + "&Transtype=" + EncodeQueryValue(Transtype) + "&Vendorcode=" + EncodeQueryValue(Vendorcode) + "").Result.Data;
+                pays = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationVendorPaybyRefno?Refno=" + EncodeQueryValue(Refno) + "&Transtype=" + EncodeQueryValue(Transtype) + "&Vendorcode=" + EncodeQueryValue(Vendorcode)).Result.Data;
 
             }
             catch (Exception ex)
@@ -325,7 +325,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
-                pos = serviceRepository.GetSingleItemRequest("api/Reports/GetSPPOReportData?Roleid=" + Roleid + "").Result.Data;
+                pos = serviceRepository.GetSingleItemRequest("api/Reports/GetSPPOReportData?Roleid=" + Roleid).Result.Data;
 
             }
             catch (Exception ex)
@@ -349,7 +349,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<PaymentAccess>>();
-                payAccess = serviceRepository.GetSingleItemRequest("api/Purchase/GetVendorPaymentCC?Roleid=" + Roleid + "&Userid=" + Userid + "").Result.Data;
+                payAccess = serviceRepository.GetSingleItemRequest("api/Purchase/GetVendorPaymentCC?Roleid=" + Roleid + "&Userid=" + Userid).Result.Data;
 
             }
             catch (Exception ex)
@@ -372,7 +372,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                vendors = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOPaymentVendorbyCC?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" +EncodeQueryValue(CCCode)+"&PaymentType="+EncodeQueryValue(PaymentType)+ "").Result.Data;
+                vendors = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOPaymentVendorbyCC?VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" +EncodeQueryValue(CCCode)+"&PaymentType="+EncodeQueryValue(PaymentType)).Result.Data;
 
             }
             catch (Exception ex)
@@ -396,7 +396,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                ccList = serviceRepository.GetSingleItemRequest("api/Purchase/GetVendorPaymentOtherCC?CurrentCC="+EncodeQueryValue(CurrentCC)+ "").Result.Data;
+                ccList = serviceRepository.GetSingleItemRequest("api/Purchase/GetVendorPaymentOtherCC?CurrentCC="+EncodeQueryValue(CurrentCC)).Result.Data;
 
             }
             catch (Exception ex)
@@ -446,7 +446,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<CheckPOType>>();
-                pOType = serviceRepository.GetSingleItemRequest("api/Purchase/CheckIfPartIndentExistForIndentNo?IndentNo=" + EncodeQueryValue(IndentNo) + "").Result.Data;
+                pOType = serviceRepository.GetSingleItemRequest("api/Purchase/CheckIfPartIndentExistForIndentNo?IndentNo=" + EncodeQueryValue(IndentNo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -470,7 +470,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<POQuantityData>>>();
-                poQty = serviceRepository.GetSingleItemRequest("api/Purchase/GetSupplerPOGridData?IndentNo=" + EncodeQueryValue(IndentNo) + "").Result.Data;
+                poQty = serviceRepository.GetSingleItemRequest("api/Purchase/GetSupplerPOGridData?IndentNo=" + EncodeQueryValue(IndentNo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -518,7 +518,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SupplierPO>>>();
-                supplierPOs = serviceRepository.GetSingleItemRequest("api/Purchase/GetPreviousePODetails?Itemcode=" + EncodeQueryValue(Itemcode) + "").Result.Data;
+                supplierPOs = serviceRepository.GetSingleItemRequest("api/Purchase/GetPreviousePODetails?Itemcode=" + EncodeQueryValue(Itemcode)).Result.Data;
 
             }
             catch (Exception ex)
@@ -586,7 +586,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<string>>();
                 // The indent number is escaped before it is appended, and a null number is sent as
                 // an empty value.
-                result = serviceRepository.GetSingleItemRequest("api/Accounts/CancelIndent?IndentNo=" + EncodeQueryValue(IndentNo) + "").Result.Data;
+                result = serviceRepository.GetSingleItemRequest("api/Accounts/CancelIndent?IndentNo=" + EncodeQueryValue(IndentNo)).Result.Data;
 
             }
             catch (Exception ex)

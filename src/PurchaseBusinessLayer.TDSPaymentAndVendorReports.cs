@@ -46,7 +46,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<Employees>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<Employees>>>();
                 // The id is URL-encoded before it is concatenated into the query string. A null
                 // id is sent as an empty value.
-                itmLst = svcRepository.GetSingleItemRequest("api/Purchase/GetEmployeeRepDetails?Id=" + EncodeQueryValue(id) + "" + "").Result.Data;
+                itmLst = svcRepository.GetSingleItemRequest("api/Purchase/GetEmployeeRepDetails?Id=" + EncodeQueryValue(id)).Result.Data;
 
             }
             catch (Exception ex)
@@ -64,7 +64,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<EmployeeAssetAllocation>>>();
-                itmLst = svcRepository.GetSingleItemRequest("api/Purchase/ViewemployeeitemsDetails?EmpRefno=" + EncodeQueryValue(EmpRefno) + "&Type=" + EncodeQueryValue(Type) + "" + "").Result.Data;
+                itmLst = svcRepository.GetSingleItemRequest("api/Purchase/ViewemployeeitemsDetails?EmpRefno=" + EncodeQueryValue(EmpRefno) + "&Type=" + EncodeQueryValue(Type)).Result.Data;
 
             }
             catch (Exception ex)
@@ -124,7 +124,7 @@ namespace JalteTec.BusinessLayer
                 // The dates are sent as the caller formatted them, with no parsing or validation
                 // on this side. The service must accept that exact text. An empty or null date
                 // reaches it as an empty parameter.
-                LstData = svcRepository.GetSingleItemRequest("api/Purchase/CashVoucherReportGrid?CCVal="+ EncodeQueryValue(CCVal) + "&FromDate="+ EncodeQueryValue(FromDate) + "&ToDate="+ EncodeQueryValue(ToDate) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Purchase/CashVoucherReportGrid?CCVal="+ EncodeQueryValue(CCVal) + "&FromDate="+ EncodeQueryValue(FromDate) + "&ToDate="+ EncodeQueryValue(ToDate)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -179,7 +179,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<VendorTDSPayment>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<VendorTDSPayment>>>();
                 // The int is turned into text by string concatenation, which uses the current
                 // culture. For a plain integer this gives digits and an optional minus sign.
-                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetVerificationTDSPayment?Roleid=" + Roleid + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetVerificationTDSPayment?Roleid=" + Roleid).Result.Data;
 
             }
             catch (Exception ex)
@@ -198,7 +198,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<TDSPayData>> svcRepository = new ServiceRepositoryV1<ResponseResult<TDSPayData>>();
-                ResultData = svcRepository.GetSingleItemRequest("api/Purchase/GetTDSPaymentbyNo?Transactionno=" + EncodeQueryValue(Transactionno) + "" + "").Result.Data;
+                ResultData = svcRepository.GetSingleItemRequest("api/Purchase/GetTDSPaymentbyNo?Transactionno=" + EncodeQueryValue(Transactionno)).Result.Data;
 
             }
             catch (Exception ex)
@@ -239,7 +239,7 @@ namespace JalteTec.BusinessLayer
                 // The Vendor Reports methods call the Reports controller. The TDS and asset
                 // methods call the Purchase controller. A route change has to keep the matching
                 // prefix.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorsbyType?VendorType=" + EncodeQueryValue(VendorType) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorsbyType?VendorType=" + EncodeQueryValue(VendorType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -258,7 +258,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DomainEntities.CostCenter>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.CostCenter>>>();
                 // VendorCode and VendorType must both be given. An omitted value is still sent, as
                 // an empty parameter, not left out of the query.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetCCByVendor?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetCCByVendor?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -277,7 +277,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<PONumbers>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
                 // CCCodes is passed as a single string. Any list separator inside it is escaped
                 // along with the rest of the value.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetPOForInvoiceReport?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetPOForInvoiceReport?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -296,7 +296,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // All seven filters are always present in the URL. Unused filters are sent as
                 // empty values, and the service decides how to treat them.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoices?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes) + "&PONos=" + EncodeQueryValue(PONos) + "&Year=" + EncodeQueryValue(Year) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoices?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes) + "&PONos=" + EncodeQueryValue(PONos) + "&Year=" + EncodeQueryValue(Year) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -315,7 +315,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // This uses singular CCCode and PONo parameter names, unlike GetVendorInvoices.
                 // The names must match the service's binding exactly.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoiceDetailSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoiceDetailSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -334,7 +334,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // This call has the same parameters as the detail summary plus MRRNo, placed after
                 // InvoiceNo. The order does not matter to the service, but the names do.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierInvoiceSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&MRRNo=" + EncodeQueryValue(MRRNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierInvoiceSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&MRRNo=" + EncodeQueryValue(MRRNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -355,7 +355,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<SupplierPO>> svcRepository = new ServiceRepositoryV1<ResponseResult<SupplierPO>>();
                 // GetSupplierPObyPO is served by the Reports controller, while the other methods
                 // in this region use Purchase.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierPObyPO?PONo=" + EncodeQueryValue(PONo) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierPObyPO?PONo=" + EncodeQueryValue(PONo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -373,7 +373,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<ExchangeITems>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<ExchangeITems>>>();
                 // PONo is sent escaped. A null PONo is sent as an empty value.
-                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetPOExchangeITems?PONo=" + EncodeQueryValue(PONo) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetPOExchangeITems?PONo=" + EncodeQueryValue(PONo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -390,7 +390,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<string>> svcRepository = new ServiceRepositoryV1<ResponseResult<string>>();
                 // No log entry is written on failure; the exception only propagates.
-                ResultData = svcRepository.GetSingleItemRequest("api/Purchase/CheckSupplierPOType?PONo=" + EncodeQueryValue(PONo) + "").Result.Data;
+                ResultData = svcRepository.GetSingleItemRequest("api/Purchase/CheckSupplierPOType?PONo=" + EncodeQueryValue(PONo)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -423,7 +423,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<TLAgency>>> svcRepository = new ServiceRepositoryV1<ResponseResult<List<TLAgency>>>();
-                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetAgencybyTermloan?Loanno=" + EncodeQueryValue(Loanno) + "" + "").Result.Data;
+                LstData = svcRepository.GetSingleItemRequest("api/Purchase/GetAgencybyTermloan?Loanno=" + EncodeQueryValue(Loanno)).Result.Data;
             }
             catch (Exception ex)
             {

@@ -67,7 +67,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<HSN>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/Gethsndetails?Roleid=" + EncodeQueryValue(Roleid) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/Gethsndetails?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -87,7 +87,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<HSN>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
                 // The query key here is "rowid" in lower case, while GetReturnVerificationHSNId
                 // sends "Rowid"; each must match what its own endpoint binds.
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GethsnverificationbyId?rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GethsnverificationbyId?rowid=" + EncodeQueryValue(Rowid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -122,7 +122,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<HSN>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<HSN>>();
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetReturnHSNbyId?Rowid=" + EncodeQueryValue(Rowid) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetReturnHSNbyId?Rowid=" + EncodeQueryValue(Rowid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -175,7 +175,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<HSN>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSN>>>();
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetHSNDetails?Id=" + EncodeQueryValue(id) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetHSNDetails?Id=" + EncodeQueryValue(id)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -259,7 +259,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<DCAS>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCAS>>>();
                 // GetDcas and GetSDcas take the same "Id" parameter but return different types
                 // from separate endpoints.
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetDcas?Id=" + EncodeQueryValue(id) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetDcas?Id=" + EncodeQueryValue(id)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -275,7 +275,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<SubDCAS>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SubDCAS>>>();
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetSDcas?Id=" + EncodeQueryValue(id) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetSDcas?Id=" + EncodeQueryValue(id)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -291,7 +291,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<HSNCodes>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<HSNCodes>>>();
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetHsn?Id=" + EncodeQueryValue(Id) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetHsn?Id=" + EncodeQueryValue(Id)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -311,7 +311,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Majorgroupcode>>>();
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetMajougroupcode?Val=" + EncodeQueryValue(val) + "&Txt=" + EncodeQueryValue(txt) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetMajougroupcode?Val=" + EncodeQueryValue(val) + "&Txt=" + EncodeQueryValue(txt)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -349,7 +349,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/HsnDesc?Id=" + EncodeQueryValue(Id) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/HsnDesc?Id=" + EncodeQueryValue(Id)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -384,7 +384,7 @@ namespace JalteTec.BusinessLayer
             {
                 ServiceRepositoryV1<ResponseResult<List<Subgroupcode>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Subgroupcode>>>();
                 // Cat and Grp are passed together; the endpoint filters subgroups by both.
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetMajorsubgroups?Cat=" + EncodeQueryValue(Cat) + "&Grp=" + EncodeQueryValue(Grp) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetMajorsubgroups?Cat=" + EncodeQueryValue(Cat) + "&Grp=" + EncodeQueryValue(Grp)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -402,7 +402,7 @@ namespace JalteTec.BusinessLayer
                 ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>> _serviceRepository = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
                 // All three levels (category, major group, subgroup) are escaped; an empty value
                 // still sends the key with no value, for example "&SGrp=".
-                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetSpecificationcode?Cat=" + EncodeQueryValue(Cat) + "&MGrp=" + EncodeQueryValue(MGrp) + "&SGrp=" + EncodeQueryValue(SGrp) + "").Result.Data;
+                res = _serviceRepository.GetSingleItemRequest("api/Purchase/GetSpecificationcode?Cat=" + EncodeQueryValue(Cat) + "&MGrp=" + EncodeQueryValue(MGrp) + "&SGrp=" + EncodeQueryValue(SGrp)).Result.Data;
             }
             catch (Exception ex)
             {
