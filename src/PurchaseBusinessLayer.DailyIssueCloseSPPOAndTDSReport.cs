@@ -109,7 +109,7 @@ namespace JalteTec.BusinessLayer
                 // This uses ServiceRepository.ServiceRepository, not ServiceRepositoryV2 as
                 // SaveIssueItems does, although both call PostRequestMultipleType.
                 ServiceRepository.ServiceRepository<DailyIssue, ResponseResult<string>> _serviceRepository = new ServiceRepository.ServiceRepository<DailyIssue, ResponseResult<string>>();
-                item = _serviceRepository.PostRequestMultipleType("api/Purchase/DeleteDailyIssueItems", Ind).Result.Data; ;
+                item = _serviceRepository.PostRequestMultipleType("api/Purchase/DeleteDailyIssueItems", Ind).Result.Data;
             }
             catch (Exception e)
             {
@@ -128,7 +128,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 ServiceRepository.ServiceRepository<DailyIssue, ResponseResult<string>> _serviceRepository = new ServiceRepository.ServiceRepository<DailyIssue, ResponseResult<string>>();
-                item = _serviceRepository.PostRequestMultipleType("api/Purchase/SaveDailyIssueItems", Ind).Result.Data; ;
+                item = _serviceRepository.PostRequestMultipleType("api/Purchase/SaveDailyIssueItems", Ind).Result.Data;
             }
             catch (Exception e)
             {
