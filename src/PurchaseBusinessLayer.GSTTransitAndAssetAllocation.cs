@@ -225,12 +225,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<Employees> Getemployees()
         {
-            List<Employees> Branch = new List<Employees>();
+            List<Employees> employees = new List<Employees>();
 
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Employees>>> svc = new ServiceRepositoryV1<ResponseResult<List<Employees>>>();
-                Branch = svc.GetSingleItemRequest("api/Purchase/Getemployees").Result.Data;
+                employees = svc.GetSingleItemRequest("api/Purchase/Getemployees").Result.Data;
             }
             catch (Exception ex)
             {
@@ -238,7 +238,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return Branch;
+            return employees;
         }     
 
 
@@ -446,12 +446,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<Employees> GetDeAllocationemployees()
         {
-            List<Employees> Branch = new List<Employees>();
+            List<Employees> employees = new List<Employees>();
 
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<Employees>>> svc = new ServiceRepositoryV1<ResponseResult<List<Employees>>>();
-                Branch = svc.GetSingleItemRequest("api/Purchase/GetDeAllocationemployees").Result.Data;
+                employees = svc.GetSingleItemRequest("api/Purchase/GetDeAllocationemployees").Result.Data;
             }
             catch (Exception ex)
             {
@@ -459,7 +459,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return Branch;
+            return employees;
         }
 
         /// <summary>

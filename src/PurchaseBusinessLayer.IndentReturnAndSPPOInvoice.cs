@@ -44,7 +44,7 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public Indent GetIndentLevels(string MOID,string Roleid)
         {
-            Indent List = new Indent();
+            Indent levels = new Indent();
 
             try
             {
@@ -52,7 +52,7 @@ namespace JalteTec.BusinessLayer
                 // Same blocking call as the item lookups. The new Indent created above is kept
                 // only if the request throws before this assignment, and then it is rethrown
                 // anyway.
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetIndentLevels?MOID=" + EncodeQueryValue(MOID) + "&Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
+                levels = serviceRepository.GetSingleItemRequest("api/Purchase/GetIndentLevels?MOID=" + EncodeQueryValue(MOID) + "&Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception ex)
@@ -60,7 +60,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetIndentLevels");
                 throw ex;
             }
-            return List;
+            return levels;
         }
 
         /// <summary>
@@ -222,11 +222,11 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public PODetails GetPODetailsForSPPOInvoice(string PONo)
         {
-            PODetails List = new PODetails();
+            PODetails poDetails = new PODetails();
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<PODetails>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetPODetailsForSPPOInvoice?PONo=" + EncodeQueryValue(PONo)).Result.Data;
+                poDetails = serviceRepository.GetSingleItemRequest("api/Purchase/GetPODetailsForSPPOInvoice?PONo=" + EncodeQueryValue(PONo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -234,7 +234,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetPODetailsForSPPOInvoice");
                 throw ex;
             }
-            return List;
+            return poDetails;
         }
 
         /// <summary>
@@ -341,11 +341,11 @@ namespace JalteTec.BusinessLayer
 
         public SPPOInvoice GetSPPOInvoiceByNo(string InvoiceNo)
         {
-            SPPOInvoice List = new SPPOInvoice();
+            SPPOInvoice invoice = new SPPOInvoice();
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<SPPOInvoice>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOInvoiceByNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
+                invoice = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOInvoiceByNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -353,7 +353,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSPPOInvoiceByNo");
                 throw ex;
             }
-            return List;
+            return invoice;
         }
 
         /// <summary>
@@ -402,11 +402,11 @@ namespace JalteTec.BusinessLayer
          /// </summary>
          public UserData GetSPPOCCbyUser(int Roleid, int Userid)
         {
-            UserData LIst = new UserData();
+            UserData userData = new UserData();
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<UserData>>();
-                LIst = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOCCbyUser?Roleid=" + Roleid + "&Userid=" + Userid).Result.Data;
+                userData = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOCCbyUser?Roleid=" + Roleid + "&Userid=" + Userid).Result.Data;
 
             }
             catch (Exception ex)
@@ -414,7 +414,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSPPOCCbyUser");
                 throw ex;
             }
-            return LIst;
+            return userData;
         }
 
         /// <summary>

@@ -225,12 +225,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public Vendor GetVerificationVendorbyCode(string VendorCode, int RoleId)
         {
-            Vendor _itemDet = new Vendor();
+            Vendor _vendor = new Vendor();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<Vendor>>();
                 // A null VendorCode is sent as an empty value.
-                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId)).Result.Data;
+                _vendor = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -238,7 +238,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _itemDet;
+            return _vendor;
         }
         /// <summary>
         /// Approval and update both PUT the same Vendor type and differ only in route. Neither logs
@@ -459,12 +459,12 @@ namespace JalteTec.BusinessLayer
         {
             // The result is replaced by the response's Data, or the method throws, so this empty
             // list is never returned.
-            List<ItemCodeCreation> x = new List<ItemCodeCreation>();
+            List<ItemCodeCreation> _itemCodes = new List<ItemCodeCreation>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
 
-                x = (_service.GetSingleItemRequest(
+                _itemCodes = (_service.GetSingleItemRequest(
                "api/Purchase/ViewItemCodesGridDetail?ICC=" + EncodeQueryValue(ItemCategoryCode) + "&MGC=" + EncodeQueryValue(Majorgroupcode))).Result.Data;
             }
             catch (Exception ex)
@@ -472,7 +472,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "ViewItemCodesGridDetail");
                 throw ex;
             }
-            return x;
+            return _itemCodes;
         }
         /// <summary>
         /// Lists the service provider purchase orders waiting for verification by the given role.
@@ -500,12 +500,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public SPPO GetSPPObyNo(string Sppono, string CCCode, string VendorCode)
         {
-            SPPO _itemDet = new SPPO();
+            SPPO _sppo = new SPPO();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<SPPO>>();
                 // Values are joined in order Sppono, CCCode, VendorCode.
-                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode))).Result.Data;
+                _sppo = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -513,7 +513,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _itemDet;
+            return _sppo;
         }
         #endregion
 

@@ -470,19 +470,19 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<ItemStockReport> ViewItemsGrid(string CCVal,string Catid)
         {
-            List<ItemStockReport> CCodes_List = new List<ItemStockReport>();
+            List<ItemStockReport> stockItems = new List<ItemStockReport>();
             try
             {
                 ServiceRepositoryV1<ResponseResult<List<ItemStockReport>>> sr = new ServiceRepositoryV1<ResponseResult<List<ItemStockReport>>>();
 
-                CCodes_List = sr.GetSingleItemRequest("api/Purchase/ViewItemsGrid?CCode=" + EncodeQueryValue(CCVal) + "&Cat=" + EncodeQueryValue(Catid)).Result.Data;
+                stockItems = sr.GetSingleItemRequest("api/Purchase/ViewItemsGrid?CCode=" + EncodeQueryValue(CCVal) + "&Cat=" + EncodeQueryValue(Catid)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "ViewItemsGrid");
                 throw ex;
             }
-            return CCodes_List;
+            return stockItems;
         }
         #endregion
     }

@@ -17,20 +17,20 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public string ApproveSPPO(SPPO apprSPPO)
         {
-            string sPPOMaster = null;
+            string result = null;
             try
             {
                 ServiceRepositoryV2<SPPO, ResponseResult<string>> serviceRepository = new ServiceRepositoryV2<SPPO, ResponseResult<string>>();
                 // .Result blocks the calling thread until the PUT completes. A faulted task
                 // therefore surfaces here as an AggregateException wrapping the real error, not as
                 // the inner exception itself.
-                sPPOMaster = serviceRepository.PutRequestMultipleType("api/Purchase/ApproveSPPO", apprSPPO).Result.Data;
+                result = serviceRepository.PutRequestMultipleType("api/Purchase/ApproveSPPO", apprSPPO).Result.Data;
             }
             catch (Exception ex)
             {
                 throw ex;
             }
-            return sPPOMaster;
+            return result;
         }
 
         /// <summary>

@@ -248,11 +248,11 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<SPPOInvoicePayment> GetVerificationVendorPayments(int Roleid)
         {
-            List<SPPOInvoicePayment> vendors = new List<SPPOInvoicePayment>();
+            List<SPPOInvoicePayment> payments = new List<SPPOInvoicePayment>();
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoicePayment>>>();
-                vendors = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationVendorPayments?Roleid=" + Roleid).Result.Data;
+                payments = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationVendorPayments?Roleid=" + Roleid).Result.Data;
 
             }
             catch (Exception ex)
@@ -264,7 +264,7 @@ namespace JalteTec.BusinessLayer
             }
 
 
-            return vendors;
+            return payments;
         }
         /// <summary>
         /// All three keys go into the query escaped and in a fixed order: reference number,

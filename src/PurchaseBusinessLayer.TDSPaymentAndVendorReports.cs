@@ -290,58 +290,58 @@ namespace JalteTec.BusinessLayer
 
         public VendorInvoiceReport GetVendorInvoices(string VendorCode, string VendorType, string CCCodes, string PONos, string Year, string From, string To)
         {
-            VendorInvoiceReport LstData = new VendorInvoiceReport();
+            VendorInvoiceReport report = new VendorInvoiceReport();
             try
             {
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // All seven filters are always present in the URL. Unused filters are sent as
                 // empty values, and the service decides how to treat them.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoices?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes) + "&PONos=" + EncodeQueryValue(PONos) + "&Year=" + EncodeQueryValue(Year) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To)).Result.Data;
+                report = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoices?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCodes=" + EncodeQueryValue(CCCodes) + "&PONos=" + EncodeQueryValue(PONos) + "&Year=" + EncodeQueryValue(Year) + "&From=" + EncodeQueryValue(From) + "&To=" + EncodeQueryValue(To)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVendorInvoices");
                 throw ex;
             }
-            return LstData;
+            return report;
         }
         
 
         public VendorInvoiceReport GetVendorInvoiceDetailSummary(string VendorCode, string VendorType, string CCCode, string PONo, string Year, string InvoiceNo, string CompanyGST, string VendorGST)
         {
-            VendorInvoiceReport LstData = new VendorInvoiceReport();
+            VendorInvoiceReport report = new VendorInvoiceReport();
             try
             {
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // This uses singular CCCode and PONo parameter names, unlike GetVendorInvoices.
                 // The names must match the service's binding exactly.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoiceDetailSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST)).Result.Data;
+                report = svcRepository.GetSingleItemRequest("api/Reports/GetVendorInvoiceDetailSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetVendorInvoiceDetailSummary");
                 throw ex;
             }
-            return LstData;
+            return report;
         }
 
 
         public VendorInvoiceReport GetSupplierInvoiceSummary(string VendorCode, string VendorType, string CCCode, string PONo, string Year, string InvoiceNo, string MRRNo, string CompanyGST, string VendorGST)
         {
-            VendorInvoiceReport LstData = new VendorInvoiceReport();
+            VendorInvoiceReport report = new VendorInvoiceReport();
             try
             {
                 ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>> svcRepository = new ServiceRepositoryV1<ResponseResult<VendorInvoiceReport>>();
                 // This call has the same parameters as the detail summary plus MRRNo, placed after
                 // InvoiceNo. The order does not matter to the service, but the names do.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierInvoiceSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&MRRNo=" + EncodeQueryValue(MRRNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST)).Result.Data;
+                report = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierInvoiceSummary?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&CCCode=" + EncodeQueryValue(CCCode) + "&PONo=" + EncodeQueryValue(PONo) + "&Year=" + EncodeQueryValue(Year) + "&InvoiceNo=" + EncodeQueryValue(InvoiceNo) + "&MRRNo=" + EncodeQueryValue(MRRNo) + "&CompanyGST=" + EncodeQueryValue(CompanyGST) + "&VendorGST=" + EncodeQueryValue(VendorGST)).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSupplierInvoiceSummary");
                 throw ex;
             }
-            return LstData;
+            return report;
         }
         #endregion Vendor Reports
 
@@ -349,13 +349,13 @@ namespace JalteTec.BusinessLayer
 
         public SupplierPO GetSupplierPObyPO(string PONo)
         {
-            SupplierPO LstData = new SupplierPO();
+            SupplierPO supplierPO = new SupplierPO();
             try
             {
                 ServiceRepositoryV1<ResponseResult<SupplierPO>> svcRepository = new ServiceRepositoryV1<ResponseResult<SupplierPO>>();
                 // GetSupplierPObyPO is served by the Reports controller, while the other methods
                 // in this region use Purchase.
-                LstData = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierPObyPO?PONo=" + EncodeQueryValue(PONo)).Result.Data;
+                supplierPO = svcRepository.GetSingleItemRequest("api/Reports/GetSupplierPObyPO?PONo=" + EncodeQueryValue(PONo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -363,7 +363,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, "", UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSupplierPObyPO");
                 throw ex;
             }
-            return LstData;
+            return supplierPO;
         }
 
         public List<ExchangeITems> GetPOExchangeITems(string PONo)

@@ -29,7 +29,7 @@ namespace JalteTec.BusinessLayer
         /// <returns>Item transfer list</returns>
         public List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer> GetItemstransferDetailsUpd(string Refno, int PresentLevel, int DefineLevel, string CCCode)
         {
-            var itemcode = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>();
+            var items = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>();
             try
             {
                 var serviceRepoGetItem = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>>>();
@@ -41,7 +41,7 @@ namespace JalteTec.BusinessLayer
                 // Data replaces the empty list, so the caller gets whatever Data holds, null
                 // included. A null result throws here, and the catch below logs it and passes it
                 // on.
-                itemcode = result.Data;
+                items = result.Data;
             }
             catch (Exception ex)
             {
@@ -51,7 +51,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return itemcode;
+            return items;
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<DomainEntities.Purchase.ItemsTransfer> GetItemsTransferRemarks(string Refno)
         {
-            var itemcode = new List<DomainEntities.Purchase.ItemsTransfer>();
+            var remarks = new List<DomainEntities.Purchase.ItemsTransfer>();
             try
             {
                 var serviceRepoGetItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.ItemsTransfer>>>();
@@ -68,7 +68,7 @@ namespace JalteTec.BusinessLayer
                 // value.
                 var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemsTransferRemarks?Refno=" + EncodeQueryValue(Refno)).Result;
                 // The caller receives Data as returned, which may be null.
-                itemcode = result.Data;
+                remarks = result.Data;
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return itemcode;
+            return remarks;
         }
 
         /// <summary>
@@ -86,21 +86,21 @@ namespace JalteTec.BusinessLayer
         /// <returns>Verification result</returns>
         public string VerifyitemstrasnferBelowDefinelevel(JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer IC)
         {
-            string itemcode = null;
+            string verifyResult = null;
             try
             {
                 var serviceRepoItemTransferVerify = new ServiceRepositoryV2<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer, ResponseResult<string>>();
                 var result = serviceRepoItemTransferVerify.PutRequestMultipleType("api/Purchase/VerifyitemstrasnferBelowDefinelevel", IC).Result;
                 // The string returned is the service's own verification answer. This method does
                 // not read or check it.
-                itemcode = result.Data;
+                verifyResult = result.Data;
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return itemcode;
+            return verifyResult;
         }
 
         /// <summary>
@@ -380,13 +380,13 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer> ViewTransferItemsDetails(string Refno)
         {
-            var Indents = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>();
+            var Transfers = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>();
 
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
                 var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsDetails?Refno=" + EncodeQueryValue(Refno)).Result;
-                Indents = result.Data;
+                Transfers = result.Data;
             }
             catch (Exception ex)
             {
@@ -394,7 +394,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return Indents;
+            return Transfers;
         }
 
         /// <summary>
@@ -402,13 +402,13 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer> ViewTransferItemsRemarks(string Refno)
         {
-            var Indents = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>();
+            var Transfers = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>();
 
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
                 var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsRemarks?Refno=" + EncodeQueryValue(Refno)).Result;
-                Indents = result.Data;
+                Transfers = result.Data;
             }
             catch (Exception ex)
             {
@@ -416,7 +416,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return Indents;
+            return Transfers;
         }
 
         #region TransferReciept
