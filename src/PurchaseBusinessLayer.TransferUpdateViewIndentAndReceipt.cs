@@ -29,7 +29,7 @@ namespace JalteTec.BusinessLayer
         /// <returns>Item transfer list</returns>
         public List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer> GetItemstransferDetailsUpd(string Refno, int PresentLevel, int DefineLevel, string CCCode)
         {
-            var itemcode = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>();
+            var items = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>();
             try
             {
                 var serviceRepoGetItem = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>>>();
@@ -37,11 +37,11 @@ namespace JalteTec.BusinessLayer
                 // "=" or a space reaches the service intact instead of changing the query. A null
                 // argument is sent as an empty value. Note the key names: PresentLevel is sent as
                 // PLevel and DefineLevel as DLevel.
-                var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemstransferDetailsUpd?Refno=" + EncodeQueryValue(Refno) + "&PLevel=" + PresentLevel + "&DLevel=" + DefineLevel + "&CCCode=" + EncodeQueryValue(CCCode) ?? "").Result;
+                var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemstransferDetailsUpd?Refno=" + EncodeQueryValue(Refno) + "&PLevel=" + PresentLevel + "&DLevel=" + DefineLevel + "&CCCode=" + EncodeQueryValue(CCCode)).Result;
                 // Data replaces the empty list, so the caller gets whatever Data holds, null
                 // included. A null result throws here, and the catch below logs it and passes it
                 // on.
-                itemcode = result.Data;
+                items = result.Data;
             }
             catch (Exception ex)
             {
@@ -51,7 +51,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return itemcode;
+            return items;
         }
 
         /// <summary>
@@ -60,15 +60,15 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<DomainEntities.Purchase.ItemsTransfer> GetItemsTransferRemarks(string Refno)
         {
-            var itemcode = new List<DomainEntities.Purchase.ItemsTransfer>();
+            var remarks = new List<DomainEntities.Purchase.ItemsTransfer>();
             try
             {
                 var serviceRepoGetItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.ItemsTransfer>>>();
                 // Refno is escaped before it is concatenated, and a null Refno is sent as an empty
                 // value.
-                var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemsTransferRemarks?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
+                var result = serviceRepoGetItem.GetSingleItemRequest("api/Purchase/GetItemsTransferRemarks?Refno=" + EncodeQueryValue(Refno)).Result;
                 // The caller receives Data as returned, which may be null.
-                itemcode = result.Data;
+                remarks = result.Data;
             }
             catch (Exception ex)
             {
@@ -76,7 +76,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return itemcode;
+            return remarks;
         }
 
         /// <summary>
@@ -86,21 +86,21 @@ namespace JalteTec.BusinessLayer
         /// <returns>Verification result</returns>
         public string VerifyitemstrasnferBelowDefinelevel(JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer IC)
         {
-            string itemcode = null;
+            string verifyResult = null;
             try
             {
                 var serviceRepoItemTransferVerify = new ServiceRepositoryV2<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer, ResponseResult<string>>();
                 var result = serviceRepoItemTransferVerify.PutRequestMultipleType("api/Purchase/VerifyitemstrasnferBelowDefinelevel", IC).Result;
                 // The string returned is the service's own verification answer. This method does
                 // not read or check it.
-                itemcode = result.Data;
+                verifyResult = result.Data;
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return itemcode;
+            return verifyResult;
         }
 
         /// <summary>
@@ -158,8 +158,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ToCC>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/GetCentralCostCenterCodesITTO?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "&CC=" + EncodeQueryValue(CC) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ToCC>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetCentralCostCenterCodesITTO?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) + "&CC=" + EncodeQueryValue(CC)).Result;
                 CCodes = result.Data;
             }
             catch (Exception ex)
@@ -180,8 +180,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/GetItemTransferDetailscsk?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemTransferDetailscsk?CCode=" + EncodeQueryValue(cccode) + "&RID=" + EncodeQueryValue(Rid)).Result;
                 Items = result.Data;
             }
             catch (Exception ex)
@@ -203,8 +203,8 @@ namespace JalteTec.BusinessLayer
             string id = null;
             try
             {
-                var serviceReposubstock = new ServiceRepository<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer, ResponseResult<string>>();
-                var result = serviceReposubstock.PostRequestMultipleType("api/Purchase/SaveCSKItemsTransfer", Ind).Result;
+                var serviceRepository = new ServiceRepository<JalteTec.BusinessLayer.DomainEntities.Purchase.ItemsTransfer, ResponseResult<string>>();
+                var result = serviceRepository.PostRequestMultipleType("api/Purchase/SaveCSKItemsTransfer", Ind).Result;
                 id = result.Data;
             }
             catch (Exception ex)
@@ -226,8 +226,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.CostCenters>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/GetCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.CostCenters>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result;
                 CostCenter = result.Data;
             }
             catch (Exception ex)
@@ -250,8 +250,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewIndentGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -273,8 +273,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewIndentItemsDetails?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentItemsDetails?Indno=" + EncodeQueryValue(Indent)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -295,8 +295,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewIndentItemstransferDetails?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentItemstransferDetails?Indno=" + EncodeQueryValue(Indent)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -317,8 +317,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewIndentRemarks?Indno=" + EncodeQueryValue(Indent) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.ViewIndents>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewIndentRemarks?Indno=" + EncodeQueryValue(Indent)).Result;
                 Indents = result.Data;
             }
             catch (Exception ex)
@@ -340,8 +340,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.TransferCostCenters>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/GetTransferCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.TransferCostCenters>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferCostCenterCodes?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result;
                 CostCenter = result.Data;
             }
             catch (Exception ex)
@@ -362,8 +362,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewTransferGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferGrid?CCode=" + EncodeQueryValue(CCVal) + "&Fdate=" + EncodeQueryValue(FromDate) + "&TDate=" + EncodeQueryValue(ToDate)).Result;
                 Transfers = result.Data;
             }
             catch (Exception ex)
@@ -380,13 +380,13 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer> ViewTransferItemsDetails(string Refno)
         {
-            var Indents = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>();
+            var Transfers = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>();
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewTransferItemsDetails?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
-                Indents = result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsDetails?Refno=" + EncodeQueryValue(Refno)).Result;
+                Transfers = result.Data;
             }
             catch (Exception ex)
             {
@@ -394,7 +394,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return Indents;
+            return Transfers;
         }
 
         /// <summary>
@@ -402,13 +402,13 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer> ViewTransferItemsRemarks(string Refno)
         {
-            var Indents = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>();
+            var Transfers = new List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>();
 
             try
             {
-                var serviceReposubindent = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
-                var result = serviceReposubindent.GetSingleItemRequest("api/Purchase/ViewTransferItemsRemarks?Refno=" + EncodeQueryValue(Refno) ?? "").Result;
-                Indents = result.Data;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<JalteTec.BusinessLayer.DomainEntities.Purchase.Transfer>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/ViewTransferItemsRemarks?Refno=" + EncodeQueryValue(Refno)).Result;
+                Transfers = result.Data;
             }
             catch (Exception ex)
             {
@@ -416,7 +416,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return Indents;
+            return Transfers;
         }
 
         #region TransferReciept
@@ -430,8 +430,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepoSuspendItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepoSuspendItem.GetSingleItemRequest("api/Purchase/GetTransferRecieptDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UId=" + EncodeQueryValue(UID) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UId=" + EncodeQueryValue(UID)).Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -452,8 +452,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepoSuspendItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepoSuspendItem.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGrid?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGrid?Refno=" + EncodeQueryValue(Refno) + "&Type=" + EncodeQueryValue(Type)).Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -496,8 +496,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepoSuspendItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepoSuspendItem.GetSingleItemRequest("api/Purchase/GetTransferRecieptOthersDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(UID) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptOthersDetails?Roleid=" + EncodeQueryValue(Roleid) + "&UID=" + EncodeQueryValue(UID)).Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)
@@ -518,8 +518,8 @@ namespace JalteTec.BusinessLayer
 
             try
             {
-                var serviceRepoSuspendItem = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
-                var result = serviceRepoSuspendItem.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGridOthers?Mrrno=" + EncodeQueryValue(Mrrno) + "&Type=" + EncodeQueryValue(Type) ?? "").Result;
+                var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DomainEntities.Purchase.TransferReciept>>>();
+                var result = serviceRepository.GetSingleItemRequest("api/Purchase/GetTransferRecieptDataGridOthers?Mrrno=" + EncodeQueryValue(Mrrno) + "&Type=" + EncodeQueryValue(Type)).Result;
                 TransferReciept = result.Data;
             }
             catch (Exception ex)

@@ -33,10 +33,9 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
                 
-                // The + concatenation runs before ??, and EncodeQueryValue already turns a null
-                // Roleid into an empty string, so a null Roleid sends "Roleid=" with no value and
-                // the ?? fallback never applies.
-                _itemcodeDet = (_service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + EncodeQueryValue(Roleid)??"")).Result.Data;
+                // EncodeQueryValue turns a null Roleid into an empty string, so a null Roleid
+                // sends "Roleid=" with no value.
+                _itemcodeDet = (_service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + EncodeQueryValue(Roleid))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -57,8 +56,8 @@ namespace JalteTec.BusinessLayer
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
 
                 // A null Rowid goes out as an empty "rowid=" value, because EncodeQueryValue makes
-                // it empty before ?? is checked.
-                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + EncodeQueryValue(Rowid)??"")).Result.Data;
+                // it empty.
+                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + EncodeQueryValue(Rowid))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -100,7 +99,7 @@ namespace JalteTec.BusinessLayer
 
                 // The route here is GetReturnICbyId, not the method's own name, so keep the two in
                 // step separately.
-                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetReturnICbyId?Rowid=" + EncodeQueryValue(Rowid)??"")).Result.Data;
+                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetReturnICbyId?Rowid=" + EncodeQueryValue(Rowid))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -209,7 +208,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVerificationVendor?RoleId=" + EncodeQueryValue(RoleId)??"")).Result.Data;
+                "api/Purchase/GetVerificationVendor?RoleId=" + EncodeQueryValue(RoleId))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -226,13 +225,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public Vendor GetVerificationVendorbyCode(string VendorCode, int RoleId)
         {
-            Vendor _itemDet = new Vendor();
+            Vendor _vendor = new Vendor();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<Vendor>>();
-                // The ?? applies to the whole concatenated URL, which is never null, so it has no
-                // effect. A null VendorCode is sent as an empty value.
-                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId??"")).Result.Data;
+                // A null VendorCode is sent as an empty value.
+                _vendor = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -240,7 +238,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _itemDet;
+            return _vendor;
         }
         /// <summary>
         /// Approval and update both PUT the same Vendor type and differ only in route. Neither logs
@@ -272,7 +270,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId)??"")).Result.Data;
+                "api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -293,7 +291,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId)??"")).Result.Data;
+                "api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -363,7 +361,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<string>>();
                 returnResult = (_service.GetSingleItemRequest(
-                "api/Purchase/GetDatebyVendorCode?VendorCode=" + EncodeQueryValue(VendorCode)??"")).Result.Data;
+                "api/Purchase/GetDatebyVendorCode?VendorCode=" + EncodeQueryValue(VendorCode))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -384,7 +382,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetDCAByCCForSPPO?CCCode=" + EncodeQueryValue(CCCode)??"")).Result.Data;
+                "api/Purchase/GetDCAByCCForSPPO?CCCode=" + EncodeQueryValue(CCCode))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -461,21 +459,20 @@ namespace JalteTec.BusinessLayer
         {
             // The result is replaced by the response's Data, or the method throws, so this empty
             // list is never returned.
-            List<ItemCodeCreation> x = new List<ItemCodeCreation>();
+            List<ItemCodeCreation> _itemCodes = new List<ItemCodeCreation>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
 
-                // The ?? here covers the whole URL, so it never substitutes anything.
-                x = (_service.GetSingleItemRequest(
-               "api/Purchase/ViewItemCodesGridDetail?ICC=" + EncodeQueryValue(ItemCategoryCode) + "&MGC=" + EncodeQueryValue(Majorgroupcode)??"")).Result.Data;
+                _itemCodes = (_service.GetSingleItemRequest(
+               "api/Purchase/ViewItemCodesGridDetail?ICC=" + EncodeQueryValue(ItemCategoryCode) + "&MGC=" + EncodeQueryValue(Majorgroupcode))).Result.Data;
             }
             catch (Exception ex)
             {
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "ViewItemCodesGridDetail");
                 throw ex;
             }
-            return x;
+            return _itemCodes;
         }
         /// <summary>
         /// Lists the service provider purchase orders waiting for verification by the given role.
@@ -487,7 +484,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
                 _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVerificationSPPO?RoleId=" + EncodeQueryValue(RoleId)??"")).Result.Data;
+                "api/Purchase/GetVerificationSPPO?RoleId=" + EncodeQueryValue(RoleId))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -503,13 +500,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public SPPO GetSPPObyNo(string Sppono, string CCCode, string VendorCode)
         {
-            SPPO _itemDet = new SPPO();
+            SPPO _sppo = new SPPO();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<SPPO>>();
-                // Values are joined in order Sppono, CCCode, VendorCode. The ?? at the end applies
-                // to the full string only.
-                _itemDet = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode)??"")).Result.Data;
+                // Values are joined in order Sppono, CCCode, VendorCode.
+                _sppo = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode))).Result.Data;
             }
             catch (Exception ex)
             {
@@ -517,7 +513,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _itemDet;
+            return _sppo;
         }
         #endregion
 

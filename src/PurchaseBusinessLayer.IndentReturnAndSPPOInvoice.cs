@@ -26,7 +26,7 @@ namespace JalteTec.BusinessLayer
                 // as an AggregateException rather than the inner exception. Its Data value
                 // replaces the empty list above, so callers receive whatever Data holds, which may
                 // be null.
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCSKDetails?Indent=" + EncodeQueryValue(indentno) + "&Role=" + EncodeQueryValue(Role) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyCSKDetails?Indent=" + EncodeQueryValue(indentno) + "&Role=" + EncodeQueryValue(Role)).Result.Data;
 
             }
             catch (Exception ex)
@@ -44,7 +44,7 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public Indent GetIndentLevels(string MOID,string Roleid)
         {
-            Indent List = new Indent();
+            Indent levels = new Indent();
 
             try
             {
@@ -52,7 +52,7 @@ namespace JalteTec.BusinessLayer
                 // Same blocking call as the item lookups. The new Indent created above is kept
                 // only if the request throws before this assignment, and then it is rethrown
                 // anyway.
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetIndentLevels?MOID=" + EncodeQueryValue(MOID) + "&Roleid=" + EncodeQueryValue(Roleid) ?? "").Result.Data;
+                levels = serviceRepository.GetSingleItemRequest("api/Purchase/GetIndentLevels?MOID=" + EncodeQueryValue(MOID) + "&Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
 
             }
             catch (Exception ex)
@@ -60,7 +60,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetIndentLevels");
                 throw ex;
             }
-            return List;
+            return levels;
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyPUMDetails?Indent=" + EncodeQueryValue(indentno) + "&Role=" + EncodeQueryValue(Role) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyPUMDetails?Indent=" + EncodeQueryValue(indentno) + "&Role=" + EncodeQueryValue(Role)).Result.Data;
 
             }
             catch (Exception ex)
@@ -95,7 +95,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Indent>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyOtherDetails?Indent=" + EncodeQueryValue(indentno) + "&Role=" + EncodeQueryValue(Role) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetItemCodesbyOtherDetails?Indent=" + EncodeQueryValue(indentno) + "&Role=" + EncodeQueryValue(Role)).Result.Data;
 
             }
             catch (Exception ex)
@@ -186,7 +186,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<CentralCC>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetCentralCostCenterMenu?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetCentralCostCenterMenu?UID=" + EncodeQueryValue(UID) + "&RID=" + EncodeQueryValue(RID)).Result.Data;
 
             }
             catch (Exception ex)
@@ -206,7 +206,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForSPPOInvoice?VendorCode=" + EncodeQueryValue(VendorCode) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForSPPOInvoice?VendorCode=" + EncodeQueryValue(VendorCode)).Result.Data;
 
             }
             catch (Exception ex)
@@ -222,11 +222,11 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public PODetails GetPODetailsForSPPOInvoice(string PONo)
         {
-            PODetails List = new PODetails();
+            PODetails poDetails = new PODetails();
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<PODetails>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetPODetailsForSPPOInvoice?PONo=" + EncodeQueryValue(PONo) ?? "").Result.Data;
+                poDetails = serviceRepository.GetSingleItemRequest("api/Purchase/GetPODetailsForSPPOInvoice?PONo=" + EncodeQueryValue(PONo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -234,7 +234,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetPODetailsForSPPOInvoice");
                 throw ex;
             }
-            return List;
+            return poDetails;
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOInvTaxDCA?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&Invdate=" + EncodeQueryValue(Invdate) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOInvTaxDCA?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&Invdate=" + EncodeQueryValue(Invdate)).Result.Data;
 
             }
             catch (Exception ex)
@@ -267,7 +267,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOInvOtherDeductionDCA?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&Invdate=" + EncodeQueryValue(Invdate) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOInvOtherDeductionDCA?CCCode=" + EncodeQueryValue(CCCode) + "&TaxType=" + EncodeQueryValue(TaxType) + "&Invdate=" + EncodeQueryValue(Invdate)).Result.Data;
 
             }
             catch (Exception ex)
@@ -328,7 +328,7 @@ namespace JalteTec.BusinessLayer
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoice>>>();
                 // Invoices waiting for verification at this role.
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSPPOInvoice?RoleId=" + RoleId ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetVerificationSPPOInvoice?RoleId=" + RoleId).Result.Data;
 
             }
             catch (Exception ex)
@@ -341,11 +341,11 @@ namespace JalteTec.BusinessLayer
 
         public SPPOInvoice GetSPPOInvoiceByNo(string InvoiceNo)
         {
-            SPPOInvoice List = new SPPOInvoice();
+            SPPOInvoice invoice = new SPPOInvoice();
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<SPPOInvoice>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOInvoiceByNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo) ?? "").Result.Data;
+                invoice = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOInvoiceByNo?InvoiceNo=" + EncodeQueryValue(InvoiceNo)).Result.Data;
 
             }
             catch (Exception ex)
@@ -353,7 +353,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSPPOInvoiceByNo");
                 throw ex;
             }
-            return List;
+            return invoice;
         }
 
         /// <summary>
@@ -402,11 +402,11 @@ namespace JalteTec.BusinessLayer
          /// </summary>
          public UserData GetSPPOCCbyUser(int Roleid, int Userid)
         {
-            UserData LIst = new UserData();
+            UserData userData = new UserData();
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<UserData>>();
-                LIst = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOCCbyUser?Roleid=" + Roleid + "&Userid=" + Userid ?? "").Result.Data;
+                userData = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOCCbyUser?Roleid=" + Roleid + "&Userid=" + Userid).Result.Data;
 
             }
             catch (Exception ex)
@@ -414,7 +414,7 @@ namespace JalteTec.BusinessLayer
                 _logHelper.LogException(UserMessages.TalvaroUI, string.Empty, UserMessages.TalvaroUI, ex, "0", _businessLayer + "GetSPPOCCbyUser");
                 throw ex;
             }
-            return LIst;
+            return userData;
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoice>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Reports/GetSPPOInvoiceReport?CCCode="+EncodeQueryValue(CCCode)+ "&ApplicableCC=" + EncodeQueryValue(ApplicableCC) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Reports/GetSPPOInvoiceReport?CCCode="+EncodeQueryValue(CCCode)+ "&ApplicableCC=" + EncodeQueryValue(ApplicableCC)).Result.Data;
 
             }
             catch (Exception ex)
@@ -446,7 +446,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOPaymentTypes>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOPaymentTypes?VendorType=" + EncodeQueryValue(VendorType) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOPaymentTypes?VendorType=" + EncodeQueryValue(VendorType)).Result.Data;
 
             }
             catch (Exception ex)
@@ -465,7 +465,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOPaymentVendor?VendorType=" + EncodeQueryValue(VendorType) + "&PaymentType=" + EncodeQueryValue(PaymentType) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetSPPOPaymentVendor?VendorType=" + EncodeQueryValue(VendorType) + "&PaymentType=" + EncodeQueryValue(PaymentType)).Result.Data;
 
             }
             catch (Exception ex)
@@ -485,7 +485,7 @@ namespace JalteTec.BusinessLayer
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<PONumbers>>>();
                 // All three filters are sent on every call. An empty argument is still sent as an
                 // empty parameter value.
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForPayment?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&PaymentType=" + EncodeQueryValue(PaymentType) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetPOForPayment?VendorCode=" + EncodeQueryValue(VendorCode) + "&VendorType=" + EncodeQueryValue(VendorType) + "&PaymentType=" + EncodeQueryValue(PaymentType)).Result.Data;
 
             }
             catch (Exception ex)
@@ -522,7 +522,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var serviceRepository = new ServiceRepositoryV1<ResponseResult<List<SPPOInvoice>>>();
-                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetInvoiceDataForPayment?VendorCode=" + EncodeQueryValue(VendorCode) + "&PONo=" + EncodeQueryValue(PONo) + "&PayType="+EncodeQueryValue(PayType) ?? "").Result.Data;
+                List = serviceRepository.GetSingleItemRequest("api/Purchase/GetInvoiceDataForPayment?VendorCode=" + EncodeQueryValue(VendorCode) + "&PONo=" + EncodeQueryValue(PONo) + "&PayType="+EncodeQueryValue(PayType)).Result.Data;
 
             }
             catch (Exception ex)
