@@ -35,7 +35,7 @@ namespace JalteTec.BusinessLayer
                 
                 // EncodeQueryValue turns a null Roleid into an empty string, so a null Roleid
                 // sends "Roleid=" with no value.
-                _itemcodeDet = (_service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + EncodeQueryValue(Roleid))).Result.Data;
+                _itemcodeDet = _service.GetSingleItemRequest("api/Purchase/VerifyItemCodeCreationGrid?Roleid=" + EncodeQueryValue(Roleid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -57,7 +57,7 @@ namespace JalteTec.BusinessLayer
 
                 // A null Rowid goes out as an empty "rowid=" value, because EncodeQueryValue makes
                 // it empty.
-                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + EncodeQueryValue(Rowid))).Result.Data;
+                _itemcreationDet = _service.GetSingleItemRequest("api/Purchase/GetVerificationitemcodebyId?rowid=" + EncodeQueryValue(Rowid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -78,7 +78,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>>();
-                returnResult = (_service.PutRequestMultipleType("api/Purchase/VerifyItemcode", IC)).Result.Data;
+                returnResult = _service.PutRequestMultipleType("api/Purchase/VerifyItemcode", IC).Result.Data;
             }
             catch (Exception ex)
             {
@@ -99,7 +99,7 @@ namespace JalteTec.BusinessLayer
 
                 // The route here is GetReturnICbyId, not the method's own name, so keep the two in
                 // step separately.
-                _itemcreationDet = (_service.GetSingleItemRequest("api/Purchase/GetReturnICbyId?Rowid=" + EncodeQueryValue(Rowid))).Result.Data;
+                _itemcreationDet = _service.GetSingleItemRequest("api/Purchase/GetReturnICbyId?Rowid=" + EncodeQueryValue(Rowid)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -118,7 +118,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV2<ItemCodeCreation, ResponseResult<string>>();
-                returnResult = (_service.PutRequestMultipleType("api/Purchase/UpdateICData", ic)).Result.Data;
+                returnResult = _service.PutRequestMultipleType("api/Purchase/UpdateICData", ic).Result.Data;
             }
             catch (Exception ex)
             {
@@ -129,12 +129,12 @@ namespace JalteTec.BusinessLayer
         }
         public List<NaturOfGroups> GetNatureofGroups()
         {
-            List<NaturOfGroups> _auItemsList = new List<NaturOfGroups>();
+            List<NaturOfGroups> _natureOfGroups = new List<NaturOfGroups>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<NaturOfGroups>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                    "api/Accounts/GetNatureofGroups")).Result.Data;
+                _natureOfGroups = _service.GetSingleItemRequest(
+                    "api/Accounts/GetNatureofGroups").Result.Data;
             }
             catch (Exception ex)
             {
@@ -142,16 +142,16 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _natureOfGroups;
         }
         public List<State> GetStatesList()
         {
-            List<State> _auItemsList = new List<State>();
+            List<State> _states = new List<State>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<State>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetStatesList")).Result.Data;
+                _states = _service.GetSingleItemRequest(
+                "api/Accounts/GetStatesList").Result.Data;
             }
             catch (Exception ex)
             {
@@ -159,7 +159,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _states;
         }
         /// <summary>
         /// Creates a vendor with a POST through ServiceRepository. The update and approve calls use
@@ -171,7 +171,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepository<Vendor, ResponseResult<string>>();
-                returnResult = (_service.PostRequestMultipleType("api/Purchase/SaveNewVendor", vendor)).Result.Data;
+                returnResult = _service.PostRequestMultipleType("api/Purchase/SaveNewVendor", vendor).Result.Data;
             }
             catch (Exception ex)
             {
@@ -182,12 +182,12 @@ namespace JalteTec.BusinessLayer
         }
         public List<Vendor> GetAllVendors()
         {
-            List<Vendor> _auItemsList = new List<Vendor>();
+            List<Vendor> _vendors = new List<Vendor>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetAllVendors")).Result.Data;
+                _vendors = _service.GetSingleItemRequest(
+                "api/Purchase/GetAllVendors").Result.Data;
             }
             catch (Exception ex)
             {
@@ -195,7 +195,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _vendors;
         }
         /// <summary>
         /// Lists the vendors waiting for verification by the given role. A null RoleId is sent as
@@ -203,12 +203,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<Vendor> GetVerificationVendor(string RoleId)
         {
-            List<Vendor> _auItemsList = new List<Vendor>();
+            List<Vendor> _vendors = new List<Vendor>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVerificationVendor?RoleId=" + EncodeQueryValue(RoleId))).Result.Data;
+                _vendors = _service.GetSingleItemRequest(
+                "api/Purchase/GetVerificationVendor?RoleId=" + EncodeQueryValue(RoleId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -216,7 +216,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _vendors;
         }
         /// <summary>
         /// RoleId is an int here, unlike the string role ids elsewhere. Concatenation formats it as
@@ -230,7 +230,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<Vendor>>();
                 // A null VendorCode is sent as an empty value.
-                _vendor = (_service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId)).Result.Data;
+                _vendor = _service.GetSingleItemRequest("api/Purchase/GetVerificationVendorbyCode?VendorCode=" + EncodeQueryValue(VendorCode) + "&RoleId=" + RoleId).Result.Data;
             }
             catch (Exception ex)
             {
@@ -250,7 +250,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV2<Vendor, ResponseResult<string>>();
-                returnResult = (_service.PutRequestMultipleType("api/Purchase/ApproveVendor", apprVendor)).Result.Data;
+                returnResult = _service.PutRequestMultipleType("api/Purchase/ApproveVendor", apprVendor).Result.Data;
             }
             catch (Exception ex)
             {
@@ -265,12 +265,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<MasterGroup> GetMasterGroupbsbyNature(string NatureGroupId)
         {
-            List<MasterGroup> _auItemsList = new List<MasterGroup>();
+            List<MasterGroup> _masterGroups = new List<MasterGroup>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<MasterGroup>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId))).Result.Data;
+                _masterGroups = _service.GetSingleItemRequest(
+                "api/Accounts/GetMasterGroupbsbyNature?NatureGroupId=" + EncodeQueryValue(NatureGroupId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -278,7 +278,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _masterGroups;
         }
         /// <summary>
         /// Loads sub-groups for a master group id from the Accounts routes. A null GroupId is sent
@@ -286,12 +286,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<SubGroup> GetAllSubGroupsbyGroupid(string GroupId)
         {
-            List<SubGroup> _auItemsList = new List<SubGroup>();
+            List<SubGroup> _subGroups = new List<SubGroup>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<SubGroup>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId))).Result.Data;
+                _subGroups = _service.GetSingleItemRequest(
+                "api/Accounts/GetAllSubGroupsbyGroupid?GroupId=" + EncodeQueryValue(GroupId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -299,7 +299,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _subGroups;
         }
         public string UpdateVendor(Vendor apprVendor)
         {
@@ -307,7 +307,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV2<Vendor, ResponseResult<string>>();
-                returnResult = (_service.PutRequestMultipleType("api/Purchase/UpdateVendor", apprVendor)).Result.Data;
+                returnResult = _service.PutRequestMultipleType("api/Purchase/UpdateVendor", apprVendor).Result.Data;
             }
             catch (Exception ex)
             {
@@ -318,12 +318,12 @@ namespace JalteTec.BusinessLayer
         }
         public List<Vendor> GetVendorsForSPPO()
         {
-            List<Vendor> _auItemsList = new List<Vendor>();
+            List<Vendor> _vendors = new List<Vendor>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<Vendor>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVendorsForSPPO")).Result.Data;
+                _vendors = _service.GetSingleItemRequest(
+                "api/Purchase/GetVendorsForSPPO").Result.Data;
             }
             catch (Exception ex)
             {
@@ -331,16 +331,16 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _vendors;
         }
         public List<CostCenter> GetBudgetCCForSPPO()
         {
-            List<CostCenter> _auItemsList = new List<CostCenter>();
+            List<CostCenter> _costCenters = new List<CostCenter>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<CostCenter>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetBudgetCCForSPPO")).Result.Data;
+                _costCenters = _service.GetSingleItemRequest(
+                "api/Purchase/GetBudgetCCForSPPO").Result.Data;
             }
             catch (Exception ex)
             {
@@ -348,7 +348,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _costCenters;
         }
         /// <summary>
         /// Starts from "" rather than null. The value is still replaced by the response's Data, so
@@ -360,8 +360,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<string>>();
-                returnResult = (_service.GetSingleItemRequest(
-                "api/Purchase/GetDatebyVendorCode?VendorCode=" + EncodeQueryValue(VendorCode))).Result.Data;
+                returnResult = _service.GetSingleItemRequest(
+                "api/Purchase/GetDatebyVendorCode?VendorCode=" + EncodeQueryValue(VendorCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -377,12 +377,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<DCA> GetDCAByCCForSPPO(string CCCode)
         {
-            List<DCA> _auItemsList = new List<DCA>();
+            List<DCA> _dcas = new List<DCA>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<DCA>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetDCAByCCForSPPO?CCCode=" + EncodeQueryValue(CCCode))).Result.Data;
+                _dcas = _service.GetSingleItemRequest(
+                "api/Purchase/GetDCAByCCForSPPO?CCCode=" + EncodeQueryValue(CCCode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -390,7 +390,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _dcas;
         }
         /// <summary>
         /// Saves a service provider purchase order with a POST and returns the server's string
@@ -402,7 +402,7 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepository<SPPO, ResponseResult<string>>();
-                returnResult = (_service.PostRequestMultipleType("api/Purchase/SaveNewServiceProvider", sppoData)).Result.Data;
+                returnResult = _service.PostRequestMultipleType("api/Purchase/SaveNewServiceProvider", sppoData).Result.Data;
             }
             catch (Exception ex)
             {
@@ -420,8 +420,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
-                _itemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetItemcodedetails")).Result.Data;
+                _itemsList = _service.GetSingleItemRequest(
+                "api/Purchase/GetItemcodedetails").Result.Data;
             }
             catch (Exception ex)
             {
@@ -440,8 +440,8 @@ namespace JalteTec.BusinessLayer
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCategoryType>>>();
-                _itemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetItemCategoryDetailsAll")).Result.Data;
+                _itemsList = _service.GetSingleItemRequest(
+                "api/Purchase/GetItemCategoryDetailsAll").Result.Data;
             }
             catch (Exception ex)
             {
@@ -464,8 +464,8 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<ItemCodeCreation>>>();
 
-                _itemCodes = (_service.GetSingleItemRequest(
-               "api/Purchase/ViewItemCodesGridDetail?ICC=" + EncodeQueryValue(ItemCategoryCode) + "&MGC=" + EncodeQueryValue(Majorgroupcode))).Result.Data;
+                _itemCodes = _service.GetSingleItemRequest(
+               "api/Purchase/ViewItemCodesGridDetail?ICC=" + EncodeQueryValue(ItemCategoryCode) + "&MGC=" + EncodeQueryValue(Majorgroupcode)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -479,12 +479,12 @@ namespace JalteTec.BusinessLayer
         /// </summary>
         public List<SPPO> GetVerificationSPPO(string RoleId)
         {
-            List<SPPO> _auItemsList = new List<SPPO>();
+            List<SPPO> _sppos = new List<SPPO>();
             try
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<List<SPPO>>>();
-                _auItemsList = (_service.GetSingleItemRequest(
-                "api/Purchase/GetVerificationSPPO?RoleId=" + EncodeQueryValue(RoleId))).Result.Data;
+                _sppos = _service.GetSingleItemRequest(
+                "api/Purchase/GetVerificationSPPO?RoleId=" + EncodeQueryValue(RoleId)).Result.Data;
             }
             catch (Exception ex)
             {
@@ -492,7 +492,7 @@ namespace JalteTec.BusinessLayer
                 throw ex;
             }
 
-            return _auItemsList;
+            return _sppos;
         }
         /// <summary>
         /// All three keys are sent together. Any null among them becomes an empty query value
@@ -505,7 +505,7 @@ namespace JalteTec.BusinessLayer
             {
                 var _service = new ServiceRepositoryV1<ResponseResult<SPPO>>();
                 // Values are joined in order Sppono, CCCode, VendorCode.
-                _sppo = (_service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode))).Result.Data;
+                _sppo = _service.GetSingleItemRequest("api/Purchase/GetSPPObyNo?Sppono=" + EncodeQueryValue(Sppono) + "&CCCode=" + EncodeQueryValue(CCCode) + "&VendorCode=" + EncodeQueryValue(VendorCode)).Result.Data;
             }
             catch (Exception ex)
             {
